@@ -8,6 +8,7 @@ using RestSharp;
 using DevExpress.XtraMap;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
+using JALNOFEN;
 
 namespace PrineNo
 {

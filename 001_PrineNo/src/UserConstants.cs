@@ -45,7 +45,7 @@ namespace PrineNo
         /// <summary>
         /// Ends with a slash, so relative paths can be appended directly.
         /// </summary>
-        public static readonly string ADDRESS = "https://sapi.sample-gis.example/";
+        public static readonly string ADDRESS = System.Configuration.ConfigurationManager.AppSettings["SurveyServer"] ?? "https://sapi.sample-gis.example/";
         /// <summary>
         /// Starts empty and is writable, so the value is whatever was last assigned during the run.
         /// </summary>

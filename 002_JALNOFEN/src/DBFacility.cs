@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using System.Data;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;

@@ -14,7 +14,8 @@ namespace JALNOFEN
     class DBcon
     {
         MySqlConnection conn;
-        String connStr = "SERVER=db.example;Port=3989;\r\n                           " +
+        String connStr = System.Configuration.ConfigurationManager.ConnectionStrings["DBcon"]?.ConnectionString ??
+            "SERVER=db.example;Port=3989;\r\n                           " +
             "DATABASE=gw;\r\n                           " +
            "UID=gw;\r\n                           " +
            "PASSWORD=<DB_PASSWORD>;\r\n                           " +

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using System.Collections.Generic;
 namespace JALNOFEN
 {
