@@ -275,22 +275,16 @@ namespace PrineNo
                 for (int i = 0; i < rowCount; i++)
                 {
                     List<string> tempArr = this.dbData[i + 1];
-                    // The inner loop does not use j. Each row's point is added (row width - 4)
-                    // times with the same X value. For example, a 10-column row adds 6 identical
-                    // points.
-                    for (int j = 0; j < tempArr.Count - 4; j++)
+                    string SRT = ConvertYearToShort(tempArr[2]);
+                    // "-999" marks a missing value. It is added as an empty point so the line
+                    // shows a gap instead of a dip.
+                    if (tempArr[this.columnIndex].Equals("-999"))
                     {
-                        string SRT = ConvertYearToShort(tempArr[2]);
-                        // "-999" marks a missing value. It is added as an empty point so the line
-                        // shows a gap instead of a dip.
-                        if (tempArr[this.columnIndex].Equals("-999"))
-                        {
-                            chartSeries[0].Points.AddXY(SRT, null);
-                        }
-                        else
-                        {
-                            chartSeries[0].Points.AddXY(SRT, tempArr[this.columnIndex]);
-                        }
+                        chartSeries[0].Points.AddXY(SRT, DBNull.Value);
+                    }
+                    else
+                    {
+                        chartSeries[0].Points.AddXY(SRT, tempArr[this.columnIndex]);
                     }
                 }
             }

@@ -121,11 +121,10 @@ namespace PrineNo {
                     if (goFirst) {
 
                     } else {
-                        // A DO value exactly equal to the last bound matches no class and neither
-                        // branch here, so it keeps its previous colour.
+                        // A DO value on or above the last bound takes the last colour.
                         if (_localValue <= legendValue.ValueGradient[0]) {
                             element.ColorizerColor = legendValue.GetCustomColors[0];
-                        } else if (_localValue > legendValue.ValueGradient[legendValue.ValueGradient.Count - 1]) {
+                        } else if (_localValue >= legendValue.ValueGradient[legendValue.ValueGradient.Count - 1]) {
                             element.ColorizerColor = legendValue.GetCustomColors[legendValue.GetCustomColors.Count - 1];
                         }
                     }

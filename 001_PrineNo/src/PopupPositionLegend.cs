@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraMap;
-using PrineNo.Utilities;
+using static PrineNo.Utilities;
 
 namespace PrineNo
 {

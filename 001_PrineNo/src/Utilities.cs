@@ -1,4 +1,13 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using DevExpress.XtraEditors;
+using DevExpress.XtraMap;
 
 namespace PrineNo
 {
@@ -16,6 +25,11 @@ namespace PrineNo
         public enum SelectedViewType { GIS_POINT, GIS_REGION }
 
         public enum GisViewType { MAIN_GIS, DIAGRAM_GIS }
+
+        /// <summary>
+        /// Type of LayerProperties.MyMarkerType and LegendValue.MarkerType; no value of it is referenced.
+        /// </summary>
+        public enum MyMarkerType { }
 
         /// <summary>
         /// What a DBLoader query is for: a layer's data (*_DATA_PROPERTY), a region's selection
@@ -72,6 +86,138 @@ namespace PrineNo
             WATER_SIDO_DATA_PROPERTY,
             WATER_SIDO_SELECTION,
             WATER_SIDO_SITE_POPUP
+        }
+
+        /// <summary>
+        /// Series colours of the charts, taken in turn (index modulo 26).
+        /// </summary>
+        public static readonly Color[] ColorRamps =
+        {
+            Color.RoyalBlue, Color.Crimson, Color.ForestGreen, Color.DarkOrange, Color.MediumPurple, Color.SaddleBrown,
+            Color.DeepPink, Color.Gray, Color.Olive, Color.DarkCyan, Color.Navy, Color.Maroon, Color.LimeGreen,
+            Color.Gold, Color.DarkViolet, Color.Chocolate, Color.HotPink, Color.DimGray, Color.YellowGreen,
+            Color.Teal, Color.SteelBlue, Color.Tomato, Color.SeaGreen, Color.Goldenrod, Color.Orchid, Color.Sienna
+        };
+
+        /// <summary>
+        /// Shows a message box of the given kind; QUESTION asks Yes/No and its answer is returned.
+        /// </summary>
+        public static DialogResult UserMessageBox(string text, MessageBoxType type)
+        {
+            switch (type)
+            {
+                case MessageBoxType.ERROR:
+                    return XtraMessageBox.Show(text, "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                case MessageBoxType.QUESTION:
+                    return XtraMessageBox.Show(text, "확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                case MessageBoxType.WARNING:
+                    return XtraMessageBox.Show(text, "경고", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                default:
+                    return XtraMessageBox.Show(text, "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// Asks for a file name and saves the chart's picture there, as PNG, JPEG or BMP by the chosen filter.
+        /// </summary>
+        public static void SaveChart(Chart chart)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "PNG (*.png)|*.png|JPEG (*.jpg)|*.jpg|BMP (*.bmp)|*.bmp", FileName = "chart.png" })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                ChartImageFormat[] formats = { ChartImageFormat.Png, ChartImageFormat.Jpeg, ChartImageFormat.Bmp };
+                chart.SaveImage(dialog.FileName, formats[dialog.FilterIndex - 1]);
+            }
+        }
+
+        /// <summary>
+        /// A linear ramp of steps colours from one colour to the other, both included.
+        /// </summary>
+        public static List<Color> GetGradients(Color from, Color to, int steps)
+        {
+            List<Color> colors = new List<Color>();
+            for (int i = 0; i < steps; i++)
+            {
+                double t = steps == 1 ? 0 : (double)i / (steps - 1);
+                colors.Add(Color.FromArgb((int)Math.Round(from.A + (to.A - from.A) * t), (int)Math.Round(from.R + (to.R - from.R) * t),
+                    (int)Math.Round(from.G + (to.G - from.G) * t), (int)Math.Round(from.B + (to.B - from.B) * t)));
+            }
+            return colors;
+        }
+
+        /// <summary>
+        /// count evenly spaced legend bounds from min to max, both included (count bounds make count - 1 classes).
+        /// </summary>
+        public static List<double> GetValues(double min, double max, int count)
+        {
+            List<double> values = new List<double>();
+            for (int i = 0; i < count; i++)
+                values.Add(count == 1 ? min : min + (max - min) * i / (count - 1));
+            return values;
+        }
+
+        public static ReferenceObject GetReferenceDataObject(Hashtable htReference, string item)
+        {
+            return htReference[item] as ReferenceObject;
+        }
+
+        /// <summary>
+        /// The reference.ini bounds (as numbers) and colours of an item (BOD, COD, TOC, TP, DO).
+        /// </summary>
+        public static void GetReferenceInfoData(Hashtable htReference, string item, ref List<double> values, ref List<Color> colors)
+        {
+            ReferenceObject reference = GetReferenceDataObject(htReference, item);
+            values = reference.ValueList.Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToList();
+            colors = new List<Color>(reference.ColorList);
+        }
+
+        public static List<Color> GetTempGradients()
+        {
+            return UserConstants.LegendColorsTEMP.ToList();
+        }
+
+        public static List<Color> GetEcologyGradients()
+        {
+            return UserConstants.LegendColorsEcologyIndex.ToList();
+        }
+
+        public static List<double> GetEcologyValues()
+        {
+            return UserConstants.LegendValuesEcologyIndex.ToList();
+        }
+
+        /// <summary>
+        /// The grade labels A to E, one for each colour of GetEcologyGradients.
+        /// </summary>
+        public static List<string> GetEcologyLabels()
+        {
+            return new List<string> { "A", "B", "C", "D", "E" };
+        }
+
+        /// <summary>
+        /// The items.ini entry whose ID or name is the key (case ignored); else the entry named by the category
+        /// ("오염원", "부하량"); else a plain entry named by the key with three decimals, so callers always get formats.
+        /// </summary>
+        public static ItemObject GetItemDataObject(Hashtable htItems, string key, string category)
+        {
+            ItemObject item = htItems.Values.OfType<ItemObject>().FirstOrDefault(i => string.Equals(i.ItemID, key, StringComparison.OrdinalIgnoreCase) || string.Equals(i.ItemName, key, StringComparison.OrdinalIgnoreCase));
+            if (item == null && category != "")
+                item = htItems[category] as ItemObject;
+            return item ?? new ItemObject { ItemID = key, ItemName = key, ItemUnitName = "", ItemFormat = "#,##0.000", ItemFormatWithBracket = "{0:#,##0.000}", ItemLimit = "3" };
+        }
+
+        /// <summary>
+        /// Marker of a marker combo index: 원, 삼각형, 다이아몬드, 사각형, 역삼각형, 오각형, 육각형, 플러스, 크로스, 5별, 6별, 8별.
+        /// </summary>
+        public static MarkerType GetMarker(int index)
+        {
+            return (MarkerType)index;
+        }
+
+        public static int CheckMarkerType(MarkerType type)
+        {
+            return (int)type;
         }
     }
 }
