@@ -1,6 +1,7 @@
 #!/bin/bash
 # Starts MariaDB on 127.0.0.1 (port $DB_PORT, default 3306) with its data under $DB_ROOT (default .ci-mariadb),
-# loads db/schema.sql and lets user gw (password gw) use database gw. Safe to run again while it is up.
+# loads db/schema.sql and lets user gw (password gw) use database gw. Safe to run again while it is up;
+# each run drops database gw and creates it anew from db/schema.sql (rows in it are lost).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 DB_ROOT=$(realpath -m "${DB_ROOT:-.ci-mariadb}")
