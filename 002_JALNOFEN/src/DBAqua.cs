@@ -194,9 +194,9 @@ namespace JALNOFEN
 
 
         /// <summary>
-        /// Returns raw rows (site code, name, date, count, evaluation) for one site over a survey
-        /// period in the given grade table. A period is bounded by a date plus a count within that
-        /// date, and the count is "1" or "2".
+        /// Returns raw rows (site code, name, date, count, evaluation) for the sites in site, a SQL
+        /// fragment such as 'C1' OR b.cd_site= 'C2', over a survey period in the given grade table.
+        /// A period is bounded by a date plus a count within that date, and the count is "1" or "2".
         /// </summary>
         public DataSet SearchAquaData(string site, string startDate, string endDate, string startCount,
             string endCount, string table)
@@ -215,15 +215,15 @@ namespace JALNOFEN
                     // takes every count of that date. NULLIF turns the -999 evaluation into NULL.
                     query = @"(SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,-999) FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,-999) FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,-999) FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  @site ) ) ; 
+                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  " + site + @" ) ) ; 
                 ";
                 }
                 else
@@ -232,15 +232,15 @@ namespace JALNOFEN
                     // to endCount. For example, endCount "2" takes counts 1 and 2 of the end date.
                     query = @"(SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,-999) FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,-999) FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,-999) FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  @site ) ); 
+                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  " + site + @" ) ); 
                 ";
                 }
             }
@@ -254,39 +254,38 @@ namespace JALNOFEN
                     // 2017 with count 1 give 2015-2, all of 2016, and 2017-1.
                     query = @"(SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,'-999') FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,'-999') FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,'-999') FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  @site ) ); 
+                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  " + site + @" ) ); 
                 ";
                 }
                 else
                 {
                     query = @"(SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,'-999') FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,'-999') FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                 (SELECT b.cd_site,b.name,a.date,a.count,NULLIF(evaluation,'-999') FROM " + QuoteTable(table) +
                             @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  @site ) ); 
+                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  " + site + @" ) ); 
                 ";
                 }
             }
 
 
-            // All five parameters are bound in every branch, because each query text references
-            // all of them.
+            // The four period parameters are bound in every branch, because each query text
+            // references all of them; the site condition is spliced into the text.
             var adapter = new MySqlDataAdapter(query, dbCon.GetConn());
-            adapter.SelectCommand.Parameters.AddWithValue("@site", site);
             adapter.SelectCommand.Parameters.AddWithValue("@startDate", startDate);
             adapter.SelectCommand.Parameters.AddWithValue("@endDate", endDate);
             adapter.SelectCommand.Parameters.AddWithValue("@startCount", startCount);
@@ -316,17 +315,17 @@ namespace JALNOFEN
                         @"(SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 "
                         + @" when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  @site ) ) ; 
+                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  " + site + @" ) ) ; 
                 ";
                 }
                 else
@@ -337,17 +336,17 @@ namespace JALNOFEN
                         @"(SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM  " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM  " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date >= @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM  " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  @site ) ); 
+                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  " + site + @" ) ); 
                 ";
                 }
             }
@@ -361,17 +360,17 @@ namespace JALNOFEN
                         @"(SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                 (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                 (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  @site ) ); 
+                WHERE (a.date = @endDate AND a.count = @endCount  ) AND( b.cd_site=  " + site + @" ) ); 
                 ";
                 }
                 else
@@ -380,23 +379,22 @@ namespace JALNOFEN
                         @"(SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  @site )) 
+                WHERE (a.date = @startDate AND a.count = @startCount  ) AND( b.cd_site=  " + site + @" )) 
                 UNION
                (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  @site ) ) 
+                WHERE (a.date > @startDate AND a.date < @endDate ) AND( b.cd_site=  " + site + @" ) ) 
                 UNION
                 (SELECT b.cd_site,b.name,concat(a.date,'-',a.count)as '일자',case NULLIF(evaluation,'-999') WHEN 'A' THEN 1 " +
                         " when 'B' THEN 2 when 'C' THEN 3 when 'D' THEN 4 when 'E' THEN 5 ELSE NULL END AS '등급' FROM " +
                         QuoteTable(table) + @" AS a INNER JOIN a_site AS b ON a.cd_site = b.cd_site 
-                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  @site ) ); 
+                WHERE (a.date = @endDate AND a.count <= @endCount  ) AND( b.cd_site=  " + site + @" ) ); 
                 ";
                 }
             }
 
             var adapter = new MySqlDataAdapter(query, dbCon.GetConn());
-            adapter.SelectCommand.Parameters.AddWithValue("@site", site);
             adapter.SelectCommand.Parameters.AddWithValue("@startDate", startDate);
             adapter.SelectCommand.Parameters.AddWithValue("@endDate", endDate);
             adapter.SelectCommand.Parameters.AddWithValue("@startCount", startCount);

@@ -152,9 +152,8 @@ namespace JALNOFEN
                 //모든주소
                 if (sido == DefineWord.instance.ALL && sigungu == DefineWord.instance.ALL && emd == DefineWord.instance.ALL && ri == DefineWord.instance.ALL)
                 {
-                    // @category is bound as a single value, so IN (@category) matches one category
-                    // code only. A comma-separated list is compared as a single string.
-                    sql = "SELECT DISTINCT sitename, cd_site FROM wq_site where cd_category in (@category) ORDER BY sitename;";
+                    // category is spliced into IN ('...'), so "A','T" lists the two codes A and T.
+                    sql = "SELECT DISTINCT sitename, cd_site FROM wq_site where cd_category in ('" + category + "') ORDER BY sitename;";
                 }
 
                 //시도만 존재할 경우
@@ -163,7 +162,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename, a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sido=@sido AND cd_category in (@category)  " +
+                        "WHERE b.sido=@sido AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
 
@@ -175,7 +174,7 @@ namespace JALNOFEN
                         sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sido=@sido AND cd_category in (@category)   " +
+                        "WHERE b.sido=@sido AND cd_category in ('" + category + "')   " +
                         "ORDER BY a.sitename ;";
                     }
                     else
@@ -183,7 +182,7 @@ namespace JALNOFEN
                         sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sigungu=@sigungu  AND cd_category in (@category)  " +
+                        "WHERE b.sigungu=@sigungu  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
 
                     }
@@ -195,7 +194,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.emd=@emd  AND cd_category in (@category)  " +
+                        "WHERE b.emd=@emd  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
 
@@ -205,7 +204,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.ri=@ri  AND cd_category in (@category)  " +
+                        "WHERE b.ri=@ri  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
             }
@@ -220,7 +219,6 @@ namespace JALNOFEN
             db.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu);
             db.SelectCommand.Parameters.AddWithValue("@emd", emd);
             db.SelectCommand.Parameters.AddWithValue("@ri", ri);
-            db.SelectCommand.Parameters.AddWithValue("@category", category);
             db.Fill(dataSet);
 
             return dataSet;
@@ -293,7 +291,7 @@ namespace JALNOFEN
             {
                 if (Mbasin == DefineWord.instance.ALL && Sbasin == DefineWord.instance.ALL)
                 {
-                    sql = "SELECT DISTINCT sitename , cd_site FROM wq_site WHERE cd_category in (@category)  ORDER BY sitename;";
+                    sql = "SELECT DISTINCT sitename , cd_site FROM wq_site WHERE cd_category in ('" + category + "')  ORDER BY sitename;";
                 }
 
                 //대권역만존재
@@ -302,7 +300,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_basin AS b ON a.cd_basin = b.cd_sbasin " +
-                        "WHERE b.mname=@mbasin AND cd_category in (@category)    " +
+                        "WHERE b.mname=@mbasin AND cd_category in ('" + category + "')    " +
                         "ORDER BY a.sitename ;";
                 }
 
@@ -312,7 +310,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_basin AS b ON a.cd_basin = b.cd_sbasin " +
-                        "WHERE b.sname=@sbasin  AND cd_category in (@category)  " +
+                        "WHERE b.sname=@sbasin  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
             }
@@ -320,7 +318,6 @@ namespace JALNOFEN
             MySqlDataAdapter db = new MySqlDataAdapter(sql, dbCon.GetConn());
             db.SelectCommand.Parameters.AddWithValue("@mbasin", Mbasin);
             db.SelectCommand.Parameters.AddWithValue("@sbasin", Sbasin);
-            db.SelectCommand.Parameters.AddWithValue("@category", category);
             db.Fill(dataSet);
 
             return dataSet;
@@ -395,7 +392,7 @@ namespace JALNOFEN
             
                 if (MArea == DefineWord.instance.ALL && SArea == DefineWord.instance.ALL)
                 {
-                    sql = "SELECT DISTINCT sitename, cd_site FROM wq_site WHERE cd_category in (@category) ORDER BY sitename;";
+                    sql = "SELECT DISTINCT sitename, cd_site FROM wq_site WHERE cd_category in ('" + category + "') ORDER BY sitename;";
                 }
 
                 //대권역만존재
@@ -404,7 +401,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename, a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_area AS b ON a.cd_area = b.cd_sarea " +
-                        "WHERE b.mname=@marea  AND cd_category in (@category)  " +
+                        "WHERE b.mname=@marea  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
 
@@ -414,7 +411,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename, a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_area AS b ON a.cd_area = b.cd_sarea " +
-                        "WHERE b.sname=@sarea  AND cd_category in (@category)  " +
+                        "WHERE b.sname=@sarea  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
             }
@@ -423,7 +420,6 @@ namespace JALNOFEN
             MySqlDataAdapter db = new MySqlDataAdapter(sql, dbCon.GetConn());
             db.SelectCommand.Parameters.AddWithValue("@marea", MArea);
             db.SelectCommand.Parameters.AddWithValue("@sarea", SArea);
-            db.SelectCommand.Parameters.AddWithValue("@category", category);
             db.Fill(dataSet);
 
             return dataSet;
@@ -459,13 +455,12 @@ namespace JALNOFEN
             {
                 sql = "SELECT DISTINCT sitename, cd_site " +
                     "FROM wq_site " +
-                    "WHERE cd_category in (@category)  AND sitename like CONCAT('%', @word, '%') " +
+                    "WHERE cd_category in ('" + category + "')  AND sitename like CONCAT('%', @word, '%') " +
                     "ORDER BY sitename;";
             }
 
             MySqlDataAdapter db = new MySqlDataAdapter(sql, dbCon.GetConn());
             db.SelectCommand.Parameters.AddWithValue("@word", word);
-            db.SelectCommand.Parameters.AddWithValue("@category", category);
             db.Fill(dataSet);
 
             return dataSet;
@@ -497,7 +492,7 @@ namespace JALNOFEN
                 "FROM " + from + " AS a \r\n" +
                 "INNER JOIN wq_admin_site AS b \r\n" +
                 "ON a.cd_site =b.cd_site \r\n" +
-                "WHERE a.date >= @startDate AND a.date<= @endDate AND (b.cd_site=@siteCode ) "
+                "WHERE a.date >= @startDate AND a.date<= @endDate AND (b.cd_site=" + siteCode + " ) "
                 + "GROUP BY substring(a.date, 1, 4) , b.cd_site ORDER BY SUBSTRING(a.date, 1, 4),b.sitename;";
 
             }
@@ -511,7 +506,7 @@ namespace JALNOFEN
             "FROM " + from + " AS a \r\n" +
             "INNER JOIN wq_admin_site AS b \r\n" +
             "ON a.cd_site =b.cd_site \r\n" +
-            "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=@siteCode ) GROUP BY substring(a.date, 1, 7) , b.cd_site ORDER BY SUBSTRING(a.date, 1, 7),b.sitename;";
+            "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=" + siteCode + " ) GROUP BY substring(a.date, 1, 7) , b.cd_site ORDER BY SUBSTRING(a.date, 1, 7),b.sitename;";
 
             }
 
@@ -525,7 +520,7 @@ namespace JALNOFEN
                 "FROM " + from + " AS a \r\n" +
                 "INNER JOIN wq_admin_site AS b \r\n" +
                 "ON a.cd_site =b.cd_site \r\n" +
-                "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=@siteCode ) ORDER BY a.date ,b.sitename;";
+                "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=" + siteCode + " ) ORDER BY a.date ,b.sitename;";
 
 
             }
@@ -543,7 +538,7 @@ namespace JALNOFEN
                 "FROM " + from + " AS a \r\n" +
                 "INNER JOIN wq_admin_site AS b \r\n" +
                 "ON a.cd_site =b.cd_site \r\n" +
-                "WHERE  a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=@siteCode ) GROUP BY substring(a.date, 6, 2) , b.cd_site ORDER BY SUBSTRING(a.date, 6, 2),b.sitename;";
+                "WHERE  a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=" + siteCode + " ) GROUP BY substring(a.date, 6, 2) , b.cd_site ORDER BY SUBSTRING(a.date, 6, 2),b.sitename;";
 
             }
 
@@ -552,7 +547,6 @@ namespace JALNOFEN
             MySqlDataAdapter db = new MySqlDataAdapter(sql, dbCon.GetConn());
             db.SelectCommand.Parameters.AddWithValue("@startDate", start);
             db.SelectCommand.Parameters.AddWithValue("@endDate", EndDate);
-            db.SelectCommand.Parameters.AddWithValue("@siteCode", siteCode);
             db.Fill(ds);
 
             return ds;
@@ -573,7 +567,7 @@ namespace JALNOFEN
                 "FROM wq_environment AS a \r\n" +
                 "INNER JOIN wq_environment_site AS b \r\n" +
                 "ON a.cd_site =b.cd_site \r\n" +
-                "WHERE a.year >=@startYear AND a.year <= @endYear AND (a.count >= @startCount and a.count<=@endCount) AND(b.cd_site=@siteCode ) "
+                "WHERE a.year >=@startYear AND a.year <= @endYear AND (a.count >= @startCount and a.count<=@endCount) AND(b.cd_site=" + siteCode + " ) "
                 + "GROUP BY CAST(a.date AS DATE), b.cd_site,a.count ORDER BY CAST(a.date AS DATE),b.sitename;";
 
             MySqlDataAdapter db = new MySqlDataAdapter(sql, dbCon.GetConn());
@@ -585,7 +579,6 @@ namespace JALNOFEN
             // under its own conversion rules.
             db.SelectCommand.Parameters.AddWithValue("@startCount", Startcount);
             db.SelectCommand.Parameters.AddWithValue("@endCount", EndCount);
-            db.SelectCommand.Parameters.AddWithValue("@siteCode", siteCode);
             db.Fill(ds);
 
             return ds;
@@ -611,7 +604,7 @@ namespace JALNOFEN
                     "FROM " + from + " AS a \r\n" +
                     "INNER JOIN wq_site AS b \r\n" +
                     "ON a.cd_site =b.cd_site \r\n" +
-                    "WHERE a.date >= @startDate AND a.date<= @endDate AND (b.cd_site=@siteCode ) " +
+                    "WHERE a.date >= @startDate AND a.date<= @endDate AND (b.cd_site=" + siteCode + " ) " +
                     "GROUP BY substring(a.date, 1, 4) , b.cd_site ORDER BY substring(a.date, 1, 4),b.sitename;";
 
             }
@@ -625,7 +618,7 @@ namespace JALNOFEN
                     "FROM " + from + " AS a \r\n" +
                     "INNER JOIN wq_site AS b \r\n" +
                     "ON a.cd_site =b.cd_site \r\n" +
-                    "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=@siteCode ) GROUP BY substring(a.date, 1, 7) , b.cd_site ORDER BY substring(a.date, 1, 7),b.sitename;";
+                    "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=" + siteCode + " ) GROUP BY substring(a.date, 1, 7) , b.cd_site ORDER BY substring(a.date, 1, 7),b.sitename;";
 
             }
 
@@ -641,7 +634,7 @@ namespace JALNOFEN
                     "FROM " + from + " AS a \r\n" +
                     "INNER JOIN wq_site AS b \r\n" +
                     "ON a.cd_site =b.cd_site \r\n" +
-                    "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=@siteCode ) ORDER BY a.sampledate ,a.count, b.sitename;";
+                    "WHERE a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=" + siteCode + " ) ORDER BY a.sampledate ,a.count, b.sitename;";
 
 
             }
@@ -655,13 +648,12 @@ namespace JALNOFEN
                     "FROM " + from + " AS a \r\n" +
                     "INNER JOIN wq_site AS b \r\n" +
                     "ON a.cd_site =b.cd_site \r\n" +
-                    "WHERE  a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=@siteCode ) GROUP BY substring(a.date, 6, 2) , b.cd_site ORDER BY SUBSTRING(a.date, 6, 2),b.sitename;";
+                    "WHERE  a.date >= @startDate AND a.date<= @endDate AND(b.cd_site=" + siteCode + " ) GROUP BY substring(a.date, 6, 2) , b.cd_site ORDER BY SUBSTRING(a.date, 6, 2),b.sitename;";
 
             }
             MySqlDataAdapter db = new MySqlDataAdapter(sql, dbCon.GetConn());
             db.SelectCommand.Parameters.AddWithValue("@startDate", start);
             db.SelectCommand.Parameters.AddWithValue("@endDate", EndDate);
-            db.SelectCommand.Parameters.AddWithValue("@siteCode", siteCode);
             db.Fill(ds);
 
             return ds;
