@@ -476,7 +476,7 @@ namespace JALNOFEN
                                 FROM facility_discharge AS a 
                                 INNER JOIN facility_site AS b ON a.cd_facility = b.cd_facility
                                 WHERE (a.date >= @startDate AND  a.date <= @endDate) AND (b.cd_facility=" + Where + @")
-                                    GROUP BY SUBSTRING(a.date,1,7), a.number, b.cd_facility
+                                    GROUP BY SUBSTRING(a.date, 6, 2), a.number, b.cd_facility
                             ) sa
                         group by sa.dt, sa.cd_facility
                         ORDER BY sa.dt, sa.name;";

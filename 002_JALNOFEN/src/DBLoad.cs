@@ -31,13 +31,13 @@ namespace JALNOFEN {
 
             if (codecut == 2) {
 
-                cut = "b.code as '코드',b.sido as '시도'";
+                cut = "substring(b.code,1,2) as '코드',b.sido as '시도'";
             } else if (codecut == 5) {
 
-                cut = "b.code as '코드',b.sido as '시도',b.sigungu as '시군구'";
+                cut = "substring(b.code,1,5) as '코드',b.sido as '시도',b.sigungu as '시군구'";
             } else if (codecut == 8) {
 
-                cut = "b.code as '코드',b.sido as '시도',b.sigungu as '시군구',b.emd as '읍면동'";
+                cut = "substring(b.code,1,8) as '코드',b.sido as '시도',b.sigungu as '시군구',b.emd as '읍면동'";
             } else {
 
                 cut = "b.code as '코드',b.sido as '시도',b.sigungu as '시군구',b.emd as '읍면동',b.ri as '리'";
@@ -65,7 +65,7 @@ namespace JALNOFEN {
             string cut = "";
             if (CodeCut <= 8) {
 
-                cut = "a.cd_basin as '코드',b.mname as '단위유역'";
+                cut = "substring(a.cd_basin,1,8) as '코드',b.mname as '단위유역'";
             } else {
 
                 cut = "a.cd_basin as '코드',b.sname as '소유역'";
@@ -90,7 +90,7 @@ namespace JALNOFEN {
             string cut;
             if (CodeCut <= 4) {
 
-                cut = "a.cd_area as '코드',b.mname as '중권역'";
+                cut = "substring(a.cd_area,1,4) as '코드',b.mname as '중권역'";
             } else {
 
                 cut = "a.cd_area as '코드',b.sname as '소권역'";
@@ -200,7 +200,7 @@ namespace JALNOFEN {
                     }
                 } else {
                     if (category == DefineWord.instance.ALL) {
-                        return "SUM(a.bod_" + itemname + "),SUM(a.tp_" + itemname + "),SUM(a.tn_" + itemname + "),SUM(a." + itemname + "_bod_p),SUM(a." + itemname + "_tn_p),SUM(a." + itemname + "_tp_p)";
+                        return "SUM(a.bod_" + itemname + "),SUM(a.tn_" + itemname + "),SUM(a.tp_" + itemname + "),SUM(a." + itemname + "_bod_p),SUM(a." + itemname + "_tn_p),SUM(a." + itemname + "_tp_p)";
                     } else if (category == "배출") {
                         return "SUM(a." + itemname + "_bod_p),SUM(a." + itemname + "_tn_p),SUM(a." + itemname + "_tp_p)";
                     } else if (category == "발생") {
@@ -234,7 +234,7 @@ namespace JALNOFEN {
                     }
                 } else {
                     if (category == DefineWord.instance.ALL) {
-                        return "SUM(a.bod_" + itemname + "),SUM(a.tp_" + itemname + "),SUM(a.tn_" + itemname + "),SUM(a." + itemname + "_bod_np), SUM(a." + itemname + "_tn_np), SUM(a." + itemname + "_tp_np)";
+                        return "SUM(a.bod_" + itemname + "),SUM(a.tn_" + itemname + "),SUM(a.tp_" + itemname + "),SUM(a." + itemname + "_bod_np), SUM(a." + itemname + "_tn_np), SUM(a." + itemname + "_tp_np)";
                     } else if (category == "배출") {
                         return "SUM(a." + itemname + "_bod_np), SUM(a." + itemname + "_tn_np), SUM(a." + itemname + "_tp_np)";
                     } else if (category == "발생") {

@@ -267,15 +267,15 @@ namespace JALNOFEN
             string codequery = "";
             if (codecut == 2) // 시도
             {
-                codequery = "b.code as '코드',b.sido as '시도'";
+                codequery = "substring(b.code,1,2) as '코드',b.sido as '시도'";
             }
             else if (codecut == 5) // 시군구
             {
-                codequery = "b.code as '코드',b.sido as '시도',b.sigungu as '시군구'";
+                codequery = "substring(b.code,1,5) as '코드',b.sido as '시도',b.sigungu as '시군구'";
             }
             else if (codecut == 8) // 읍면동
             {
-                codequery = "b.code as '코드',b.sido as '시도',b.sigungu as '시군구',b.emd as '읍면동'";
+                codequery = "substring(b.code,1,8) as '코드',b.sido as '시도',b.sigungu as '시군구',b.emd as '읍면동'";
             }
             else // 리
             {
@@ -300,7 +300,7 @@ namespace JALNOFEN
             string query = "";
             string codequery = "";
             if (CodeCut <= 8) // mname
-                codequery = "a.cd_basin as '코드',b.mname as '단위유역'";
+                codequery = "substring(a.cd_basin,1,8) as '코드',b.mname as '단위유역'";
             else if (CodeCut > 8) // sname
                 codequery = "a.cd_basin as '코드',b.sname as '소유역' ";
 
@@ -323,7 +323,7 @@ namespace JALNOFEN
             string query = "";
             string codequery = "";
             if (CodeCut <= 4) // mname
-                codequery = "a.cd_area as '코드',b.mname as '중권역'";
+                codequery = "substring(a.cd_area,1,4) as '코드',b.mname as '중권역'";
             else if (CodeCut > 4) // sname
                 codequery = "a.cd_area as '코드',b.sname as '소권역' ";
 
