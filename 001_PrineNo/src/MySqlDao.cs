@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 using Newtonsoft.Json;
 using RestSharp;
-using DevExpress.Xpo;
 using System.Net.Http;
 using System.Net.NetworkInformation;
 
@@ -14,7 +13,8 @@ namespace PrineNo
     public class MySqlDao
     {
         //local DB Conn
-        private readonly string DB_CONN = "Data Source=db.example;Database=gw;User ID=gw;" +
+        private readonly string DB_CONN = System.Configuration.ConfigurationManager.ConnectionStrings["MySqlDao"]?.ConnectionString ??
+                                     "Data Source=db.example;Database=gw;User ID=gw;" +
                                      "Port=3989;Password=<DB_PASSWORD>;charset=utf8;Pooling=false;CheckParameters=false;";
         private MySqlConnection dbConn = null;
 
@@ -468,7 +468,7 @@ namespace PrineNo
             sqlQuery += " and b.date like '" + _date + "%'";
             if (_lists != "")
                 sqlQuery += " and (" + _lists + ")";
-            sqlQuery += " group by substring(b.date, 1, " + dt_ + "), a.name";
+            sqlQuery += " group by substring(b.date, 1, " + dt_ + "), a.cd_facility";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
@@ -500,7 +500,7 @@ namespace PrineNo
             sqlQuery += " and b.date like '" + _date + "%'";
             if (_lists != "")
                 sqlQuery += " and (" + _lists + ")";
-            sqlQuery += " group by substring(b.date, 1, " + dt_ + "), a.name";
+            sqlQuery += " group by substring(b.date, 1, " + dt_ + "), a.cd_facility";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
@@ -837,7 +837,7 @@ namespace PrineNo
             else
                 item = _prop.Item;
 
-            sqlQuery = "SELECT '" + _prop.Item + "', SUBSTRING(a.date, 1, 7) DATE, \n";
+            sqlQuery = "SELECT '" + _prop.Item + "', " + dateType + " DATE, \n";
             sqlQuery += MakeSubQuery(item, _prop.SiteCodes, _prop.SiteNames);
             sqlQuery += " FROM " + _tableName + " AS a INNER JOIN wq_site AS b ON a.cd_site = b.cd_site \n";
             sqlQuery += " WHERE a.date >= '" + _fromDate + "' AND a.date <= '" + _prop.ToDate + "'\n";
@@ -2709,7 +2709,7 @@ namespace PrineNo
         public DataTable SelectFind(string _words)
         {
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter("select sitename, (CASE cd_category WHEN 'A' THEN '하천' WHEN 'B' THEN '호소' " +
-                " WHEN 'D' THEN '농업' WHEN 'E' THEN '산단' WHEN 'F' THEN '도시' WHEN 'T' THEN '총량' END) cat,	" +
+                " WHEN 'D' THEN '농업' WHEN 'E' THEN '산단' WHEN 'F' THEN '도시' WHEN 'T' THEN '총량' WHEN 'K' THEN '자체' END) cat,	" +
                 " SUBSTRING_INDEX(SUBSTRING_INDEX( `admin`, ' ', 2), ' ', 2) region, lat, lon " +
                 " from wq_site " +
                 " where sitename like @words", dbConn);
