@@ -325,7 +325,7 @@ namespace PrineNo
             // times UpdateProgram runs.
             AutoUpdater.CheckForUpdateEvent -= AutoUpdaterOnCheckForUpdateEvent;
             AutoUpdater.CheckForUpdateEvent += AutoUpdaterOnCheckForUpdateEvent;
-            AutoUpdater.Start(@"https://updates.example/download/iwm/update.xml");
+            AutoUpdater.Start(System.Configuration.ConfigurationManager.AppSettings["UpdateXml"] ?? @"https://updates.example/download/iwm/update.xml");
         }
 
         private async void barToolbarControls_ItemClick(object sender, ItemClickEventArgs e)
