@@ -1,6 +1,6 @@
 // Stand-in for AutoUpdater.NET (namespace AutoUpdaterDotNET): the update check reads the update XML
-// (<item><version/><url/><changelog/><mandatory/></item>) from the URL it is given and compares its
-// version with the running program's; the update form is a plain dialog that downloads and starts
+// (<item><version/><url/><changelog/><mandatory/></item>) from the URL it is given (a relative one from
+// the program's folder) and compares its version with the running program's; the update form is a plain dialog that downloads and starts
 // the package.
 using System;
 using System.Diagnostics;
@@ -76,9 +76,10 @@ namespace AutoUpdaterDotNET
 
             try
             {
+                Uri uri = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), appCast);
                 XmlDocument doc = new XmlDocument();
                 using (WebClient client = new WebClient())
-                    doc.LoadXml(client.DownloadString(appCast));
+                    doc.LoadXml(client.DownloadString(uri));
 
                 XmlElement item = doc.DocumentElement;
                 Version offered = new Version(item["version"]?.InnerText.Trim());
@@ -87,8 +88,8 @@ namespace AutoUpdaterDotNET
                     CurrentVersion = offered.ToString(),
                     InstalledVersion = installed,
                     IsUpdateAvailable = offered > installed,
-                    DownloadURL = item["url"]?.InnerText.Trim(),
-                    ChangelogURL = item["changelog"]?.InnerText.Trim(),
+                    DownloadURL = item["url"] == null ? null : new Uri(uri, item["url"].InnerText.Trim()).ToString(),
+                    ChangelogURL = item["changelog"] == null ? null : new Uri(uri, item["changelog"].InnerText.Trim()).ToString(),
                     Mandatory = new Mandatory { Value = Mandatory || (item["mandatory"] != null && bool.Parse(item["mandatory"].InnerText.Trim())) }
                 };
             }
