@@ -69,7 +69,8 @@ namespace JALNOFEN {
           InitChart();
 
             if (ClstCount > 1) {
-       
+                    // The lines come from the template; no series of the previous chart is handed back.
+                    series = null;
                     LineSeriesView lsv = new LineSeriesView();
                     lsv.MarkerVisibility = DevExpress.Utils.DefaultBoolean.True;
                     lsv.LineMarkerOptions.Size = pointSize;
@@ -110,10 +111,56 @@ namespace JALNOFEN {
 
                 }
             }
-            // Only the single-line branch assigns the field, so template mode hands back whatever
-            // the field held before.
             ser = series;
             return Chart;
+        }
+
+        /// <summary>
+        /// Single-year load chart. One region gives a pie per substance (BOD, TN, TP) of the shares: the
+        /// sectors of LOAD_PIECHART, or point/non-point (LOADS_EMISSIONCHART) for the emission split (43).
+        /// Several regions give one full-stacked bar per region of those shares for the substance that
+        /// cboLoadChart picks. The share columns are found by the captions DataColumnManager gave them.
+        /// </summary>
+        public void MakeLoadChart(DataTable dt, CheckedListBoxControl clst, int loadSelectedCondition, ComboBoxEdit cboLoadChart, out Series[] ser) {
+            string[] substances = { "BOD", "TN", "TP" };
+            string[] parts = loadSelectedCondition == 43 ? defineWord.LOADS_EMISSIONCHART : defineWord.LOAD_PIECHART;
+            int select = Math.Max(cboLoadChart.SelectedIndex, 0);
+            int nameColumn = dt.Columns.IndexOf("일자") - 1;
+
+            // Caption of a share: sector initial, "_" for emission, substance, "_P"/"_NP" for point/non-point.
+            // With one row the 전체 combo offers 발생/배출, with several 발생BOD..TP then 배출BOD..TP.
+            string middle = "_", end = "";
+            if (loadSelectedCondition == 48 || (loadSelectedCondition == 46 && (dt.Rows.Count > 1 ? select / 3 : select) == 0)) middle = "";
+            if (loadSelectedCondition == 49) end = "_P";
+            if (loadSelectedCondition == 50) end = "_NP";
+            Func<int, string, string> column = (part, substance) => loadSelectedCondition == 43
+                ? "_" + substance + (part == 0 ? "_P" : "_NP")
+                : parts[part].Substring(0, 1) + middle + substance + end;
+            Func<DataRow, string, double> value = (row, name) => row.IsNull(name) ? 0 : Convert.ToDouble(row[name]);
+
+            if (clst.CheckedItemsCount > 1) {
+                string substance = substances[select % substances.Length];
+                series = new Series[parts.Length];
+                for (int i = 0; i < parts.Length; i++) {
+                    series[i] = new Series(parts[i], ViewType.FullStackedBar);
+                    series[i].ArgumentScaleType = ScaleType.Qualitative;
+                    foreach (DataRow row in dt.Rows) {
+                        series[i].Points.Add(new SeriesPoint(row[nameColumn].ToString(), value(row, column(i, substance))));
+                    }
+                    Chart.Series.Add(series[i]);
+                }
+            }
+            else {
+                series = new Series[substances.Length];
+                for (int i = 0; i < substances.Length; i++) {
+                    series[i] = new Series(substances[i], ViewType.Pie);
+                    for (int part = 0; part < parts.Length; part++) {
+                        series[i].Points.Add(new SeriesPoint(parts[part], value(dt.Rows[0], column(part, substances[i]))));
+                    }
+                    Chart.Series.Add(series[i]);
+                }
+            }
+            ser = series;
         }
 
     }

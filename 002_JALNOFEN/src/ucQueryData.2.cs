@@ -7,12 +7,8 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraCharts;
-using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Data;
-using DevExpress.Data.Filtering;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 
 namespace JALNOFEN

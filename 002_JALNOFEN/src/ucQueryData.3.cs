@@ -1,29 +1,18 @@
-using DevExpress.Data;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraCharts.UI;
-using DevExpress.XtraCharts.Wizard;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using JALNOFEN.choice;
-using JALNOFEN.common;
 using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static JALNOFEN.common.DefineWord;
+using static JALNOFEN.DefineWord;
 
 namespace JALNOFEN
 {
     public partial class ucQueryData : UserControl
     {
-        int chartCount;
-        bool isDay = false;
-        bool isCodeChart = false;
-
         /// <summary>
         /// Runs on the UI thread once the worker has filled dataTable. It resets the chart flags,
         /// handles an empty result, then binds the grid and chart for whichever tab is selected.
@@ -35,9 +24,9 @@ namespace JALNOFEN
             isLoadChart = false;
             isDay = false;
 
-            // On an empty result the grid keeps whatever it was bound to before. Only the buttons,
-            // progress bar and chart are reset.
-            if (dataTable.Rows.Count < 1)
+            // On a failed query or an empty result the grid keeps whatever it was bound to before.
+            // Only the buttons, progress bar and chart are reset.
+            if (e.Error != null || dataTable.Rows.Count < 1)
             {
                 XtraMessageBox.Show("조건에 맞는 데이터가 없습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 SetButtonControl(true);
@@ -116,8 +105,8 @@ namespace JALNOFEN
 
                 case "tabSluice":
                     SetBandInit();
-                    // Only indexes 0 and 1 rebind the grid. Any other index leaves
-                    // GcView.DataSource as it was.
+                    // Each kind of site (dam, weir, water level, flow, rainfall) has its own column set;
+                    // yearly rainfall adds the year totals.
                     if (rdgSluice.SelectedIndex == 0)
                     {
                         GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 36, 0);
@@ -125,6 +114,13 @@ namespace JALNOFEN
                     else if(rdgSluice.SelectedIndex == 1)
                     {
                         GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 37, 0);
+                    }
+                    else if (rdgSluice.SelectedIndex >= 2)
+                    {
+                        CATEGORY columnSet = rdgSluice.SelectedIndex == 2 ? CATEGORY.Sluice_Waterlevel
+                            : rdgSluice.SelectedIndex == 3 ? CATEGORY.Sluice_Waterrate
+                            : sluiceCategory == 0 ? CATEGORY.Sluice_RainfallYear : CATEGORY.Sluice_Rainfall;
+                        GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)columnSet, 0);
                     }
 
                     SetGridView(true);
@@ -138,6 +134,10 @@ namespace JALNOFEN
                     else if (rdgSluice.SelectedIndex == 1)
                     {
                         dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.SLUICE_BO);
+                    }
+                    else
+                    {
+                        dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.SLUICE);
                     }
 
 

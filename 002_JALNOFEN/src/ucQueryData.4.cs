@@ -6,9 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
-using DevExpress.XtraEditors.DXErrorProvider;
-using JALNOFEN.dbcon;
 using DevExpress.Utils;
 
 namespace JALNOFEN
@@ -178,7 +175,7 @@ namespace JALNOFEN
         }
         public string SetLoadCondition()
         {
-            if (rdgLoadCondition.Visible)
+            if (rdgLoadCondition.Enabled)
             {
                 return rdgLoadCondition.Properties.Items[rdgLoadCondition.SelectedIndex].Value.ToString();
             }

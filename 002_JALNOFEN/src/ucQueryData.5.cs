@@ -392,6 +392,14 @@ namespace JALNOFEN
         }
 
         /// <summary>
+        /// 통계 기간 선택 변경시 발생되는 이벤트(수량탭)
+        /// </summary>
+        private void cboSluiceCategory_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            sluiceCategory = cboSluiceCategory.SelectedIndex;
+        }
+
+        /// <summary>
         /// 입력된 정보로 수위 조회
         /// </summary>
         /// <param name="code">지점코드</param>
@@ -402,7 +410,7 @@ namespace JALNOFEN
             // When the index changes, this raises rdgSluice_SelectedIndexChanged, which clears
             // clstSluice and refills cboSluiceCategory. That must happen before the site list is
             // rebuilt and the category is chosen below.
-            rdgSluice.SelectedIndex = 0;
+            rdgSluice.SelectedIndex = 2;
 
             DataTable admin = new DataTable();
             admin = dbCon.GetAdminCode("s_waterlevel_site", code).Tables[0];
@@ -462,7 +470,7 @@ namespace JALNOFEN
         public void SearchWaterrate(string code, string year)
         {
             GWPtab.SelectedPage = tabSluice;
-            rdgSluice.SelectedIndex = 1;
+            rdgSluice.SelectedIndex = 3;
 
             DataTable admin = new DataTable();
             admin = dbCon.GetAdminCode("s_waterrate_site", code).Tables[0];
@@ -514,7 +522,7 @@ namespace JALNOFEN
         public void SearchRainfall(string code, string year)
         {
             GWPtab.SelectedPage = tabSluice;
-            rdgSluice.SelectedIndex = 2;
+            rdgSluice.SelectedIndex = 4;
 
             DataTable admin = new DataTable();
             admin = dbCon.GetAdminCode("s_rainfall_site", code).Tables[0];
@@ -565,8 +573,7 @@ namespace JALNOFEN
         public void SearchDam(string code, string year)
         {
             GWPtab.SelectedPage = tabSluice;
-            // Uses radio index 0, the same as SearchWaterlevel; the site table s_dam_site is what
-            // differs.
+            // Radio index 0 is the dam item (s_dam).
             rdgSluice.SelectedIndex = 0;
 
             DataTable admin = new DataTable();
@@ -616,8 +623,7 @@ namespace JALNOFEN
         public void SearchBo(string code, string year)
         {
             GWPtab.SelectedPage = tabSluice;
-            // Uses radio index 1, the same as SearchWaterrate; the site table s_bo_site is what
-            // differs.
+            // Radio index 1 is the weir item (s_bo).
             rdgSluice.SelectedIndex = 1;
 
             DataTable admin = new DataTable();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -15,7 +16,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
-using JALNOFEN.librarys;
 using System.Data.SqlClient;
 using System.IO;
 using System.Collections.Concurrent;
@@ -389,8 +389,7 @@ namespace JALNOFEN
 
                     if (clstSluice.CheckedItems.Count > 0 && dataTable.Rows.Count > 0)
                     {
-                        // Index 0 charts dams and index 1 charts weirs. Any other index adds no
-                        // series but still resets the diagram.
+                        // Each kind of site charts its own columns; yearly rainfall adds the year totals.
                         if (rdgSluice.SelectedIndex == 0)
                         {
                             jalnofenChart.AddChartSeries(dataTable, chartCount, clstSluice, defineWord.SLUICE_DAMCHART, cboSluiceChart.SelectedIndex, chartPointSize, out series);
@@ -400,6 +399,14 @@ namespace JALNOFEN
                         {
                             jalnofenChart.AddChartSeries(dataTable, chartCount, clstSluice, defineWord.SLUICE_BOCHART, cboSluiceChart.SelectedIndex, chartPointSize, out series);
                             setChartClstAdd(clstSluiceChart, defineWord.SLUICE_BOCHART);
+                        }
+                        else if (rdgSluice.SelectedIndex >= 2)
+                        {
+                            string[] sluiceChart = rdgSluice.SelectedIndex == 2 ? defineWord.SLUICE_WATERLEVELCHART
+                                : rdgSluice.SelectedIndex == 3 ? defineWord.SLUICE_WATERRATECHART
+                                : sluiceCategory == 0 ? defineWord.SLUICE_RAINFALL_YEARCHART : defineWord.SLUICE_RAINFALLCHART;
+                            jalnofenChart.AddChartSeries(dataTable, chartCount, clstSluice, sluiceChart, cboSluiceChart.SelectedIndex, chartPointSize, out series);
+                            setChartClstAdd(clstSluiceChart, sluiceChart);
                         }
 
                         jalnofenChart.SetDiagram(this.chartview, isDay);
@@ -858,6 +865,7 @@ namespace JALNOFEN
         {
             // The template view applies only to series created later. The loop below resizes the
             // series already on the chart.
+            chartPointSize = (int)barPointsize.EditValue + 1;
             LineSeriesView linemo = new LineSeriesView();
             linemo.MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
             ((SimpleMarker)linemo.LineMarkerOptions).Size = chartPointSize;
@@ -872,6 +880,48 @@ namespace JALNOFEN
                     ((LineSeriesView)this.series[i].View).MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
                     ((SimpleMarker)((LineSeriesView)this.series[i].View).LineMarkerOptions).Size = (int)barPointsize.EditValue + 1;
                 }
+            }
+        }
+
+        // 차트 설정: 보이는 시리즈의 선, 마커, 색, 이름을 ChartForm에서 바꾼다
+        private void BtnChartSet_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // A chart of several sites is drawn from the series template and has no series to set.
+            if (series == null)
+            {
+                return;
+            }
+
+            arrSeriesIndex = Enumerable.Range(0, series.Length).Where(i => series[i].Visible).ToArray();
+            palette = chartview.GetPaletteEntries(series.Length);
+            if (dicPalette == null)
+            {
+                dicPalette = new Dictionary<string, PaletteEntry>();
+            }
+            for (int i = 0; i < series.Length; i++)
+            {
+                if (!dicPalette.ContainsKey(series[i].Name))
+                {
+                    dicPalette[series[i].Name] = palette[i];
+                }
+            }
+
+            using (ChartForm chartForm = new ChartForm())
+            {
+                chartForm.SetChartSeries(arrSeriesIndex.Select(i => series[i]).ToArray(), dicPalette, chartCount);
+                chartForm.FormSendEvent += ChartForm_FormSendEvent;
+                chartForm.ShowDialog(this);
+            }
+        }
+
+        // 차트 설정 적용: 고친 이름(Tag)을 시리즈 이름으로, 마커 색을 시리즈별 색깔로 남긴다
+        private void ChartForm_FormSendEvent(Series[] sendSeries)
+        {
+            for (int i = 0; i < sendSeries.Length; i++)
+            {
+                Series changed = series[arrSeriesIndex[i]];
+                changed.Name = ((ChartElement)sendSeries[i]).Tag.ToString();
+                dicPalette[changed.Name] = new PaletteEntry(((LineSeriesView)changed.View).LineMarkerOptions.Color);
             }
         }
 

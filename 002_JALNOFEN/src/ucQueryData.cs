@@ -1,6 +1,4 @@
-using DevExpress.Data;
 using DevExpress.Utils.Behaviors;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -12,10 +10,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraCharts.UI;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 
 namespace JALNOFEN
 {
