@@ -27,7 +27,6 @@ namespace DevExpress.XtraBars
     {
         public string Caption { get; set; } = "";
         public string Name { get; set; } = "";
-        public int Id { get; set; }
         public bool Enabled { get; set; } = true;
 
         public event ItemClickEventHandler ItemClick;
@@ -210,8 +209,6 @@ namespace DevExpress.XtraBars.Navigation
         }
 
         public int Count => owner.TabPages.Count;
-
-        public NavigationPageBase this[int index] => (NavigationPageBase)owner.TabPages[index];
 
         public void AddRange(NavigationPageBase[] pages)
         {

@@ -14,13 +14,13 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Line, Bar, FullStackedBar, Pie }
+    public enum ViewType { Line, FullStackedBar, Pie }
 
     public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
 
-    public enum ScaleMode { Automatic, Continuous, Manual }
+    public enum ScaleMode { Automatic, Manual }
 
-    public enum NumericFormat { General, Number, Percent }
+    public enum NumericFormat { General, Number }
 
     public enum MarkerKind { Circle, Cross, Diamond, Hexagon, InvertedTriangle, Pentagon, Plus, Square, Star, Triangle }
 
@@ -68,11 +68,6 @@ namespace DevExpress.XtraCharts
         internal override bool IsXY => true;
     }
 
-    public class SideBySideBarSeriesView : SeriesViewBase
-    {
-        internal override bool IsXY => true;
-    }
-
     public class FullStackedBarSeriesView : SeriesViewBase
     {
         internal override bool IsXY => true;
@@ -106,11 +101,6 @@ namespace DevExpress.XtraCharts
         public void Add(SeriesPoint point)
         {
             points.Add(point);
-        }
-
-        public void AddRange(SeriesPoint[] newPoints)
-        {
-            points.AddRange(newPoints);
         }
 
         internal void Clear()
@@ -174,10 +164,6 @@ namespace DevExpress.XtraCharts
     {
         private readonly SeriesPointCollection points = new SeriesPointCollection();
 
-        public Series()
-        {
-        }
-
         public Series(string name, ViewType viewType)
         {
             Name = name;
@@ -223,7 +209,6 @@ namespace DevExpress.XtraCharts
             switch (viewType)
             {
                 case ViewType.Line: return new LineSeriesView();
-                case ViewType.Bar: return new SideBySideBarSeriesView();
                 case ViewType.FullStackedBar: return new FullStackedBarSeriesView();
                 default: return new PieSeriesView();
             }

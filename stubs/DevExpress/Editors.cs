@@ -293,10 +293,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem()
-        {
-        }
-
         public RadioGroupItem(object value, string description)
         {
             Value = value;
@@ -372,11 +368,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public int Count => List.Count;
 
-        public object this[int index]
-        {
-            get { return List[index]; }
-            set { List[index] = value; }
-        }
+        public object this[int index] => List[index];
 
         public int Add(object item)
         {
@@ -407,10 +399,6 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItem
     {
         private CheckState checkState;
-
-        public CheckedListBoxItem()
-        {
-        }
 
         public CheckedListBoxItem(object value) : this(value, false)
         {

@@ -66,7 +66,6 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; } = "";
         public string Name { get; set; } = "";
         public string Caption { get; set; } = "";
-        public bool Visible { get; set; } = true;
         public RepositoryItem ColumnEdit { get; set; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();

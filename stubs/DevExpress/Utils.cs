@@ -10,14 +10,11 @@ namespace DevExpress.Utils
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
-    public enum VertAlignment { Default, Top, Center, Bottom }
-
     public enum FormatType { None, Numeric, DateTime, Custom }
 
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
     }
 
     public class AppearanceOptions
@@ -25,7 +22,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     /// <summary>Appearance settings of an element; held as given.</summary>
@@ -82,10 +78,6 @@ namespace DevExpress.Utils
     {
         private readonly ToolTip toolTip = new ToolTip();
         private object shownObject;
-
-        public ToolTipController()
-        {
-        }
 
         public ToolTipController(IContainer container)
         {
