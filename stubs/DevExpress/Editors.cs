@@ -273,6 +273,21 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
+
+    /// <summary>A plain Form with the DevExpress appearance and icon options.</summary>
+    public class XtraForm : Form
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+    }
+
+    public class FormIconOptions
+    {
+        public bool ShowIcon { get; set; } = true;
+        public Icon Icon { get; set; }
+        public Image Image { get; set; }
+    }
 }
 
 namespace DevExpress.XtraEditors.Controls
