@@ -1,9 +1,7 @@
 using DevExpress.Map;
 using DevExpress.XtraEditors;
 using DevExpress.XtraMap;
-using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraSplashScreen;
-using PrineNo.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;

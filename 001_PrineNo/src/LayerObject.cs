@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DevExpress.XtraMap;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using JALNOFEN.COMMON;
 
 namespace PrineNo
 {
@@ -749,7 +748,7 @@ namespace PrineNo
             int count = 0;
             IEnumerable<MapItem> items = UpdateProperties.Items;
             List<object> _columnAlignments = UpdateProperties.ColumnsAlign;
-            List<object> _columnWidth = UpdateProperties.ColumnWidth;
+            int _columnWidth = UpdateProperties.ColumnWidth;
 
             columnNames.Clear();
             try

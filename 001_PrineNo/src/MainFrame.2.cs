@@ -14,45 +14,23 @@ using AutoUpdaterDotNET;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Helpers;
-using DevExpress.Utils.Menu;
-using DevExpress.Utils.Paint;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.FluentDesignSystem;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Drawing;
-using DevExpress.XtraBars.Ribbon.Painter;
-using DevExpress.XtraBars.ToolbarForm;
-using DevExpress.XtraBars.Toolbox;
-using DevExpress.XtraBars.Toolbox.ViewInfo;
-using DevExpress.XtraBars.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraMap;
 using DevExpress.XtraSpreadsheet;
 
-using GisStd;
 
 using JALNOFEN;
 
-using PrineNo.Common;
-using PrineNo.DTA;
-using PrineNo.Permission;
-using PrineNo.Provider;
-using PrineNo.Smart;
 
 using MySql.Data.MySqlClient;
 

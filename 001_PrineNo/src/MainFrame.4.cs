@@ -1,20 +1,9 @@
 using DevExpress.XtraMap;
-using PrineNo.gViewer;
-using PrineNo.Popup;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PrineNo.form;
-using PrineNo.JALNOFEN;
 using JALNOFEN;
-using PrineNo.JALNOFEN.frm;
-using JALNOFEN.frm;
-using PrineNo.Wiget;
-using PrineNo.gViewer.TestLayer;
-using PrineNo.MapMenu;
-using PrineNo.command;
-using PrineNo.Template;
 
 namespace PrineNo
 {

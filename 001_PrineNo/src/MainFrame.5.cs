@@ -12,8 +12,6 @@ using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Drawing;
-using DevExpress.XtraMap.Native;
 using DevExpress.XtraGrid.Columns;
 using static PrineNo.Utilities;
 using Newtonsoft.Json.Linq;
@@ -708,20 +706,6 @@ namespace PrineNo
                 Cursor = Cursors.Default;
             }
         }
-
-		private void tabMain_SelectedPageChanged(object sender, SelectedPageChangedEventArgs e)
-		{
-			// Only the first page shows the dock panel. Leaving that page hides it, and returning
-			// brings back whatever visibility the user last set.
-			if (tabMain.SelectedTabPageIndex == 0)
-			{
-				dockPanel.Visibility = lastDockStatus;
-			}
-			else
-			{
-				dockPanel.Visibility = DockVisibility.Hidden;
-			}
-		}
 
 		private void dockPanel_DockChanged(object sender, EventArgs e)
 		{

@@ -15,8 +15,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Layout;
-using DevExpress.XtraMap.Native;
 
 namespace PrineNo
 {

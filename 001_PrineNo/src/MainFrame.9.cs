@@ -5,16 +5,13 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraTab;
 using DevExpress.XtraCharts;
 using AutoUpdaterDotNET;
 using DevExpress.XtraBars.Docking;
-using DevExpress.Xpo;
 using RestSharp;
 using Newtonsoft.Json;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Forms;
 using DevExpress.XtraMap;
 using DevExpress.XtraEditors.Repository;
 

@@ -8,13 +8,10 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
-using DevExpress.Data;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Native;
 using DevExpress.XtraEditors;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.Xpo;
 
 using Newtonsoft.Json;
 using AutoUpdaterDotNET;
@@ -27,12 +24,10 @@ using MySql.Data.MySqlClient;
 
 using MathNet.Numerics;
 using MathNet.Numerics.Distributions;
-using PrineNo.Biz.Commons;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.DataAccess.Excel;
 
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 
-using PrineNo.Networks;
 
 using DevExpress.Utils;
 using DevExpress.XtraMap;
@@ -20,16 +19,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.XtraMap.Drawing;
-using DevExpress.XtraNavBar;
-using DevExpress.XtraBars.Helpers;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraLayout;
-using DevExpress.Map.Native;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraRichEdit.Import.Rtf;
 using MathNet.Numerics.Statistics;
 
 namespace PrineNo

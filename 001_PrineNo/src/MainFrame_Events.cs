@@ -190,6 +190,13 @@ namespace PrineNo
             }
         }
         /// <summary>
+        /// A double click on the map is left to the map itself: no job of the program starts from it.
+        /// </summary>
+        private void mapControl_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+        }
+
+        /// <summary>
         /// Second half of the river click-through. The MouseClick handler runs first and sets
         /// hitFlag after it turns off selection on a river layer under the cursor. Here the flag is
         /// consumed once and selection is turned back on for the clicked item's layer. The handler

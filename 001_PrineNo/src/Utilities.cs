@@ -1,13 +1,21 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraMap;
+using MathNet.Numerics.Statistics;
+using Newtonsoft.Json.Linq;
+using RestSharp;
 
 namespace PrineNo
 {
@@ -218,6 +226,186 @@ namespace PrineNo
         public static int CheckMarkerType(MarkerType type)
         {
             return (int)type;
+        }
+
+        /// <summary>
+        /// A config.ini [System] value as text ("True"/"False", a number or a colour); "" for a key the file lacks.
+        /// </summary>
+        public static string GetConfigData(Hashtable htGeneral, string key)
+        {
+            return Convert.ToString(htGeneral[key]);
+        }
+
+        /// <summary>
+        /// The config.ini entry (marker type and colour) of the layer of that name.
+        /// </summary>
+        public static GeneralConfigObject GetConfigDataObject(Hashtable htGeneral, string layerName)
+        {
+            return htGeneral[layerName] as GeneralConfigObject;
+        }
+
+        /// <summary>
+        /// The colours of the colorramps.ini ramp with that ID ("COLOR1", ...).
+        /// </summary>
+        public static List<Color> GetColorrampData(Hashtable htColorramps, string colorId)
+        {
+            return ((ColorRampObject)htColorramps[colorId]).ColorGradient;
+        }
+
+        /// <summary>
+        /// The marea.ini targets (grade, BOD, TP) of a 중권역 code.
+        /// </summary>
+        public static MiddleAreaObject GetMiddleAreaDataObject(Hashtable htMiddleArea, string code)
+        {
+            return htMiddleArea[code] as MiddleAreaObject;
+        }
+
+        /// <summary>
+        /// The legend icon of a shown point layer: the index, in the marker icons, of its items' marker; -1 for a
+        /// missing, hidden or empty layer.
+        /// </summary>
+        public static int GetLegendItemIndex(VectorItemsLayer layer)
+        {
+            if (layer == null || !layer.Visible || layer.Data == null)
+                return -1;
+            MapBubble bubble = layer.Data.Items.OfType<MapBubble>().FirstOrDefault();
+            return bubble == null ? -1 : CheckMarkerType(bubble.MarkerType);
+        }
+
+        /// <summary>
+        /// Every node of the tree, each before its children.
+        /// </summary>
+        public static IEnumerable<TreeNode> FlattenTree(this TreeView tv)
+        {
+            return FlattenNodes(tv.Nodes);
+        }
+
+        private static IEnumerable<TreeNode> FlattenNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in FlattenNodes(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        private static readonly Dictionary<string, string> FacilityCodes = new Dictionary<string, string>
+        {
+            { "공공하수처리시설", "W" }, { "소규모 공공하수처리시설", "V" }, { "분뇨처리시설", "F" }, { "가축분뇨 공공처리시설", "S" },
+            { "산업단지 폐수종말처리시설", "I" }, { "농공단지 폐수종말처리시설", "A" }, { "매립시설", "L" }
+        };
+
+        /// <summary>
+        /// The facility code of an environmental-facility layer (공공하수처리시설 "W" ... 매립시설 "L"); "" for others.
+        /// </summary>
+        public static string GetCategoryCodeFromLayerName(string layerName)
+        {
+            string code;
+            return FacilityCodes.TryGetValue(layerName, out code) ? code : "";
+        }
+
+        /// <summary>
+        /// Whether the background map's server answers: a connection to its host is tried for two seconds.
+        /// </summary>
+        public static bool IsConnectedToInternet()
+        {
+            Uri map = new Uri(UserConstants.GetMapAddress(UserConstants.mapTypeNumber));
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                    return client.ConnectAsync(map.Host, map.Port).Wait(2000) && client.Connected;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Finds the address with Kakao's address search (server and REST key are the KakaoAddress and KakaoKey
+        /// settings) and centres the map on its first match.
+        /// </summary>
+        public static void ConvertAddressToLonLatWithKakao(string address, MapControl map)
+        {
+            RestClient client = new RestClient(ConfigurationManager.AppSettings["KakaoAddress"] ?? "https://dapi.kakao.com/v2/local/search/address.json");
+            RestRequest request = new RestRequest(Method.GET);
+            request.AddHeader("Authorization", "KakaoAK " + ConfigurationManager.AppSettings["KakaoKey"]);
+            request.AddParameter("query", address);
+            IRestResponse response = client.Execute(request);
+            JToken match = response.StatusCode == HttpStatusCode.OK ? JObject.Parse(response.Content)["documents"]?.FirstOrDefault() : null;
+            if (match == null)
+            {
+                UserMessageBox("주소를 찾을 수 없습니다.", MessageBoxType.INFORMATION);
+                return;
+            }
+            map.SetCenterPoint(new GeoPoint(double.Parse((string)match["y"], CultureInfo.InvariantCulture), double.Parse((string)match["x"], CultureInfo.InvariantCulture)), false);
+        }
+
+        /// <summary>
+        /// Turns double buffering of the control on or off (the protected DoubleBuffered property).
+        /// </summary>
+        public static void DoubleBuffering(Control c, bool on)
+        {
+            typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(c, on, null);
+        }
+
+        /// <summary>
+        /// The program's version for the status bar.
+        /// </summary>
+        public static string ShowBuildNumber()
+        {
+            return "Ver. " + Assembly.GetExecutingAssembly().GetName().Version;
+        }
+
+        /// <summary>
+        /// Asks for a file name and saves the map's picture there, as PNG, JPEG or BMP by the chosen filter.
+        /// </summary>
+        public static void SaveCurrentScreen(MapControl map)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "PNG (*.png)|*.png|JPEG (*.jpg)|*.jpg|BMP (*.bmp)|*.bmp", FileName = "map.png" })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                ImageFormat[] formats = { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp };
+                using (Bitmap picture = new Bitmap(map.Width, map.Height))
+                {
+                    map.DrawToBitmap(picture, new Rectangle(0, 0, map.Width, map.Height));
+                    picture.Save(dialog.FileName, formats[dialog.FilterIndex - 1]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A colour written as ARGB hex ("ff000000"), as HTML ("#8cfb8a") or by name ("Red").
+        /// </summary>
+        public static Color ConvertStringToColor(string s)
+        {
+            int argb;
+            if (s.Length == 8 && int.TryParse(s, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+                return Color.FromArgb(argb);
+            return ColorTranslator.FromHtml(s);
+        }
+
+        /// <summary>
+        /// True, after telling the user, when the editor's text is not a number.
+        /// </summary>
+        public static bool IsNotNumeric2(TextEdit edit)
+        {
+            double value;
+            if (double.TryParse(edit.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+                return false;
+            UserMessageBox("숫자를 입력하세요.", MessageBoxType.WARNING);
+            edit.Focus();
+            return true;
+        }
+
+        /// <summary>
+        /// The population standard deviation of the values.
+        /// </summary>
+        public static double StandardDeviation(List<double> values)
+        {
+            return values.PopulationStandardDeviation();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (the toolkit can't be had here): DevExpress.XtraEditors and its .Controls and
+// Stand-in for DevExpress (the toolkit can't be had here): DevExpress.XtraEditors and its .Controls, .Registrator, .ViewInfo, .Drawing and
 // .Repository namespaces, plainly. Each editor is the nearest WinForms control with the DevExpress members
 // the callers use.
 using System;
@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -32,21 +33,91 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class SimpleButton : Button
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, BottomCenter, BeforeText, AfterText, AboveText, BelowText, Top }
+
+    public enum ImageAlignToText { None, LeftCenter, LeftTop, RightCenter, TopCenter, BottomCenter }
+
+    public class SimpleButtonImageOptions
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public Image Image { get; set; }
+        public object ImageList { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public ImageLocation Location { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
     }
 
-    public class PanelControl : Panel
+    /// <summary>A button; ToolTip is shown as the button's tool tip.</summary>
+    public class SimpleButton : Button
     {
+        private readonly ToolTip toolTip = new ToolTip();
+        private string toolTipText = "";
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        public string ToolTipTitle { get; set; } = "";
+        public BorderStyles ButtonStyle { get; set; }
+
+        public bool AllowFocus
+        {
+            get { return GetStyle(ControlStyles.Selectable); }
+            set { SetStyle(ControlStyles.Selectable, value); }
+        }
+
+        public string ToolTip
+        {
+            get { return toolTipText; }
+            set
+            {
+                toolTipText = value;
+                toolTip.SetToolTip(this, value);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) toolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public new BorderStyles BorderStyle { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class SplitterControl : Splitter
     {
     }
 
+    /// <summary>A text box; EditValue is its text.</summary>
     public class TextEdit : TextBox
     {
+        public TextEdit()
+        {
+            Properties = new RepositoryItemTextEdit(this);
+        }
+
+        public RepositoryItemTextEdit Properties { get; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = Convert.ToString(value); }
+        }
     }
 
     /// <summary>A date editor holding its date as the text the caller gives (e.g. "yyyy-MM-dd").</summary>
@@ -54,6 +125,7 @@ namespace DevExpress.XtraEditors
     {
     }
 
+    /// <summary>A check box; EditValue is its checked state.</summary>
     public class CheckEdit : CheckBox
     {
         public CheckEdit()
@@ -62,6 +134,13 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemCheckEdit Properties { get; }
+        public bool AutoSizeInLayoutControl { get; set; }
+
+        public object EditValue
+        {
+            get { return Checked; }
+            set { Checked = Convert.ToBoolean(value); }
+        }
     }
 
     /// <summary>
@@ -80,12 +159,26 @@ namespace DevExpress.XtraEditors
 
         internal IList OwnItems => base.Items;
 
+        public object EditValue
+        {
+            get { return SelectedItem ?? (object)Text; }
+            set { Text = Convert.ToString(value); }
+        }
+
+        public string ToolTip { get; set; } = "";
+
         public override int SelectedIndex
         {
             get { return base.SelectedIndex; }
             set { base.SelectedIndex = value >= 0 && value < base.Items.Count ? value : -1; }
         }
     }
+
+    public enum RadioGroupItemsLayout { Default, Column, Flow }
+
+    public enum RadioItemHorzAlignment { Default, Near, Center, Far, Left }
+
+    public enum RadioItemVertAlignment { Default, Top, Center, Bottom }
 
     /// <summary>
     /// A group of radio buttons built from Properties.Items, laid out in Properties.Columns columns (0 = all in
@@ -98,10 +191,17 @@ namespace DevExpress.XtraEditors
 
         public RadioGroup()
         {
-            Properties = new RepositoryItemRadioGroup(this);
+            EditorClassInfo info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            Properties = info != null ? (RepositoryItemRadioGroup)Activator.CreateInstance(info.RepositoryType) : new RepositoryItemRadioGroup();
+            Properties.SetOwner(this);
         }
 
+        /// <summary>The registered name of the editor, by which its repository item type is found.</summary>
+        public virtual string EditorTypeName => "RadioGroup";
+
         public RepositoryItemRadioGroup Properties { get; }
+
+        public object MenuManager { get; set; }
 
         public event EventHandler SelectedIndexChanged;
 
@@ -205,6 +305,8 @@ namespace DevExpress.XtraEditors
         public int CheckedItemsCount => CheckedItems.Count;
 
         public ToolTipController ToolTipController { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public CheckStyles CheckStyle { get; set; }
 
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
 
@@ -274,6 +376,121 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool ShowToolTips { get; set; } = true;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>A text box showing the chosen colour; a click opens a colour dialog, and a new colour raises EditValueChanged.</summary>
+    public class ColorEdit : TextEdit
+    {
+        private Color color = Color.Empty;
+
+        public ColorEdit()
+        {
+            ReadOnly = true;
+            Properties = new RepositoryItemColorEdit();
+        }
+
+        public new RepositoryItemColorEdit Properties { get; }
+
+        public string ToolTip { get; set; } = "";
+
+        public event EventHandler EditValueChanged;
+
+        public Color Color
+        {
+            get { return color; }
+            set
+            {
+                if (color == value) return;
+                color = value;
+                BackColor = value.IsEmpty ? SystemColors.Window : value;
+                Text = value.IsEmpty ? "" : value.Name;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public new object EditValue
+        {
+            get { return Color; }
+            set { Color = value is Color ? (Color)value : Color.Empty; }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            using (ColorDialog dialog = new ColorDialog { Color = Color })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) Color = dialog.Color;
+            }
+        }
+    }
+
+    public class SplitGroupPanel : PanelControl
+    {
+    }
+
+    /// <summary>Two panels side by side with a splitter between them; SplitterPosition is the first panel's width.</summary>
+    public class SplitContainerControl : Control, ISupportInitialize
+    {
+        private readonly Splitter splitter = new Splitter { Dock = DockStyle.Left };
+
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel { Dock = DockStyle.Left };
+            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            Controls.Add(Panel2);
+            Controls.Add(splitter);
+            Controls.Add(Panel1);
+        }
+
+        public SplitGroupPanel Panel1 { get; }
+        public SplitGroupPanel Panel2 { get; }
+
+        public int SplitterPosition
+        {
+            get { return Panel1.Width; }
+            set { Panel1.Width = value; }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>A small form shown while work is going on.</summary>
+    public class XtraWaitForm : XtraForm
+    {
+    }
+
     /// <summary>A plain Form with the DevExpress appearance and icon options.</summary>
     public class XtraForm : Form
     {
@@ -292,6 +509,24 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Close, Delete, OK, Plus, Minus }
+
+    public enum CheckStyles { Standard, Style1, Light }
+
+    public class EditorButton
+    {
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; }
+    }
+
     public class ItemCheckEventArgs : EventArgs
     {
         public ItemCheckEventArgs(int index, CheckState state)
@@ -334,12 +569,8 @@ namespace DevExpress.XtraEditors.Controls
     public class RadioGroupItemCollection : IEnumerable<RadioGroupItem>
     {
         private readonly List<RadioGroupItem> items = new List<RadioGroupItem>();
-        private readonly RadioGroup owner;
 
-        internal RadioGroupItemCollection(RadioGroup owner)
-        {
-            this.owner = owner;
-        }
+        internal RadioGroup Owner { get; set; }
 
         public int Count => items.Count;
 
@@ -348,19 +579,19 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(RadioGroupItem item)
         {
             items.Add(item);
-            owner?.ItemsChanged();
+            Owner?.ItemsChanged();
         }
 
         public void AddRange(RadioGroupItem[] newItems)
         {
             items.AddRange(newItems);
-            owner?.ItemsChanged();
+            Owner?.ItemsChanged();
         }
 
         public void Clear()
         {
             items.Clear();
-            owner?.ItemsChanged();
+            Owner?.ItemsChanged();
         }
 
         public IEnumerator<RadioGroupItem> GetEnumerator() => items.GetEnumerator();
@@ -441,6 +672,7 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; set; }
         public string Description { get; set; }
         public object Tag { get; set; }
+        public bool Enabled { get; set; } = true;
 
         public CheckState CheckState
         {
@@ -481,6 +713,11 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object value, bool isChecked)
         {
             return Add(new CheckedListBoxItem(value, isChecked));
+        }
+
+        public int Add(object value, string description, CheckState checkState, bool enabled)
+        {
+            return Add(new CheckedListBoxItem(value, description, checkState, null) { Enabled = enabled });
         }
 
         public void AddRange(CheckedListBoxItem[] newItems)
@@ -552,12 +789,61 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>Settings of an editor; standing alone or belonging to one editor.</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
+        public string Name { get; set; } = "";
+
+        /// <summary>The registered name of the editor these settings belong to.</summary>
+        public virtual string EditorTypeName => "";
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public int LinesCount { get; set; }
+        public new bool ReadOnly { get; set; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        private readonly TextBox owner;
+
+        public RepositoryItemTextEdit()
+        {
+        }
+
+        internal RepositoryItemTextEdit(TextBox owner)
+        {
+            this.owner = owner;
+        }
+
+        public bool AutoHeight { get; set; } = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
+
+        public int MaxLength
+        {
+            get { return owner?.MaxLength ?? 0; }
+            set { if (owner != null) owner.MaxLength = value; }
+        }
+
+        public bool ReadOnly
+        {
+            get { return owner != null && owner.ReadOnly; }
+            set { if (owner != null) owner.ReadOnly = value; }
+        }
+    }
+
+    public class RepositoryItemColorEdit : RepositoryItemTextEdit
+    {
+        public List<EditorButton> Buttons { get; } = new List<EditorButton>();
     }
 
     public class RepositoryItemColorPickEdit : RepositoryItemTextEdit
@@ -574,21 +860,63 @@ namespace DevExpress.XtraEditors.Repository
 
         internal RepositoryItemComboBox(ComboBoxEdit owner)
         {
+            this.owner = owner;
             Items = new ComboBoxItemCollection(owner);
         }
 
+        private readonly ComboBoxEdit owner;
+        private TextEditStyles textEditStyle;
+
         public ComboBoxItemCollection Items { get; }
+        public List<EditorButton> Buttons { get; } = new List<EditorButton>();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>DisableTextEditor and HideTextEditor allow choosing from the list only.</summary>
+        public TextEditStyles TextEditStyle
+        {
+            get { return textEditStyle; }
+            set
+            {
+                textEditStyle = value;
+                if (owner != null) owner.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            }
+        }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
-        private readonly RadioGroup owner;
+        private RadioGroup owner;
         private int columns;
 
-        internal RepositoryItemRadioGroup(RadioGroup owner)
+        public RepositoryItemRadioGroup()
         {
-            this.owner = owner;
-            Items = new RadioGroupItemCollection(owner);
+            Items = new RadioGroupItemCollection();
+        }
+
+        public override string EditorTypeName => "RadioGroup";
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public BorderStyles BorderStyle { get; set; }
+        public int ColumnIndent { get; set; }
+        public RadioGroupItemsLayout ItemsLayout { get; set; }
+        public RadioItemHorzAlignment ItemHorzAlignment { get; set; }
+        public RadioItemVertAlignment ItemVertAlignment { get; set; }
+        public Padding Padding { get; set; }
+
+        public void BeginUpdate()
+        {
+            owner?.SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            owner?.ResumeLayout();
+        }
+
+        internal void SetOwner(RadioGroup radioGroup)
+        {
+            owner = radioGroup;
+            Items.Owner = radioGroup;
         }
 
         public RadioGroupItemCollection Items { get; }
@@ -607,6 +935,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         private readonly CheckEdit owner;
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         internal RepositoryItemCheckEdit(CheckEdit owner)
         {
@@ -631,5 +961,110 @@ namespace DevExpress.XtraEditors.Repository
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
         public bool ShowTitle { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Registrator
+{
+    /// <summary>Marks a repository item class with the name of its static registration method.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class UserRepositoryItemAttribute : Attribute
+    {
+        public UserRepositoryItemAttribute(string registerMethodName)
+        {
+            RegisterMethodName = registerMethodName;
+        }
+
+        public string RegisterMethodName { get; }
+    }
+
+    /// <summary>The types that make up one editor, registered under its name.</summary>
+    public class EditorClassInfo
+    {
+        public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, DevExpress.XtraEditors.Drawing.BaseEditPainter painter, bool designTimeVisible, Image image)
+        {
+            Name = name;
+            EditorType = editorType;
+            RepositoryType = repositoryType;
+            ViewInfoType = viewInfoType;
+            Painter = painter;
+            DesignTimeVisible = designTimeVisible;
+            Image = image;
+        }
+
+        public string Name { get; }
+        public Type EditorType { get; }
+        public Type RepositoryType { get; }
+        public Type ViewInfoType { get; }
+        public DevExpress.XtraEditors.Drawing.BaseEditPainter Painter { get; }
+        public bool DesignTimeVisible { get; }
+        public Image Image { get; }
+    }
+
+    public class EditorClassInfoCollection : System.Collections.ObjectModel.Collection<EditorClassInfo>
+    {
+        /// <summary>The editor last registered under the name, or null.</summary>
+        public EditorClassInfo this[string name]
+        {
+            get
+            {
+                for (int i = Count - 1; i >= 0; i--)
+                {
+                    if (this[i].Name == name) return this[i];
+                }
+                return null;
+            }
+        }
+    }
+
+    public class EditorRegistrationInfo
+    {
+        public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
+
+        public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public class BaseEditViewInfo
+    {
+        public BaseEditViewInfo(RepositoryItem item)
+        {
+            Item = item;
+        }
+
+        public RepositoryItem Item { get; }
+    }
+
+    public class RadioGroupViewInfo : BaseEditViewInfo
+    {
+        public RadioGroupViewInfo(RepositoryItem item) : base(item)
+        {
+        }
+
+        /// <summary>The least height of one radio item, in pixels.</summary>
+        protected virtual int MinItemHeight => 0;
+    }
+}
+
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class BaseEditPainter
+    {
+    }
+
+    public class RadioGroupPainter : BaseEditPainter
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, Numeric, DateTime, RegEx, Simple, Regular }
+
+    public class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
     }
 }

@@ -691,7 +691,11 @@ namespace DevExpress.XtraMap
         public LegendItemsSortOrder SortOrder { get; set; }
         public string RangeStopsFormat { get; set; } = "";
         public ImageList ImageList { get; set; }
-        public List<ColorLegendItem> CustomItems { get; } = new List<ColorLegendItem>();
+        public MapLegendItemCollection CustomItems { get; } = new MapLegendItemCollection();
+    }
+
+    public class MapLegendItemCollection : List<ColorLegendItem>
+    {
     }
 
     public class ColorScaleLegend : MapLegendBase
@@ -794,7 +798,8 @@ namespace DevExpress.XtraMap
 
         public CreatableMapItemKind? CreateMode { get; private set; }
         public List<MapItem> ActiveItems { get; } = new List<MapItem>();
-        public bool CanRemoveItems { get { return ActiveItems.Count > 0; } }
+        /// <summary>Whether RemoveItems may remove items.</summary>
+        public bool CanRemoveItems { get; set; }
 
         public void SetCreateMode(CreatableMapItemKind kind)
         {
@@ -808,6 +813,8 @@ namespace DevExpress.XtraMap
 
         public void RemoveItems(IEnumerable<MapItem> items)
         {
+            if (!CanRemoveItems)
+                return;
             foreach (MapItem item in items.ToList())
             {
                 ActiveItems.Remove(item);
@@ -843,6 +850,7 @@ namespace DevExpress.XtraMap
         public bool EnableAnimation { get; set; }
         public bool EnableRotation { get; set; }
         public RenderMode RenderMode { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public double ZoomLevel { get; set; } = 1;
         public double MinZoomLevel { get; set; } = 1;
         public GeoPoint CenterPoint { get; set; } = new GeoPoint();

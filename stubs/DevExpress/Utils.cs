@@ -10,11 +10,14 @@ namespace DevExpress.Utils
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
+    public enum VertAlignment { Default, Top, Center, Bottom }
+
     public enum FormatType { None, Numeric, DateTime, Custom }
 
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
     }
 
     public class AppearanceOptions
@@ -22,6 +25,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
+        public bool UseTextOptions { get; set; }
     }
 
     /// <summary>Appearance settings of an element; held as given.</summary>
@@ -70,6 +74,13 @@ namespace DevExpress.Utils
 
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public object SuperTip { get; set; }
+    }
+
+    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
+
     /// <summary>
     /// Asks its owner, through GetActiveObjectInfo, what to show for the point under the mouse in a
     /// control that uses it, and shows that text in a WinForms ToolTip.
@@ -84,7 +95,11 @@ namespace DevExpress.Utils
             container.Add(this);
         }
 
+        public int AutoPopDelay { get; set; } = 5000;
+        public bool KeepWhileHovered { get; set; }
+
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
 
         /// <summary>Called by a control using this controller when the mouse moves over it.</summary>
         internal void ShowHint(Control control, Point position)

@@ -2,7 +2,7 @@
 // data folder: users.json (email, password, id of each user), projects.json (the projects), auth.json (which user
 // may see which project), data/<project id>/<search type>.json (the exported survey records) and any other file
 // (photos) by its path. The login is a plain stand-in: it hands out a token for a user and password of users.json
-// and refuses others; every other call needs a token it handed out.
+// and refuses others; registration adds a user to users.json; every other call needs a token it handed out.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -75,6 +75,21 @@ namespace SurveyServer
                 lock (userOfToken)
                     userOfToken[access] = (string)user["id"];
                 Send(context, 200, new JObject { ["access"] = access, ["refresh"] = refresh, ["user_id"] = user["id"], ["email"] = user["email"] }.ToString());
+                return;
+            }
+            if (path == "user/register")
+            {
+                var form = ReadForm(context.Request);
+                JArray users = ReadArray("users.json");
+                if (users.Any(u => (string)u["email"] == form["email"]))
+                {
+                    Send(context, 400, "{\"detail\":\"user with this email already exists.\"}");
+                    return;
+                }
+                string id = (users.Select(u => int.Parse((string)u["id"])).DefaultIfEmpty(0).Max() + 1).ToString();
+                users.Add(new JObject { ["id"] = id, ["email"] = form["email"], ["password"] = form["password"] });
+                File.WriteAllText(Path.Combine(dataFolder, "users.json"), users.ToString());
+                Send(context, 201, new JObject { ["id"] = id, ["email"] = form["email"] }.ToString());
                 return;
             }
             string userId = UserOf(context.Request);
