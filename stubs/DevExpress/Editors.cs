@@ -287,7 +287,7 @@ namespace DevExpress.XtraEditors
     /// has changed, whether by the user or by code (SetItemChecked, item.CheckState, CheckAll).
     /// CheckedItems gives the values of the checked items.
     /// </summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         private bool ownChange;
 
@@ -311,6 +311,14 @@ namespace DevExpress.XtraEditors
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
 
         internal IList OwnItems => base.Items;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public void CheckAll()
         {

@@ -828,12 +828,15 @@ namespace DevExpress.XtraMap
     /// that turns screen points into geographic points and back. A click on an item raises MapItemClick and selects it
     /// in its layer when the layer allows selection.
     /// </summary>
-    public class MapControl : Control
+    public class MapControl : Control, System.ComponentModel.ISupportInitialize
     {
         public MapControl()
         {
             Layers = new LayerCollection(this);
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public event MapSelectionChangingEventHandler SelectionChanging;
         public event MapSelectionChangedEventHandler SelectionChanged;

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (the toolkit can't be had here): DevExpress.XtraTab, plainly. A tab control holding pages
 // under a strip of header buttons (one per visible page, unless ShowTabHeader is False); the selected page is shown,
-// the others and any page made invisible are hidden.
+// the others and any page made invisible are hidden; hiding the selected page selects the first visible one.
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -30,7 +30,7 @@ namespace DevExpress.XtraTab
             set
             {
                 pageVisible = value;
-                (Parent as XtraTabControl)?.ShowSelected();
+                (Parent as XtraTabControl)?.PageVisibilityChanged();
             }
         }
 
@@ -140,6 +140,21 @@ namespace DevExpress.XtraTab
 
         public void EndInit()
         {
+        }
+
+        /// <summary>When the selected page is hidden, the first visible page is selected.</summary>
+        internal void PageVisibilityChanged()
+        {
+            if (selectedTabPage == null || !selectedTabPage.PageVisible)
+            {
+                foreach (XtraTabPage page in TabPages)
+                {
+                    if (!page.PageVisible) continue;
+                    SelectedTabPage = page;
+                    return;
+                }
+            }
+            ShowSelected();
         }
 
         internal void ShowSelected()
