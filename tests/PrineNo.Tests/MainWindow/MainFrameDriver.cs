@@ -1,0 +1,142 @@
+// Compiled by MainFrameRun at test time into MainFrameDriver.exe beside the program's files (MainFrame reads its ini
+// files, shapefiles and project from the folder of the running executable, which under the test host is the host's).
+// It starts MainFrame as Program.Main does and, once the window is shown, runs the steps given as arguments one by
+// one, printing what they find; message boxes are closed and their texts printed. It exits after the last step.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using PrineNo;
+
+[assembly: AssemblyVersion("1.0.0.0")]
+
+public static class MainFrameDriver
+{
+    private static MainFrame main;
+
+    [STAThread]
+    public static void Main(string[] steps)
+    {
+        Application.ThreadException += (sender, e) => Console.WriteLine("error|" + e.Exception);
+        main = new MainFrame();
+        Queue<string> queue = new Queue<string>(steps);
+        Timer timer = new Timer { Interval = 500 };
+        timer.Tick += (sender, e) =>
+        {
+            CloseMessageBoxes();
+            if (queue.Count == 0)
+            {
+                timer.Stop();
+                Console.WriteLine("done");
+                Application.Exit();
+                return;
+            }
+            try
+            {
+                Run(queue.Dequeue());
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("error|" + ex);
+            }
+        };
+        main.Shown += (sender, e) => timer.Start();
+        Timer watchdog = new Timer { Interval = 120000 };
+        watchdog.Tick += (sender, e) => Environment.Exit(2);
+        watchdog.Start();
+        Application.Run(main);
+    }
+
+    private static object Field(string name)
+    {
+        return typeof(MainFrame).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+    }
+
+    private static TreeNode Node(string text)
+    {
+        return ((TreeView)Field("treeView")).FlattenTree().First(node => node.Text == text);
+    }
+
+    private static void Run(string step)
+    {
+        string command = step.Split(' ')[0], argument = step.Length > command.Length ? step.Substring(command.Length + 1) : "";
+        switch (command)
+        {
+            case "toggle":
+                // As a click on the box does: the node is selected, its check turned over, and AfterCheck comes by mouse.
+                TreeView tree = (TreeView)Field("treeView");
+                TreeNode node = Node(argument);
+                tree.SelectedNode = node;
+                node.Checked = !node.Checked;
+                typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+                break;
+            case "select":
+                ((TreeView)Field("treeView")).SelectedNode = Node(argument);
+                break;
+            case "click":
+                object control = Field(argument);
+                main.BeginInvoke((Action)(() =>
+                {
+                    if (control is BarItem) ((BarItem)control).PerformClick();
+                    else ((Button)control).PerformClick();
+                }));
+                break;
+            case "tab":
+                string[] parts = argument.Split(' ');
+                ((DevExpress.XtraTab.XtraTabControl)Field(parts[0])).SelectedTabPageIndex = int.Parse(parts[1]);
+                break;
+            case "layers":
+                foreach (DevExpress.XtraMap.LayerBase layer in ((DevExpress.XtraMap.MapControl)Field("mapControl")).Layers)
+                {
+                    DevExpress.XtraMap.VectorItemsLayer vector = layer as DevExpress.XtraMap.VectorItemsLayer;
+                    string codes = vector?.Data == null ? "" : string.Join(",", vector.Data.Items.Select(item => Convert.ToString(item.Attributes["CODE"]?.Value)));
+                    Console.WriteLine("layer|" + layer.Name + "|" + layer.Visible + "|" + codes);
+                }
+                break;
+            case "nodes":
+                Console.WriteLine("nodes|" + string.Join("|", ((TreeView)Field("treeView")).Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                break;
+            case "combo":
+                ComboBoxEdit combo = (ComboBoxEdit)Field(argument);
+                Console.WriteLine("combo|" + argument + "|" + string.Join("|", combo.Properties.Items.Cast<object>()));
+                break;
+            case "grid":
+                DevExpress.XtraGrid.Views.Grid.GridView view = main.GetDGV;
+                Console.WriteLine("grid|" + view.RowCount + "|" + string.Join("|", view.Columns.Select(c => c.Caption)));
+                for (int row = 0; row < view.RowCount; row++)
+                    Console.WriteLine("row|" + string.Join("|", view.Columns.Select(c => Convert.ToString(view.GetRowCellValue(row, c)))));
+                break;
+            case "text":
+                Console.WriteLine("text|" + argument + "|" + ((Control)Field(argument)).Text);
+                break;
+            case "visible":
+                Console.WriteLine("visible|" + argument + "|" + ((Control)Field(argument)).Visible);
+                break;
+            case "detail":
+                // A control of the query control on the second tab.
+                object query = Field("ucSearchDetail");
+                Control detail = (Control)query.GetType().GetField(argument, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(query);
+                Console.WriteLine("detail|" + argument + "|" + detail.Text);
+                break;
+            case "forms":
+                Console.WriteLine("forms|" + string.Join("|", Application.OpenForms.Cast<Form>().Select(form => form.GetType().Name)));
+                break;
+            case "close":
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == argument).ToArray())
+                    form.Close();
+                break;
+        }
+    }
+
+    private static void CloseMessageBoxes()
+    {
+        foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray())
+        {
+            Console.WriteLine("message|" + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
+            form.Close();
+        }
+    }
+}
