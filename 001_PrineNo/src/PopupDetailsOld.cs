@@ -433,16 +433,16 @@ namespace PrineNo
                     var columns = dbData[0];
 
                     seriesTitles.Clear();
-                    // One series per numeric column; with 7 grid columns and columnStarting 2,
-                    // titles come from columns 2 to 6, giving 5 series.
-                    for (int i = 0; i < dgView.ColumnCount - columnStarting; i++)
+                    // One series per numeric column; with 7 columns and columnStarting 2, titles
+                    // come from columns 2 to 6, giving 5 series.
+                    for (int i = 0; i < columns.Count - columnStarting; i++)
                     {
                         seriesTitles.Add(columns[i + columnStarting]);
                     }
 
                     // The first data row's column 0 is passed to the chart together with a
                     // three-decimal value format.
-                    chartObject = new ChartObject(chartDetail, dbData[0].Count - columnStarting, dbData[1][0], "{0:0.000}", seriesTitles, 0, true, 1);
+                    chartObject = new ChartObject(chartDetail, dbData[0].Count - columnStarting, dbData[1][0], "{0:0.000}", seriesTitles, 0, true, columnStarting);
                     chartObject.Draw(dbData);
                 }
 
@@ -457,7 +457,7 @@ namespace PrineNo
                         seriesTitlesFlow.Add(columnsFlow[i + columnStarting]);
                     }
 
-                    chartObjectFlow = new ChartObject(chartFlow, dbDataFlow[0].Count - columnStarting, dbDataFlow[1][0], "{0:0.0}", seriesTitlesFlow, 0, false, 1);
+                    chartObjectFlow = new ChartObject(chartFlow, dbDataFlow[0].Count - columnStarting, dbDataFlow[1][0], "{0:0.0}", seriesTitlesFlow, 0, false, columnStarting);
                     chartObjectFlow.Draw(dbDataFlow);
                 }
 

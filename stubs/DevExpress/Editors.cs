@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -182,7 +183,8 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// A group of radio buttons built from Properties.Items, laid out in Properties.Columns columns (0 = all in
-    /// one row). It keeps its selected index itself and raises SelectedIndexChanged when it changes.
+    /// one row). It keeps its selected index itself and raises SelectedIndexChanged when it changes; until one is
+    /// chosen, the first item without a value is selected (the editor's value is null).
     /// </summary>
     public class RadioGroup : Panel
     {
@@ -238,6 +240,8 @@ namespace DevExpress.XtraEditors
         internal void ItemsChanged()
         {
             if (selectedIndex >= Properties.Items.Count) selectedIndex = -1;
+            // With no value chosen yet the editor's value is null, which is the value of an item added without one.
+            if (selectedIndex == -1) selectedIndex = Properties.Items.ToList().FindIndex(item => item.Value == null);
             Controls.Clear();
             for (int i = 0; i < Properties.Items.Count; i++)
             {

@@ -160,6 +160,8 @@ namespace PrineNo.Tests
                 using (SocialLogin form = new SocialLogin())
                 {
                     form.Show();
+                    // The form's awaits resume on this thread (see QueryDataHost).
+                    SynchronizationContext.SetSynchronizationContext(new QueryData.QueryDataHost.FormContext(form));
                     Get<TextEdit>(form, "txtEmail").Text = "surveyor@test.kr";
                     Get<TextEdit>(form, "txtPassword").Text = "pw-11";
                     Click(form, "로그인");

@@ -138,7 +138,7 @@ namespace PrineNo.Tests.QueryData
             }
         }
 
-        private sealed class FormContext : SynchronizationContext
+        internal sealed class FormContext : SynchronizationContext
         {
             private readonly Control control;
 
