@@ -36,11 +36,12 @@ namespace PrineNo
                 ms.Seek(0, SeekOrigin.Begin);
                 chartMain.LoadFromStream(ms);
             }
-            // Points are copied by series index, so the loaded chart must hold at least as many
-            // series as the source, in the same order.
+            // The saved layout holds the series with their own points; only a series whose points
+            // came from its data source loads empty, and gets the source's points by series index.
             for(var i=0; i<chart.Series.Count; i++)
             {
-                chartMain.Series[i].Points.AddRange(chart.Series[i].Points.ToArray());
+                if (chartMain.Series[i].Points.Count == 0)
+                    chartMain.Series[i].Points.AddRange(chart.Series[i].Points.ToArray());
             }
             
         }

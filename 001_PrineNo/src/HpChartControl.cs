@@ -305,8 +305,13 @@ namespace PrineNo
         /// </summary>
         public void ToggleSeries(int _idx, bool _visible)
         {
-            // Acts only on the first chart; an out-of-range index is ignored instead of throwing.
-            if (this.hpChart[0].Series.Count > 0 && _idx < this.hpChart[0].Series.Count)
+            // In radar mode each item has its own chart, which is shown or hidden; otherwise the item is
+            // a series of the first chart. An out-of-range index is ignored instead of throwing.
+            if (chartType == 1 && _idx < chartTotalNo)
+            {
+                this.hpChart[_idx].Visible = _visible;
+            }
+            else if (chartType == 0 && this.hpChart[0].Series.Count > 0 && _idx < this.hpChart[0].Series.Count)
             {
                 this.hpChart[0].Series[_idx].Visible = _visible;
             }
@@ -322,7 +327,7 @@ namespace PrineNo
                 hpChart[i].Legend.MarkerSize = new Size(10, 10);
                 if (_position)
                 {
-                    this.hpChart[i].Legend.Visibility = DefaultBoolean.False;
+                    this.hpChart[i].Legend.Visibility = DefaultBoolean.True;
                     this.hpChart[i].Legend.AlignmentVertical = LegendAlignmentVertical.BottomOutside;
                     this.hpChart[i].Legend.Direction = LegendDirection.TopToBottom;
                     this.hpChart[i].Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
@@ -395,6 +400,8 @@ namespace PrineNo
         public void DrawRadarChart(List<List<string>> _data, List<string> _columns, bool _positon)
         {
             InitChart(_columns);
+            // The columns are the header's titles from the caller's value start column on.
+            int start = _data[0].Count - _columns.Count;
 
             for (int i = 0; i < chartTotalNo; i++)
             {
@@ -426,26 +433,26 @@ namespace PrineNo
                         series.LabelsVisibility = DevExpress.Utils.DefaultBoolean.True;
 
                         hpChart[i].Series.Add(series);
-                        // Value column i+2 belongs to chart i; a blank cell becomes NaN so that
+                        // Value column start+i belongs to chart i; a blank cell becomes NaN so that
                         // month shows as a gap.
-                        if (_row[2 + i] == "")
+                        if (_row[start + i] == "")
                         {
                             series.Points.Add(new SeriesPoint(dt, double.NaN));
                         }
                         else
                         {
-                            series.Points.Add(new SeriesPoint(dt, Convert.ToDouble(_row[2 + i])));
+                            series.Points.Add(new SeriesPoint(dt, Convert.ToDouble(_row[start + i])));
                         }
                     }
                     else
                     {
-                        if (_row[2 + i] == "")
+                        if (_row[start + i] == "")
                         {
                             series.Points.Add(new SeriesPoint(dt, double.NaN));
                         }
                         else
                         {
-                            series.Points.Add(new SeriesPoint(dt, Convert.ToDouble(_row[2 + i])));
+                            series.Points.Add(new SeriesPoint(dt, Convert.ToDouble(_row[start + i])));
                         }
                     }
 
@@ -463,15 +470,15 @@ namespace PrineNo
         {
             List<string> title = new List<string>(); title.Add("Box Plot");
             InitChart(title);
+            // The columns are the header's titles from the caller's value start column on.
+            int start = _data[0].Count - _columns.Count;
 
-            // Series are added only when their data converted, so after a skip the index i no
-            // longer matches Series[i]. Hiding by i is correct only while every earlier item
-            // succeeded.
+            // Series are added only when their data converted.
             for (int i = 0; i < _clb.Items.Count; i++)
             {
                 Series s = new Series(_columns[i], DevExpress.XtraCharts.ViewType.BoxPlot);
-                // Item i takes its values from data column i+2, after the two leading columns.
-                s.DataSource = HpDataPoint.GetDataPoints(_data, i + 2);
+                // Item i takes its values from data column start+i, after the leading columns.
+                s.DataSource = HpDataPoint.GetDataPoints(_data, i + start);
                 s.SetBoxPlotDataMembersWithOutliers("Argument", "Min", "Quartile1", "Median", "Quartile3", "Max", "Mean", "Outliers");
 
                 BoxPlotSeriesView view = s.View as BoxPlotSeriesView;
@@ -489,7 +496,7 @@ namespace PrineNo
                     hpChart[0].Series.Add(s);
                     if (_clb.Items[i].CheckState == CheckState.Unchecked)
                     {
-                        hpChart[0].Series[i].Visible = false;
+                        s.Visible = false;
                     }
                 }
             }
@@ -558,21 +565,18 @@ namespace PrineNo
                             // year changes, and the last year is closed after the loop.
                             dp = new HpDataPoint();
                         }
-                        else
+                        else if (vals.Count > 0)
                         {
-                            // Empty cells were stored as NaN, and List.Sort places NaN before
-                            // every number, so blanks shift the fixed indexes used for the median
-                            // and quartiles.
+                            // Empty cells are left out, so a year with no value gets no box.
                             vals.Sort();
 
                             dp.Argument = Argu;
-                            // The statistics assume a sorted year of twelve monthly values: median
-                            // averages the 6th and 7th, Q1 and Q3 interpolate between the 3rd/4th
-                            // and 9th/10th. A year with fewer than ten rows throws here, which the
-                            // catch below turns into a null result for the whole item.
-                            dp.Median = (vals[5] + vals[6]) / 2;
-                            dp.Quartile1 = vals[2] + (vals[3] - vals[2]) * 0.25;
-                            dp.Quartile3 = vals[8] + (vals[9] - vals[8]) * 0.75;
+                            // Median, Q1 and Q3 of the sorted values of the year, as QUARTILE.EXC
+                            // takes them; for twelve monthly values the median averages the 6th and
+                            // 7th, Q1 and Q3 interpolate between the 3rd/4th and 9th/10th.
+                            dp.Median = Quartile(vals, 0.5);
+                            dp.Quartile1 = Quartile(vals, 0.25);
+                            dp.Quartile3 = Quartile(vals, 0.75);
                             dp.Mean = Math.Round(vals.Average(), 3);
 
                             // Tukey fences: anything outside Q1 - 1.5·IQR .. Q3 + 1.5·IQR is an
@@ -586,8 +590,6 @@ namespace PrineNo
                             origin.Clear();
                             foreach (double v in vals)
                             {
-                                // NaN fails both comparisons, so blank months fall into the
-                                // in-range list.
                                 if (v < minVal || v > maxVal)
                                 {
                                     outliers.Add(v);
@@ -623,11 +625,7 @@ namespace PrineNo
                         }
                     }
 
-                    if (_row[_itemIndex] == "")
-                    {
-                        vals.Add(double.NaN);
-                    }
-                    else
+                    if (_row[_itemIndex] != "")
                     {
                         vals.Add(Convert.ToDouble(_row[_itemIndex]));
                     }
@@ -638,13 +636,13 @@ namespace PrineNo
                 // above and must be changed with it.
                 vals.Sort();
                 // With no data rows vals is empty and dp is still null, so nothing is added and an
-                // empty list comes back.
+                // empty list comes back; a last year with no value gets no box.
                 if (vals.Count > 0)
                 {
                     dp.Argument = Argu;
-                    dp.Median = (vals[5] + vals[6]) / 2;
-                    dp.Quartile1 = vals[2] + (vals[3] - vals[2]) * 0.25;
-                    dp.Quartile3 = vals[8] + (vals[9] - vals[8]) * 0.75;
+                    dp.Median = Quartile(vals, 0.5);
+                    dp.Quartile1 = Quartile(vals, 0.25);
+                    dp.Quartile3 = Quartile(vals, 0.75);
                     dp.Mean = Math.Round(vals.Average(), 3);
 
                     upLimit = dp.Quartile3 - dp.Quartile1;
@@ -687,12 +685,23 @@ namespace PrineNo
             }
             catch (Exception)
             {
-                // Any failure, such as a short year, a bad number or a short date string, discards
+                // Any failure, such as a bad number or a short date string, discards
                 // every box for this item; the caller then leaves the series out of the chart.
                 return null;
             }
 
             return ret;
+        }
+
+        /// <summary>
+        /// Quartile _q (0.25, 0.5, 0.75) of sorted values as QUARTILE.EXC takes it: the value at position
+        /// _q·(n+1), counted from 1 and interpolated between its neighbours, kept within the first and last value.
+        /// </summary>
+        private static double Quartile(List<double> _sorted, double _q)
+        {
+            double pos = Math.Min(Math.Max(_q * (_sorted.Count + 1), 1), _sorted.Count);
+            int k = (int)pos;
+            return k == _sorted.Count ? _sorted[k - 1] : _sorted[k - 1] + (_sorted[k] - _sorted[k - 1]) * (pos - k);
         }
     }
 }
