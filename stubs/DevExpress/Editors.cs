@@ -308,6 +308,31 @@ namespace DevExpress.XtraEditors
 
         public int CheckedItemsCount => CheckedItems.Count;
 
+        private bool multiColumn;
+
+        /// <summary>Mono's ListBox fails to lay out an empty multi-column list, so the columns are on only while there are items.</summary>
+        public new bool MultiColumn
+        {
+            get { return multiColumn; }
+            set
+            {
+                multiColumn = value;
+                SyncMultiColumn();
+            }
+        }
+
+        internal void ClearOwnItems()
+        {
+            base.MultiColumn = false;
+            OwnItems.Clear();
+        }
+
+        internal void SyncMultiColumn()
+        {
+            bool on = multiColumn && OwnItems.Count > 0;
+            if (base.MultiColumn != on) base.MultiColumn = on;
+        }
+
         public ToolTipController ToolTipController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public CheckStyles CheckStyle { get; set; }
@@ -745,6 +770,7 @@ namespace DevExpress.XtraEditors.Controls
             items.Add(item);
             item.Owner = owner;
             owner.OwnItems.Add(item);
+            owner.SyncMultiColumn();
             if (item.CheckState != CheckState.Unchecked) owner.ItemStateChanged(item, false);
             return items.Count - 1;
         }
@@ -756,7 +782,7 @@ namespace DevExpress.XtraEditors.Controls
                 item.Owner = null;
             }
             items.Clear();
-            owner.OwnItems.Clear();
+            owner.ClearOwnItems();
         }
 
         public int IndexOf(CheckedListBoxItem item)

@@ -81,8 +81,20 @@ public static class MainFrameDriver
                 main.BeginInvoke((Action)(() =>
                 {
                     if (control is BarItem) ((BarItem)control).PerformClick();
+                    // A menu item of a context menu that is not open: its Click as if it were chosen.
+                    else if (control is ToolStripItem) typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
                     else ((Button)control).PerformClick();
                 }));
+                break;
+            case "clickmap":
+                // A click on the map where the site of that code shows in the layer (layer and code parted by '|').
+                DevExpress.XtraMap.MapControl map = (DevExpress.XtraMap.MapControl)Field("mapControl");
+                string[] site = argument.Split('|');
+                DevExpress.XtraMap.MapPointShape shape = ((DevExpress.XtraMap.VectorItemsLayer)map.Layers[site[0]]).Data.Items
+                    .OfType<DevExpress.XtraMap.MapPointShape>().First(item => Convert.ToString(item.Attributes["CODE"]?.Value) == site[1]);
+                DevExpress.XtraMap.MapPoint point = map.CoordPointToScreenPoint((DevExpress.XtraMap.GeoPoint)shape.Location);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(map,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)point.X, (int)point.Y, 0) });
                 break;
             case "tab":
                 string[] parts = argument.Split(' ');
@@ -120,6 +132,24 @@ public static class MainFrameDriver
                 object query = Field("ucSearchDetail");
                 Control detail = (Control)query.GetType().GetField(argument, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(query);
                 Console.WriteLine("detail|" + argument + "|" + detail.Text);
+                break;
+            case "pick":
+                // An item of a combo, as the user picks it (combo and item parted by '|').
+                string[] pick = argument.Split('|');
+                ComboBoxEdit picked = (ComboBoxEdit)Field(pick[0]);
+                picked.SelectedIndex = picked.Properties.Items.IndexOf(pick[1]);
+                break;
+            case "formgrid":
+                // The rows of a grid view of an open form (form type and field parted by '|').
+                string[] target = argument.Split('|');
+                Form open = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == target[0]);
+                DevExpress.XtraGrid.Views.Grid.GridView grid = (DevExpress.XtraGrid.Views.Grid.GridView)open.GetType()
+                    .GetField(target[1], BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(open);
+                for (int row = 0; row < grid.RowCount; row++)
+                    Console.WriteLine("formrow|" + string.Join("|", grid.Columns.Select(c => Convert.ToString(grid.GetRowCellValue(row, c)))));
+                break;
+            case "count":
+                Console.WriteLine("count|" + argument + "|" + ((System.Collections.ICollection)Field(argument)).Count);
                 break;
             case "forms":
                 Console.WriteLine("forms|" + string.Join("|", Application.OpenForms.Cast<Form>().Select(form => form.GetType().Name)));

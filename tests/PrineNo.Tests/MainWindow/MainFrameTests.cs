@@ -20,7 +20,7 @@ namespace PrineNo.Tests.MainWindow
         public MainFrameTests()
         {
             Clean();
-            Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('T9_river', '수질 측정망', '2098.01', '2099.12'), ('T9_load', '부하량', '2098', '2099')");
+            Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('T9_river', '수질 측정망', '1999.01', '2099.12'), ('T9_load', '부하량', '2098', '2099')");
             foreach (string table in StartTables)
             {
                 if (Execute("INSERT IGNORE INTO db_info (tablename, cat, period_from, period_to) VALUES ('" + table + "', 'T9', '2098', '2099')") == 1)
@@ -28,7 +28,7 @@ namespace PrineNo.Tests.MainWindow
             }
             Execute("INSERT INTO cd_wcategory (cd_categ, name) VALUES ('A', '하천수') ON DUPLICATE KEY UPDATE cd_categ = cd_categ");
             Execute("INSERT INTO cd_fcategory (code, name) VALUES ('W', '공공하수처리시설') ON DUPLICATE KEY UPDATE code = code");
-            Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, lon, lat) VALUES ('T9A10', 'T9하천', 'A', 127.30, 36.30)");
+            Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, lon, lat) VALUES ('T9A10', 'T9하천', 'A', 126.50, 35.50)");
             Execute("INSERT INTO facility_site (cd_facility, name, category, lon, lat) VALUES ('T9W01', 'T9하수', 'W', 127.40, 36.40)");
         }
 
@@ -41,7 +41,8 @@ namespace PrineNo.Tests.MainWindow
 
         private static void Clean()
         {
-            Execute("DELETE FROM db_info WHERE tablename LIKE 'T9%'; DELETE FROM wq_site WHERE cd_site LIKE 'T9%'; DELETE FROM facility_site WHERE cd_facility LIKE 'T9%'");
+            Execute("DELETE FROM db_info WHERE tablename LIKE 'T9%'; DELETE FROM wq_site WHERE cd_site LIKE 'T9%'; DELETE FROM facility_site WHERE cd_facility LIKE 'T9%'; " +
+                "DELETE FROM wq_river WHERE cd_site LIKE 'T9%'");
         }
 
         private static int Execute(string sql)
@@ -84,6 +85,21 @@ namespace PrineNo.Tests.MainWindow
             Assert.Equal("visible|ucSearchDetail|True", Line(lines, "visible|"));
             string riverYear = Convert.ToString(Query("SELECT period_to FROM db_info WHERE tablename = 'wq_river'")).Split('.')[0];
             Assert.Equal("detail|deWaterStart|" + riverYear + "-01-01", Line(lines, "detail|"));
+        }
+
+        [Fact]
+        public void A_site_popup_shows_the_sites_months_from_the_chosen_year()
+        {
+            Execute("INSERT INTO wq_river (cd_site, `date`, `count`, temp, bod) VALUES ('T9A10', '1999-03-04', 1, 11.5, 2.5), ('T9A10', '1999-05-06', 1, 18.5, 3.5)");
+
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "pick cboWaterYear|1999", "clickmap 하천수|T9A10",
+                "click popDetails", "forms", "formgrid PopupDetails|gvDetails", "close PopupDetails");
+
+            Assert.Equal("forms|MainFrame|PopupDetails", Line(lines, "forms|"));
+            List<string> rows = lines.Where(line => line.StartsWith("formrow|")).ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith("formrow|T9A10|1999-03|11.5|", rows[0]);
+            Assert.StartsWith("formrow|T9A10|1999-05|18.5|", rows[1]);
         }
     }
 }
