@@ -452,10 +452,9 @@ namespace PrineNo
             {
                 if (Convert.ToInt16(treeNode.Tag) == 1004) // raster image layers
                 {
-                    // Leaf handling acts on the selected node, which BeforeCheck set to the
-                    // clicked node before the check changed.
-                    treeView.SelectedNode.Checked = treeNode.Checked;
-                    (mapControl.Layers[treeView.SelectedNode.Text] as ImageLayer).Visible = treeNode.Checked;
+                    // Leaf handling acts on the checked node itself, also when the check comes
+                    // from code (MainFrame_Shown) and no node is selected.
+                    (mapControl.Layers[treeNode.Text] as ImageLayer).Visible = treeNode.Checked;
                     UserConstants.mapTypeNumber = rdoMapType.SelectedIndex;
                     // The base map at layer 0 gets a new LocalProvider so it reloads for the map
                     // type chosen in rdoMapType.
@@ -473,11 +472,10 @@ namespace PrineNo
                 }
                 else
                 {
-                    treeView.SelectedNode.Checked = treeNode.Checked;
-                    VectorItemsLayer vil = (VectorItemsLayer)mapControl.Layers[treeView.SelectedNode.Text];
+                    VectorItemsLayer vil = (VectorItemsLayer)mapControl.Layers[treeNode.Text];
                     if (vil != null)
                     {
-                        (mapControl.Layers[treeView.SelectedNode.Text] as VectorItemsLayer).Visible = treeNode.Checked;
+                        (mapControl.Layers[treeNode.Text] as VectorItemsLayer).Visible = treeNode.Checked;
                         if (chkMainCategory.Checked)
                         {
                             if (MakeLegend(chkMainCategory.Checked))
