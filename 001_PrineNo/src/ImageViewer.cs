@@ -9,13 +9,14 @@ namespace PrineNo
 {
     /// <summary>
     /// Shows one survey photo at full size with where and when it was taken. The photo is the given image, or else
-    /// the one at the address in hint.
+    /// the one at the address in hint, whose file name is the title (the gallery's items carry their own images, so
+    /// their image-list indexes are not used).
     /// </summary>
     public class ImageViewer : XtraForm
     {
         public ImageViewer(int imageIndex, int hoverImageIndex, string hint, Image image, string lon, string lat, string date)
         {
-            Text = "사진 " + (imageIndex + 1);
+            Text = Path.GetFileName(hint);
             Size = new Size(800, 640);
             StartPosition = FormStartPosition.CenterParent;
 

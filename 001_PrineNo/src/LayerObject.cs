@@ -711,9 +711,7 @@ namespace PrineNo
 
             if (records.Count == 1)
             {
-                // GetNodeCount(true) counts all descendants, but RemoveAt uses direct-child
-                // indexes. This works only while the children have no children of their own.
-                int treeCount = records[0].GetNodeCount(true);
+                int treeCount = records[0].GetNodeCount(false);
 
                 if (treeCount > 0)
                 {

@@ -119,7 +119,7 @@ namespace PrineNo
                             // this branch, up to "10" for 보현황. The result is cast to the branch's
                             // own array type, so the code and the type must stay paired.
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "0");
-                            GeneralNested[] data = output as GeneralNested[];
+                            GeneralNested[] data = output as GeneralNested[] ?? new GeneralNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -269,7 +269,7 @@ namespace PrineNo
                             // Code "1" with the rainfall river columns. The row layout below,
                             // indices 0 to 29, must follow UserConstants.SmartRiverrColumns.
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "1");
-                            RiverrNested[] data = output as RiverrNested[];
+                            RiverrNested[] data = output as RiverrNested[] ?? new RiverrNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -359,11 +359,11 @@ namespace PrineNo
                                         }
                                     }
 
-                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{제목}";
+                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{지점명}";
                                     mapBubble.TitleOptions.TextColor = Color.FromArgb(75, 75, 75);
                                     mapBubble.TitleOptions.TextGlowColor = Color.White;
                                     mapBubble.TitleOptions.Visibility = VisibilityMode.Visible;
-                                    mapBubble.ToolTipPattern = "지점명: {제목}";
+                                    mapBubble.ToolTipPattern = "지점명: {지점명}";
 
                                     storage.Items.Add(mapBubble);
                                     dt.Rows.Add(row);
@@ -389,7 +389,7 @@ namespace PrineNo
                             // Code "2" with the non-rainfall river columns, using a single site
                             // number. The indices run to 28.
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "2");
-                            RivernNested[] data = output as RivernNested[];
+                            RivernNested[] data = output as RivernNested[] ?? new RivernNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -474,11 +474,11 @@ namespace PrineNo
                                         }
                                     }
 
-                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{제목}";
+                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{지점명}";
                                     mapBubble.TitleOptions.TextColor = Color.FromArgb(75, 75, 75);
                                     mapBubble.TitleOptions.TextGlowColor = Color.White;
                                     mapBubble.TitleOptions.Visibility = VisibilityMode.Visible;
-                                    mapBubble.ToolTipPattern = "지점명: {제목}";
+                                    mapBubble.ToolTipPattern = "지점명: {지점명}";
 
                                     storage.Items.Add(mapBubble);
                                     dt.Rows.Add(row);
@@ -504,7 +504,7 @@ namespace PrineNo
                             // Code "3" for lakes. The layout matches the rainfall river one except
                             // that index 10 holds Depth instead of S_Flow.
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "3");
-                            LakeNested[] data = output as LakeNested[];
+                            LakeNested[] data = output as LakeNested[] ?? new LakeNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -590,11 +590,11 @@ namespace PrineNo
                                         }
                                     }
 
-                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{제목}";
+                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{지점명}";
                                     mapBubble.TitleOptions.TextColor = Color.FromArgb(75, 75, 75);
                                     mapBubble.TitleOptions.TextGlowColor = Color.White;
                                     mapBubble.TitleOptions.Visibility = VisibilityMode.Visible;
-                                    mapBubble.ToolTipPattern = "지점명: {제목}";
+                                    mapBubble.ToolTipPattern = "지점명: {지점명}";
 
                                     storage.Items.Add(mapBubble);
                                     dt.Rows.Add(row);
@@ -619,7 +619,7 @@ namespace PrineNo
                         {
                             // 도랑오염원
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "4");
-                            DitchNested[] data = output as DitchNested[];
+                            DitchNested[] data = output as DitchNested[] ?? new DitchNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -723,11 +723,11 @@ namespace PrineNo
                                         }
                                     }
 
-                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{제목}";
+                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{도랑명}";
                                     mapBubble.TitleOptions.TextColor = Color.FromArgb(75, 75, 75);
                                     mapBubble.TitleOptions.TextGlowColor = Color.White;
                                     mapBubble.TitleOptions.Visibility = VisibilityMode.Visible;
-                                    mapBubble.ToolTipPattern = "지점명: {제목}";
+                                    mapBubble.ToolTipPattern = "지점명: {도랑명}";
 
                                     storage.Items.Add(mapBubble);
                                     dt.Rows.Add(row);
@@ -755,7 +755,7 @@ namespace PrineNo
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "5");
                             // Code "5" for livestock barns. The statement order below must follow
                             // UserConstants.SmartPenColumns.
-                            PenNested[] data = output as PenNested[];
+                            PenNested[] data = output as PenNested[] ?? new PenNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -876,7 +876,7 @@ namespace PrineNo
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "6");
                             // Code "6". Rain_screen and River_distance are named with lower-case
                             // second parts on this type, unlike the barn type.
-                            ManureNested[] data = output as ManureNested[];
+                            ManureNested[] data = output as ManureNested[] ?? new ManureNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -982,7 +982,7 @@ namespace PrineNo
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "7");
                             // Code "7". The many flag and depth fields are copied as text in the
                             // order of UserConstants.SmartOvermouthColumns.
-                            OvermouthNested[] data = output as OvermouthNested[];
+                            OvermouthNested[] data = output as OvermouthNested[] ?? new OvermouthNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -1102,7 +1102,7 @@ namespace PrineNo
                             // 쓰레기(부유물)
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "8");
                             // Code "8". Waste1 to Waste8 fill eight consecutive columns.
-                            WasteNested[] data = output as WasteNested[];
+                            WasteNested[] data = output as WasteNested[] ?? new WasteNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -1209,7 +1209,7 @@ namespace PrineNo
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "9");
                             // Code "9". This layout has no water-system column, so latitude sits
                             // at index 5.
-                            RivfacNested[] data = output as RivfacNested[];
+                            RivfacNested[] data = output as RivfacNested[] ?? new RivfacNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -1312,7 +1312,7 @@ namespace PrineNo
                             dynamic output = await api.GetGeneralDataList(GlobalVariable.dorviro_access_token, _projectIndex.ToString(), "10");
                             // The server code "10" has two digits, unlike the single-digit codes
                             // above.
-                            BoNested[] data = output as BoNested[];
+                            BoNested[] data = output as BoNested[] ?? new BoNested[0];
 
                             xmlObj.LayerName = "스마트조사-" + _type;
 
@@ -1397,11 +1397,11 @@ namespace PrineNo
                                         }
                                     }
 
-                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{제목}";
+                                    mapBubble.TitleOptions.Pattern = "\r\n\r\n{보명}";
                                     mapBubble.TitleOptions.TextColor = Color.FromArgb(75, 75, 75);
                                     mapBubble.TitleOptions.TextGlowColor = Color.White;
                                     mapBubble.TitleOptions.Visibility = VisibilityMode.Visible;
-                                    mapBubble.ToolTipPattern = "지점명: {제목}";
+                                    mapBubble.ToolTipPattern = "지점명: {보명}";
 
                                     storage.Items.Add(mapBubble);
                                     dt.Rows.Add(row);

@@ -1,8 +1,9 @@
 // Stand-in for the survey REST server that ApiServices calls (it can't be had here). It answers from the files of a
 // data folder: users.json (email, password, id of each user), projects.json (the projects), auth.json (which user
-// may see which project), data/<project id>/<search type>.json (the exported survey records) and any other file
-// (photos) by its path. The login is a plain stand-in: it hands out a token for a user and password of users.json
-// and refuses others; registration adds a user to users.json; every other call needs a token it handed out.
+// may see which project), data/<project id>/<search type>.json (the exported survey records) and the photos under
+// image/ by their path (as the program's gallery reads them, without a token). The login is a plain stand-in: it
+// hands out a token for a user and password of users.json and refuses others; registration adds a user to
+// users.json; every other call needs a token it handed out, and the data export a project auth.json grants the user.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -92,6 +93,12 @@ namespace SurveyServer
                 Send(context, 201, new JObject { ["id"] = id, ["email"] = form["email"] }.ToString());
                 return;
             }
+            string file = Path.Combine(dataFolder, Uri.UnescapeDataString(path));
+            if (path.StartsWith("image/") && File.Exists(file))
+            {
+                Send(context, 200, File.ReadAllBytes(file));
+                return;
+            }
             string userId = UserOf(context.Request);
             if (userId == null)
             {
@@ -116,15 +123,16 @@ namespace SurveyServer
                     Send(context, 200, ReadArray("projects.json").ToString());
                     break;
                 case "api/project/data/export":
+                    if (!ReadArray("auth.json").Any(a => (string)a["user_id"] == userId && (string)a["project_id"] == query["project_id"]))
+                    {
+                        Send(context, 403, "{\"detail\":\"You do not have permission to perform this action.\"}");
+                        break;
+                    }
                     string records = Path.Combine(dataFolder, "data", query["project_id"] ?? "", (query["search_type"] ?? "") + ".json");
                     Send(context, 200, File.Exists(records) ? File.ReadAllText(records) : "[]");
                     break;
                 default:
-                    string file = Path.Combine(dataFolder, Uri.UnescapeDataString(path));
-                    if (File.Exists(file))
-                        Send(context, 200, File.ReadAllBytes(file));
-                    else
-                        Send(context, 404, "{\"detail\":\"Not found.\"}");
+                    Send(context, 404, "{\"detail\":\"Not found.\"}");
                     break;
             }
         }
