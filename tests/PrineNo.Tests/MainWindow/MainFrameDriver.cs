@@ -43,7 +43,11 @@ public static class MainFrameDriver
                 Console.WriteLine("error|" + ex);
             }
         };
-        main.Shown += (sender, e) => timer.Start();
+        main.Shown += (sender, e) =>
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ReportingContext());
+            timer.Start();
+        };
         Timer watchdog = new Timer { Interval = 120000 };
         watchdog.Tick += (sender, e) => Environment.Exit(2);
         watchdog.Start();
@@ -154,11 +158,70 @@ public static class MainFrameDriver
             case "forms":
                 Console.WriteLine("forms|" + string.Join("|", Application.OpenForms.Cast<Form>().Select(form => form.GetType().Name)));
                 break;
+            // smart survey (jd): the login dialog, its project list, the survey layers' items, the photo gallery and viewer
+            case "login":
+                // E-mail and password (parted by '|') typed in the open login dialog, then its 로그인 button.
+                string[] account = argument.Split('|');
+                Form login = OpenForm("SocialLogin");
+                ((Control)Own(login, "txtEmail")).Text = account[0];
+                ((Control)Own(login, "txtPassword")).Text = account[1];
+                ((Button)Own(login, "btnLogin")).PerformClick();
+                break;
+            case "project":
+                // A click on the row of the project of that id in the login dialog's list, which prints the survey kinds
+                // offered, then its 레이어에 추가 button.
+                ProjectControl projects = ((SocialLogin)OpenForm("SocialLogin")).projectControl;
+                DevExpress.XtraGrid.Views.Grid.GridView list = (DevExpress.XtraGrid.Views.Grid.GridView)Own(projects, "gvProjectList");
+                for (int wait = 0; wait < 100 && list.RowCount == 0; wait++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                int projectRow = Enumerable.Range(0, list.RowCount).First(row => ((ProjectInfo)list.GetRow(row)).Id == argument);
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list.GridControl,
+                    new object[] { new DataGridViewCellMouseEventArgs(2, projectRow, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                Console.WriteLine("surveys|" + string.Join("|", projects.SurveyList.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(item => item + ":" + item.CheckState)));
+                main.BeginInvoke((Action)(() => ((Button)Own(projects, "btnGet")).PerformClick()));
+                break;
+            case "items":
+                // The items of a layer: title and tooltip as their patterns resolve, then the attributes.
+                foreach (DevExpress.XtraMap.MapItem item in ((DevExpress.XtraMap.VectorItemsLayer)((DevExpress.XtraMap.MapControl)Field("mapControl")).Layers[argument]).Data.Items)
+                {
+                    DevExpress.XtraMap.MapBubble bubble = (DevExpress.XtraMap.MapBubble)item;
+                    Func<string, string> resolve = pattern => System.Text.RegularExpressions.Regex.Replace(pattern, "{(.*?)}", m => Convert.ToString(item.Attributes[m.Groups[1].Value]?.Value));
+                    Console.WriteLine("item|" + resolve(bubble.TitleOptions.Pattern).Trim() + "|" + resolve(bubble.ToolTipPattern) + "|" +
+                        string.Join("|", item.Attributes.Select(a => a.Name + "=" + a.Value)));
+                }
+                Console.WriteLine("under|" + string.Join("|", Node("스마트조사").Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                break;
+            case "gallery":
+                foreach (DevExpress.XtraBars.Ribbon.GalleryItemGroup group in ((DevExpress.XtraBars.Ribbon.GalleryControl)Field("galleryCtlPhoto")).Gallery.Groups)
+                    foreach (DevExpress.XtraBars.Ribbon.GalleryItem photo in group.Items)
+                        Console.WriteLine("photo|" + photo.Hint + "|" + (photo.Image == null ? "" : photo.Image.Width + "x" + photo.Image.Height));
+                break;
+            case "open":
+                // A click on the gallery's item of that position.
+                ListView thumbnails = ((Control)Field("galleryCtlPhoto")).Controls.OfType<ListView>().Single();
+                System.Drawing.Rectangle bounds = thumbnails.Items[int.Parse(argument)].Bounds;
+                main.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(thumbnails,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 2, bounds.Y + 2, 0) })));
+                break;
+            case "viewer":
+                Form viewer = OpenForm("ImageViewer");
+                Console.WriteLine("viewer|" + viewer.Text + "|" + string.Join("|", viewer.Controls.Cast<Control>().Select(c => c is PictureBox ? ((PictureBox)c).Image.Width + "x" + ((PictureBox)c).Image.Height : c.Text)));
+                break;
             case "close":
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == argument).ToArray())
                     form.Close();
                 break;
         }
+    }
+
+    // smart survey (jd)
+    private static Form OpenForm(string type)
+    {
+        return Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == type);
+    }
+
+    private static object Own(object owner, string name)
+    {
+        return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
     }
 
     private static void CloseMessageBoxes()
@@ -168,5 +231,39 @@ public static class MainFrameDriver
             Console.WriteLine("message|" + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
             form.Close();
         }
+    }
+}
+
+/// <summary>
+/// The window's synchronization context, printing what a posted call throws (the end of an async handler that
+/// failed) as an error: Mono's message loop drops it, where .NET's raises it as a thread exception.
+/// </summary>
+public class ReportingContext : System.Threading.SynchronizationContext
+{
+    private readonly System.Threading.SynchronizationContext window = new WindowsFormsSynchronizationContext();
+
+    public override void Post(System.Threading.SendOrPostCallback callback, object state)
+    {
+        window.Post(posted =>
+        {
+            try
+            {
+                callback(posted);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("error|" + e);
+            }
+        }, state);
+    }
+
+    public override void Send(System.Threading.SendOrPostCallback callback, object state)
+    {
+        window.Send(callback, state);
+    }
+
+    public override System.Threading.SynchronizationContext CreateCopy()
+    {
+        return this;
     }
 }
