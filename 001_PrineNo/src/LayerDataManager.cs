@@ -306,6 +306,16 @@ namespace PrineNo
             main.GetTreeView.Nodes[treeIndex].Nodes[9].Checked = false;
             main.GetTreeView.Nodes[treeIndex].Collapse();
 
+            // A group node without children that stands for its own layer, as 배수처리구역 does.
+            main.GetTreeView.Nodes.Add("수생태 측정망");
+            main.GetTreeView.Nodes[++treeIndex].Checked = false;
+            main.GetTreeView.Nodes[treeIndex].Tag = ++layerIndex;
+            MapItemStorage ecologyLayer = new MapItemStorage();
+            CreatePointLayer(ref xmlObj, "수생태 측정망", 8, 1, "BLUE");
+            main.mapManager.GetEcologySite(ecologyLayer, "", xmlObj);
+            main.layerObject.AddPointLayer("수생태 측정망", xmlObj, -1, layerIndex, ecologyLayer, main.setHighlight);
+            main.GetMap.Layers[layerIndex].Visible = false;
+
             /* 스마트조사 레이어 */
             main.GetTreeView.Nodes.Add("스마트조사");
             main.GetTreeView.Nodes[++treeIndex].Checked = false;

@@ -425,8 +425,8 @@ namespace PrineNo
 
         private void rdoMapType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // If the first tree node is unchecked, the background map type is not changed.
-            if (treeView.Nodes[0].Checked == false) // 레이어 체크가 안되었으면
+            // Without a background map, or with its node (the first) unchecked, the map type is not changed.
+            if (!isMapExist || treeView.Nodes[0].Checked == false) // 레이어 체크가 안되었으면
                 return;
 
             // The shared map type number is updated before a new LocalProvider is created and

@@ -195,7 +195,7 @@ namespace PrineNo
 
                 gridRowCellClick(colIndex);
                 gvDetails.FocusedRowHandle = 0;
-                gvDetails.FocusedColumn.AbsoluteIndex = colIndex;                
+                gvDetails.FocusedColumn = gvDetails.Columns[colIndex];
             }
 
             if (_isLayerPropertiesChanged)
@@ -695,14 +695,14 @@ namespace PrineNo
                         colorEditFont.Color = ((MapBubble)item).TitleOptions.TextColor;
                         FontColor = colorEditFont.Color.Name;
 
-                        // Visibility values map to 0 for never, 1 for always, and 2 for anything
-                        // else.
-                        if (((MapBubble)item).TitleOptions.Visibility == VisibilityMode.NeverVisible)
+                        // Visibility values map to 0 for auto, 1 for hidden, and 2 for anything
+                        // else, as cboTextStyle_SelectedIndexChanged writes them.
+                        if (((MapBubble)item).TitleOptions.Visibility == VisibilityMode.Auto)
                         {
                             cboTextStyleShow.SelectedIndex = 0;
                             TextShow = "0";
                         }
-                        else if (((MapBubble)item).TitleOptions.Visibility == VisibilityMode.AlwaysVisible)
+                        else if (((MapBubble)item).TitleOptions.Visibility == VisibilityMode.Hidden)
                         {
                             cboTextStyleShow.SelectedIndex = 1;
                             TextShow = "1";
@@ -735,13 +735,13 @@ namespace PrineNo
                     TextStyle = "1";
                 }
 
-                if (vectorLayer.ShapeTitlesVisibility == VisibilityMode.NeverVisible)
+                if (vectorLayer.ShapeTitlesVisibility == VisibilityMode.Auto)
                 {
                     cboTextStyleShow.SelectedIndex = 0;
                     TextShow = "0";
 
                 }
-                else if (vectorLayer.ShapeTitlesVisibility == VisibilityMode.AlwaysVisible)
+                else if (vectorLayer.ShapeTitlesVisibility == VisibilityMode.Hidden)
                 {
                     cboTextStyleShow.SelectedIndex = 1;
                     TextShow = "1";

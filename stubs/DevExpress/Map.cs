@@ -55,7 +55,7 @@ namespace DevExpress.Map
 namespace DevExpress.XtraMap
 {
     public enum LegendAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum VisibilityMode { Auto, Visible, Hidden, NeverVisible, AlwaysVisible }
+    public enum VisibilityMode { Auto, Visible, Hidden }
     public enum MarkerType { Circle, Triangle, Diamond, Square, InvertedTriangle, Pentagon, Hexagon, Plus, Cross, Star5, Star6, Star8 }
     public enum RenderMode { GDIPlus, GdiPlus, Direct2D, Silverlight, Wpf }
     public enum CreatableMapItemKind { Rectangle, Polyline, Polygon }

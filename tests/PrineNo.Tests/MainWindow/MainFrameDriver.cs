@@ -47,6 +47,11 @@ public static class MainFrameDriver
         Timer watchdog = new Timer { Interval = 120000 };
         watchdog.Tick += (sender, e) => Environment.Exit(2);
         watchdog.Start();
+        // Message boxes of the start, before the window shows (ja: the update check), are closed too.
+        Timer startBoxes = new Timer { Interval = 500 };
+        startBoxes.Tick += (sender, e) => CloseMessageBoxes();
+        main.Shown += (sender, e) => startBoxes.Stop();
+        startBoxes.Start();
         Application.Run(main);
     }
 
@@ -158,7 +163,73 @@ public static class MainFrameDriver
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == argument).ToArray())
                     form.Close();
                 break;
+            // ---- start, layers, theming and settings (ja) ----
+            case "cellclick":
+                // A click on the attribute grid's first row in the column of that caption.
+                DataGridView cells = (DataGridView)Field("gcDetails");
+                DataGridViewColumn clicked = cells.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == argument);
+                cells.CurrentCell = cells.Rows[0].Cells[clicked.Index];
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells,
+                    new object[] { new DataGridViewCellMouseEventArgs(clicked.Index, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                break;
+            case "legends":
+                foreach (DevExpress.XtraMap.ColorListLegend legend in ((DevExpress.XtraMap.MapControl)Field("mapControl")).Legends.OfType<DevExpress.XtraMap.ColorListLegend>())
+                    Console.WriteLine("legend|" + legend.Header + "|" + string.Join("|", legend.CustomItems.Select(item => ColorName(item.Color) + " " + item.Text)));
+                break;
+            case "colours":
+                // Each item of a layer: code, shown or not, colour given by the layer's colorizer, own fill, a marker's size, title.
+                DevExpress.XtraMap.VectorItemsLayer coloured = (DevExpress.XtraMap.VectorItemsLayer)((DevExpress.XtraMap.MapControl)Field("mapControl")).Layers[argument];
+                foreach (DevExpress.XtraMap.MapItem item in coloured.Data.Items)
+                    Console.WriteLine("colour|" + item.Attributes["CODE"]?.Value + "|" + item.Visible + "|" + ColorName(item.ColorizerColor) + "|" + ColorName(item.Fill) + "|" +
+                        (item as DevExpress.XtraMap.MapBubble)?.Size + "|" + (item as DevExpress.XtraMap.MapPath)?.TitleOptions.Pattern);
+                break;
+            case "set":
+                // A check box turned over, or a number or text typed into an editor (field and value parted by '|').
+                string[] entry = argument.Split('|');
+                Control editor = (Control)Field(entry[0]);
+                if (editor is CheckBox) ((CheckBox)editor).Checked = !((CheckBox)editor).Checked;
+                else if (editor is NumericUpDown) ((NumericUpDown)editor).Value = decimal.Parse(entry[1]);
+                else if (editor is RadioGroup) ((RadioGroup)editor).SelectedIndex = int.Parse(entry[1]);
+                else editor.Text = entry[1];
+                break;
+            case "formedit":
+                // The last cell of the row named by its first cell, in a DataGridView of an open form (form, grid, row, value).
+                string[] edit = argument.Split('|');
+                Form editing = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == edit[0]);
+                DataGridView sheet = (DataGridView)editing.GetType().GetField(edit[1], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editing);
+                sheet.Rows.Cast<DataGridViewRow>().First(row => Convert.ToString(row.Cells[0].Value) == edit[2]).Cells[sheet.ColumnCount - 1].Value = edit[3];
+                break;
+            case "formbutton":
+                // The button of that text on an open form (form and text parted by '|').
+                string[] press = argument.Split('|');
+                Form pressing = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == press[0]);
+                Button button = pressing.Controls.Cast<Control>().OfType<Button>().First(b => b.Text == press[1]);
+                main.BeginInvoke((Action)button.PerformClick);
+                break;
+            case "prop":
+                // A value reached from a field of the main window by members and indexes, e.g. mapControl.Overlays[0].Visible.
+                object value = main;
+                foreach (string member in argument.Split('.'))
+                {
+                    string name = member.Split('[')[0];
+                    MemberInfo found = value.GetType().GetMember(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First();
+                    value = found is FieldInfo ? ((FieldInfo)found).GetValue(value) : ((PropertyInfo)found).GetValue(value, null);
+                    if (member.Contains("["))
+                        value = value.GetType().GetProperty("Item", new[] { typeof(int) }).GetValue(value, new object[] { int.Parse(member.Split('[', ']')[1]) });
+                }
+                Console.WriteLine("prop|" + argument + "|" + value);
+                break;
+            case "closemain":
+                // The user closes the main window; the run ends with it.
+                main.Close();
+                Console.WriteLine("done");
+                break;
         }
+    }
+
+    private static string ColorName(System.Drawing.Color color)
+    {
+        return color.IsEmpty ? "" : "#" + color.ToArgb().ToString("X8");
     }
 
     private static void CloseMessageBoxes()
