@@ -478,7 +478,7 @@ namespace DevExpress.XtraMap
 
     /// <summary>
     /// Holds the items of its data adapter and colours each of them with its colorizer, when either is set.
-    /// DataLoaded is raised once the layer has both data and a map (so, as in the toolkit, after the layer is set up).
+    /// DataLoaded is raised once the layer has both data and a map.
     /// </summary>
     public class VectorItemsLayer : MapItemsLayerBase
     {
@@ -503,7 +503,7 @@ namespace DevExpress.XtraMap
                 (data as MapDataAdapterBase)?.Attach(this);
                 ColorizeItems();
                 if (data != null && Map != null)
-                    DataLoaded?.Invoke(this, new DataLoadedEventArgs());
+                    RaiseDataLoaded();
             }
         }
 
@@ -536,6 +536,16 @@ namespace DevExpress.XtraMap
         internal override void OnAddedToMap()
         {
             if (data != null)
+                RaiseDataLoaded();
+        }
+
+        // As the toolkit's adapters load in the background, a shown map reports the load after the code that set the
+        // layer up has run.
+        private void RaiseDataLoaded()
+        {
+            if (Map.IsHandleCreated)
+                Map.BeginInvoke((Action)(() => DataLoaded?.Invoke(this, new DataLoadedEventArgs())));
+            else
                 DataLoaded?.Invoke(this, new DataLoadedEventArgs());
         }
     }
