@@ -23,9 +23,12 @@ namespace PrineNo
         private string globalTag = string.Empty;
         public int CustomUserLayerTreeIndex = 0;
         public int CustomUserLayerIndex = 0;
+        public int UserLayerTreeIndex = 0;
         private int layerIndex = 0, treeIndex = 0;
         private List<System.Drawing.Color> colorRamp;
         List<UserLayerObject> layerList = new List<UserLayerObject>();
+
+        public XmlDocument XmlDoc { get { return this.xmlDoc; } }
 
         public LayerDataManager(MainFrame _main)
         {
@@ -37,8 +40,11 @@ namespace PrineNo
         {
             // The first call creates the helper and loads the default XML, and layers are built
             // from the argument defaults. Any later call marks the project as open, so CreateLayer
-            // and CreatePointLayer read the saved style for each layer.
+            // and CreatePointLayer read the saved style for each layer. Every build numbers the
+            // tree groups and map layers afresh.
             this.isProjectOpened = false;
+            this.layerIndex = 0;
+            this.treeIndex = 0;
             if (this.xmlHelperMethods == null)
             {
                 this.xmlHelperMethods = new XMLHelperMethods();
@@ -309,11 +315,15 @@ namespace PrineNo
             /* 스마트조사 레이어 */
             main.GetTreeView.Nodes.Add("스마트조사");
             main.GetTreeView.Nodes[++treeIndex].Checked = false;
-            // These two values mark where the user survey layers go. The tree group is this last
-            // node, and map numbering continues after the last built-in layer. UpdateUserLayerInfo
-            // relies on nothing being added to the map between them.
+            // The smart survey layers go under this tree group; CustomUserLayerIndex is the last
+            // built-in map layer.
             CustomUserLayerTreeIndex = treeIndex;
             CustomUserLayerIndex = layerIndex;
+
+            /* 사용자 레이어 */
+            main.GetTreeView.Nodes.Add(UserConstants.P_USERLAYER);
+            main.GetTreeView.Nodes[++treeIndex].Checked = false;
+            UserLayerTreeIndex = treeIndex;
         }
 
         public void AddKmlLayers(string fileName)
@@ -638,9 +648,9 @@ namespace PrineNo
 
                 LoadUserLayerInfo();
 
-                // User layers are numbered from CustomUserLayerIndex + 1. That number is both the
-                // map index and the XML LayerId. For example, if CustomUserLayerIndex is 40, the
-                // first survey layer is map layer 41 with LayerId "41", the second 42, and so on.
+                // Each user layer is numbered by its place at the end of the map. That number is
+                // both the map index and the XML LayerId. For example, with 41 layers on the map,
+                // the first user layer is map layer 41 with LayerId "41", the second 42, and so on.
                 int _userLayerIndex = this.CustomUserLayerIndex;
 
                 if (layerList != null)
@@ -648,22 +658,22 @@ namespace PrineNo
                     // The old survey layers are found by each tree node's text, used as the map
                     // layer name. This has to happen before the child nodes are cleared below,
                     // since the nodes are the only record of which layers to remove.
-                    for (int i = 0; i < main.GetTreeView.Nodes[CustomUserLayerTreeIndex].Nodes.Count; i++)
+                    for (int i = 0; i < main.GetTreeView.Nodes[UserLayerTreeIndex].Nodes.Count; i++)
                     {
-                        VectorItemsLayer _layer = main.GetMap.Layers[main.GetTreeView.Nodes[CustomUserLayerTreeIndex].Nodes[i].Text] as VectorItemsLayer;
+                        VectorItemsLayer _layer = main.GetMap.Layers[main.GetTreeView.Nodes[UserLayerTreeIndex].Nodes[i].Text] as VectorItemsLayer;
                         main.GetMap.Layers.Remove(_layer);
                         // The colorizer entry is keyed by layer name and is dropped together with
                         // the layer, so a re-added layer with the same name starts fresh.
                         main.layerObject.HashColorizer.Remove(_layer.Name);
                     }
 
-                    main.GetTreeView.Nodes[CustomUserLayerTreeIndex].Nodes.Clear();
+                    main.GetTreeView.Nodes[UserLayerTreeIndex].Nodes.Clear();
 
                     for (int i = 0; i < layerList.Count; i++)
                     {
                         MapItemStorage _userLayer = new MapItemStorage();
 
-                        _userLayerIndex += 1;
+                        _userLayerIndex = main.GetMap.Layers.Count;
 
                         // The lookup passes true whatever isProjectOpened holds, so a saved style
                         // for this numeric id is always searched in the current XML document.
@@ -693,15 +703,15 @@ namespace PrineNo
                         main.mapManager.GetUserLayerItems(_userLayer, layerList[i].LayerId, _xmlObj, layerList[i]);
                         // AddPointLayer is given false instead of main.setHighlight for survey
                         // layers.
-                        main.layerObject.AddPointLayer(layerList[i].LayerName, _xmlObj, CustomUserLayerTreeIndex, _userLayerIndex, _userLayer, false);
+                        main.layerObject.AddPointLayer(layerList[i].LayerName, _xmlObj, UserLayerTreeIndex, _userLayerIndex, _userLayer, false);
                         main.GetMap.Layers[_userLayerIndex].Visible = false;
                         // The child node at i exists only after AddPointLayer has run for that
                         // row. This relies on AddPointLayer adding exactly one node per call under
-                        // CustomUserLayerTreeIndex.
-                        main.GetTreeView.Nodes[CustomUserLayerTreeIndex].Nodes[i].Checked = false;
+                        // UserLayerTreeIndex.
+                        main.GetTreeView.Nodes[UserLayerTreeIndex].Nodes[i].Checked = false;
                     }
 
-                    main.GetTreeView.Nodes[CustomUserLayerTreeIndex].ExpandAll();
+                    main.GetTreeView.Nodes[UserLayerTreeIndex].ExpandAll();
                 }
 
                 main.GetTreeView.EndUpdate();

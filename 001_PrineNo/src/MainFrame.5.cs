@@ -765,10 +765,9 @@ namespace PrineNo
 					break;
 
 				case "btnFileSave":
-					// Saving is possible only after a project has been opened in this session,
-					// because xmlHelperMethods is created only on open. Before that the button
-					// does nothing.
-					if (xmlHelperMethods != null)
+					// The project saved is the document the layers were built from, with the
+					// style edits made since.
+					if (layerDataManager.XmlDoc != null)
 					{
 						var saveDialog = new SaveFileDialog();
 						saveDialog.Title = "프로젝트 저장";
@@ -776,7 +775,7 @@ namespace PrineNo
 						saveDialog.Filter = "Xml file (*.xml)|*.xml";
 						if (saveDialog.ShowDialog() == DialogResult.OK)
 						{
-							xmlHelperMethods.SaveXML(xmlDoc, saveDialog.FileName);
+							new XMLHelperMethods().SaveXML(layerDataManager.XmlDoc, saveDialog.FileName);
 
 							Utilities.UserMessageBox("프로젝트 파일을 저장하였습니다.", MessageBoxType.INFORMATION);
 						}
