@@ -51,7 +51,7 @@ namespace PrineNo
                     else
                         mapControl.ShowToolTips = false;
                     break;
-                case "chkPileLegend":
+                case "chkMainCategory":
                     // isMainCatFlag suppresses the event raised when the checkbox is unchecked in
                     // code below, so a failed legend build does not run MakeLegend again.
                     if (isMainCatFlag) { isMainCatFlag = false; return; }

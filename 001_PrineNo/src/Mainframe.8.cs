@@ -278,8 +278,9 @@ namespace PrineNo
         private void panelControl5_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Page 3 of the main tab is hidden by default, and a double-click on this panel shows
-            // it.
-            this.tabMain.TabPages[3].PageVisible = true;          
+            // it; without that page there is nothing to show.
+            if (this.tabMain.TabPages.Count > 3)
+                this.tabMain.TabPages[3].PageVisible = true;          
         }
 
 
@@ -536,7 +537,7 @@ namespace PrineNo
                         {
                             ColorListLegend legend = layerObject.HashLegend[layerProperties.Layer.Name] as ColorListLegend;
                             mapControl.Legends.Remove(legend);
-                            layerObject.HashLegend.Remove(legend);
+                            layerObject.HashLegend.Remove(layerProperties.Layer.Name);
                         }
                     }
                     else if (chkMainCategory.Checked)

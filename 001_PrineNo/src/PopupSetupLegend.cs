@@ -655,9 +655,8 @@ namespace PrineNo
 
         /// <summary>
         /// Applies a preset only when a legend is already stored for this layer and attribute. The
-        /// lv taken from the hashtable is a reference, so the gradients assigned below change the
-        /// stored legend at once, before btnApply. The local itemObj hides the field and only
-        /// affects formats in this method.
+        /// preset fills the grid from a copy of the stored legend, so only btnApply stores it. The
+        /// local itemObj hides the field and only affects formats in this method.
         /// </summary>
         private void cboTemplates_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -675,7 +674,8 @@ namespace PrineNo
 
             if (main.hashLegend.Contains(layerProperties.LayerName + attrName))
             {
-                LegendValue lv = main.hashLegend[layerProperties.LayerName + attrName] as LegendValue;
+                LegendValue stored = main.hashLegend[layerProperties.LayerName + attrName] as LegendValue;
+                LegendValue lv = new LegendValue(attrName) { Title = stored.Title, Description = stored.Description, ColorGradient = stored.ColorGradient, ValueGradient = stored.ValueGradient };
 
                 // "선택없음" matches no branch, so the stored gradients are shown unchanged but
                 // formatted with that item's format.
