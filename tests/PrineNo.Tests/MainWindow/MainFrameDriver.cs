@@ -158,6 +158,104 @@ public static class MainFrameDriver
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == argument).ToArray())
                     form.Close();
                 break;
+            // ---- region cuts, legends, styles, project files, site finder, user layers, ribbon forms (jc) ----
+            case "mapselect":
+                // Items of a layer picked on the map (a click, then ctrl-clicks; layer and codes parted by '|', codes by ',').
+                DevExpress.XtraMap.MapControl selectMap = (DevExpress.XtraMap.MapControl)Field("mapControl");
+                string[] pickedItems = argument.Split('|');
+                DevExpress.XtraMap.VectorItemsLayer selectLayer = (DevExpress.XtraMap.VectorItemsLayer)selectMap.Layers[pickedItems[0]];
+                List<object> selection = selectLayer.Data.Items.Where(item => pickedItems[1].Split(',').Contains(Convert.ToString(item.Attributes["CODE"]?.Value))).Cast<object>().ToList();
+                selectLayer.SelectedItems.Clear();
+                selectLayer.SelectedItems.AddRange(selection);
+                // The map's SelectionChanged raised as the map raises it after a click.
+                DevExpress.XtraMap.MapSelectionChangedEventArgs changed = new DevExpress.XtraMap.MapSelectionChangedEventArgs();
+                changed.GetType().GetProperty("Selection").SetValue(changed, selection);
+                ((Delegate)typeof(DevExpress.XtraMap.MapControl).GetField("SelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(selectMap))?.DynamicInvoke(selectMap, changed);
+                break;
+            case "filename":
+                // The open file dialog answered with this path.
+                Form fileDialog = Application.OpenForms.Cast<Form>().Last();
+                Controls(fileDialog).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && !box.Text.Contains("*")).Text = argument;
+                Controls(fileDialog).OfType<Button>().First(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+                break;
+            case "edit":
+                // An editor of the main window or of an open form set as a user does (form, field and value parted by '|';
+                // the form is left out for the main window).
+                string[] edit = argument.Split('|');
+                Form editForm = edit.Length == 3 ? Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == edit[0]) : main;
+                object editor = editForm.GetType().GetField(edit[edit.Length - 2], BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(editForm);
+                string value = edit[edit.Length - 1];
+                if (editor is CheckBox) ((CheckBox)editor).Checked = bool.Parse(value);
+                else if (editor is NumericUpDown) ((NumericUpDown)editor).Value = decimal.Parse(value);
+                else if (editor is RadioGroup) ((RadioGroup)editor).SelectedIndex = int.Parse(value);
+                else if (editor is ColorEdit) ((ColorEdit)editor).Color = System.Drawing.ColorTranslator.FromHtml(value);
+                else if (editor is ComboBox) ((ComboBox)editor).SelectedIndex = ((ComboBox)editor).Items.IndexOf(value);
+                else if (editor is ListBox) ((ListBox)editor).SelectedIndex = int.Parse(value);
+                else ((Control)editor).Text = value;
+                break;
+            case "dblclick":
+                // A double click on a control of the main window.
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field(argument),
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) });
+                break;
+            case "formcell":
+                // A cell of a table of an open form typed or chosen (form, table, row, column and value parted by '|').
+                string[] cell = argument.Split('|');
+                Form cellForm = Application.OpenForms.Cast<Form>().Last(form => form.GetType().Name == cell[0]);
+                DataGridView table = (DataGridView)cellForm.GetType().GetField(cell[1], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cellForm);
+                table.Rows[int.Parse(cell[2])].Cells[int.Parse(cell[3])].Value = cell[4];
+                break;
+            case "press":
+                // A button of an open form clicked, named by its field or its text (form and button parted by '|'); also one
+                // the window keeps hidden (the main window's project and user-layer buttons).
+                string[] press = argument.Split('|');
+                Form pressForm = Application.OpenForms.Cast<Form>().Last(form => form.GetType().Name == press[0]);
+                Button pressed = Controls(pressForm).OfType<Button>().FirstOrDefault(button => button.Name == press[1] || button.Text == press[1]);
+                main.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pressed, new object[] { EventArgs.Empty })));
+                break;
+            case "show":
+                // A value of the main window, by a path of fields and properties (e.g. barAreaInfo.EditValue).
+                object shown = main;
+                foreach (string member in argument.Split('.'))
+                {
+                    Type type = shown.GetType();
+                    FieldInfo field = null;
+                    for (; field == null && type != null; type = type.BaseType)
+                        field = type.GetField(member, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                    shown = field != null ? field.GetValue(shown) : shown.GetType().GetProperty(member).GetValue(shown);
+                }
+                Console.WriteLine("show|" + argument + "|" + (shown is System.Collections.IEnumerable && !(shown is string) ? string.Join(",", ((System.Collections.IEnumerable)shown).Cast<object>()) : Convert.ToString(shown)));
+                break;
+            case "shown":
+                // A layer: shown or not, its tree node's check, the codes of its items that are shown, and its colorizer.
+                DevExpress.XtraMap.VectorItemsLayer shownLayer = (DevExpress.XtraMap.VectorItemsLayer)((DevExpress.XtraMap.MapControl)Field("mapControl")).Layers[argument];
+                Console.WriteLine("shown|" + argument + "|" + shownLayer.Visible + "|" + Node(argument).Checked + "|" + string.Join(",", shownLayer.Data.Items.Where(item => item.Visible).Select(item => Convert.ToString(item.Attributes["CODE"]?.Value))) +
+                    "|" + shownLayer.Colorizer?.GetType().Name);
+                break;
+            case "gridclick":
+                // Clicks (1 or 2) on the attribute grid's first row in the column of that caption (caption and clicks parted by '|').
+                string[] gridClick = argument.Split('|');
+                DataGridView attributes = (DataGridView)Field("gcDetails");
+                int column = attributes.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == gridClick[0]).Index;
+                attributes.CurrentCell = attributes.Rows[0].Cells[column];
+                main.BeginInvoke((Action)(() => typeof(DataGridView).GetMethod(gridClick[1] == "2" ? "OnCellMouseDoubleClick" : "OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(attributes,
+                    new object[] { new DataGridViewCellMouseEventArgs(column, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, int.Parse(gridClick[1]), 0, 0, 0)) })));
+                break;
+            case "legendlist":
+                foreach (DevExpress.XtraMap.MapLegendBase legend in ((DevExpress.XtraMap.MapControl)Field("mapControl")).Legends)
+                    Console.WriteLine("legend|" + legend.Header + "|" + legend.Alignment + "|" + legend.Visibility + "|" +
+                        string.Join(",", (legend as DevExpress.XtraMap.ColorListLegend)?.CustomItems.Select(item => item.Text) ?? new string[0]));
+                break;
+        }
+    }
+
+    private static IEnumerable<Control> Controls(Control parent)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            yield return child;
+            foreach (Control inner in Controls(child))
+                yield return inner;
         }
     }
 
