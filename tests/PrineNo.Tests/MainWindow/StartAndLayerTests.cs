@@ -80,7 +80,7 @@ namespace PrineNo.Tests.MainWindow
                 "grid", "toggle 수생태 측정망", "layers");
 
             string[] nodes = Line(lines, "nodes|").Split('|');
-            Assert.Equal(new[] { "수질 측정망", "수생태 측정망", "스마트조사" }, nodes.Skip(nodes.Length - 3));
+            Assert.Equal(new[] { "수질 측정망", "수생태 측정망", "스마트조사", "사용자 레이어" }, nodes.Skip(nodes.Length - 4));
             List<string> layers = lines.Where(line => line.StartsWith("layer|수생태 측정망|")).ToList();
             Assert.StartsWith("layer|수생태 측정망|True|", layers[0]);
             Assert.Contains("TAE01", layers[0].Split('|')[3].Split(','));
