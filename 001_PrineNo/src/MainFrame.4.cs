@@ -24,9 +24,6 @@ namespace PrineNo
                 case "popDetails":
                     if (selectedMarkers.Count == 0)
                         return;
-                    // actionIng stays true if any early return below fires, since only the
-                    // successful path at the end clears it.
-                    actionIng = true;
                     int chartItem = 0;
                     string category = "", dbTable = "", year = "", dataType = "";
                     Utilities.ChartDisplayType chartDisplay = Utilities.ChartDisplayType.NONE;
@@ -183,7 +180,7 @@ namespace PrineNo
                         dbTable = cboEcoType.SelectedItem.ToString();
                         year = cboEcoYear.SelectedItem.ToString();
                         chartItem = 4;
-                        chartDisplay = Utilities.ChartDisplayType.NONE;
+                        chartDisplay = Utilities.ChartDisplayType.GRID;
                     }
                     else
                     {
@@ -239,6 +236,7 @@ namespace PrineNo
                         return;
                     }
 
+                    actionIng = true;
                     PopupDetails popup = new PopupDetails(p, db.m_result, chartItem, chartDisplay, selectedMarkers) { SetTitle = selectedSiteName, Owner = this, SetYear = year, SetSiteCode = selectedCode, IsWaterOnly = IsWaterOnly };
 
                     popup.DrawChart(0);

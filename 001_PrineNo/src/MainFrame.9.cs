@@ -32,8 +32,6 @@ namespace PrineNo
                 return;
             }
 
-            actionIng = true;
-
             int magnId = 0;
             string seasonNum = string.Empty;
             string tableName = string.Empty;
@@ -209,6 +207,7 @@ namespace PrineNo
                 return;
             }
 
+            actionIng = true;
             PopupDetailsNew detailDialog = new PopupDetailsNew(propForDB, loader.m_result, magnId, cType, selectedMarkers);
             detailDialog.SetTitle = selectedSiteName;
             detailDialog.Owner = this;

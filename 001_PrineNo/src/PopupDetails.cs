@@ -211,7 +211,7 @@ namespace PrineNo
             // The layer name picks the site query; facility and ecology layers use different code
             // and name columns, set alongside each query.
             if (pro.LayerName == "하천수" || pro.LayerName == "호소수" || pro.LayerName == "농업용수" || pro.LayerName == "산단하천"
-                || pro.LayerName == "도시관류" || pro.LayerName == "zalrira 자체측정망" || pro.LayerName == "수질오염총량")
+                || pro.LayerName == "도시관류" || pro.LayerName == "금강청 자체측정망" || pro.LayerName == "수질오염총량")
             {
                 dataTable = dbConn.SelectWaterSite(_param, idList);
             }

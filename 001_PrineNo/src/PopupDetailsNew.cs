@@ -196,19 +196,19 @@ namespace PrineNo
                 || pro.LayerName == "금강청 자체측정망" || pro.LayerName == "수질오염총량")
                 dtZone = dbConn.SelectWaterSite(_param, siteCodeZone);
             else if (pro.LayerName == "시도측정망")
-                dtZone = dbConn.SelectWaterSidoSite("");
+                dtZone = dbConn.SelectWaterSidoSite(siteCodeZone);
             else if (pro.LayerName == "환경기초조사사업")
-                dtZone = dbConn.SelectWaterEnvSite("", "");
+                dtZone = dbConn.SelectWaterEnvSite("", siteCodeZone);
             else if (pro.LayerName == "수위")
-                dtZone = dbConn.SelectGateSiteAll("", 0, "");
+                dtZone = dbConn.SelectGateSiteAll("", 0, siteCodeZone);
             else if (pro.LayerName == "유량")
-                dtZone = dbConn.SelectGateSiteAll("", 1, "");
+                dtZone = dbConn.SelectGateSiteAll("", 1, siteCodeZone);
             else if (pro.LayerName == "댐")
-                dtZone = dbConn.SelectGateSiteAll("", 2, "");
+                dtZone = dbConn.SelectGateSiteAll("", 2, siteCodeZone);
             else if (pro.LayerName == "보")
-                dtZone = dbConn.SelectGateSiteAll("", 3, "");
+                dtZone = dbConn.SelectGateSiteAll("", 3, siteCodeZone);
             else if (pro.LayerName == "기상")
-                dtZone = dbConn.SelectGateSiteAll("", 4, "");
+                dtZone = dbConn.SelectGateSiteAll("", 4, siteCodeZone);
             else if (pro.LayerName == "공공하수처리시설")
             {
                 dtZone = dbConn.SelectFacilitySite("W");

@@ -149,14 +149,20 @@ namespace PrineNo
             // nothing. Rewinding also lets a repeated Load read the same snapshot again.
             this.memoryStream.Seek(0, SeekOrigin.Begin);
             this.chartDetail.Serializer.Load(this.memoryStream);
-            // The serialized chart must contain at least one chart area, title and legend, or the
-            // index 0 lookups below throw.
+            // The serialized chart must contain at least one chart area, or the index 0 lookups
+            // below throw; a chart cleared for want of data has no title or legend.
             this.chartDetail.ChartAreas[0].Visible = true;
-            this.chartDetail.Titles[0].Visible = true;
             // These fonts replace whatever the source chart used, sizing text for reading at full
             // size.
-            this.chartDetail.Titles[0].Font = new Font("맑은 고딕", 11f, FontStyle.Bold);
-            this.chartDetail.Legends[0].Font = new Font("맑은 고딕", 9f, FontStyle.Regular);
+            foreach (Title title in this.chartDetail.Titles)
+            {
+                title.Visible = true;
+                title.Font = new Font("맑은 고딕", 11f, FontStyle.Bold);
+            }
+            foreach (Legend legend in this.chartDetail.Legends)
+            {
+                legend.Font = new Font("맑은 고딕", 9f, FontStyle.Regular);
+            }
             this.chartDetail.ChartAreas[0].AxisX.LabelStyle.Font = new Font("맑은 고딕", 9f);
             this.chartDetail.ChartAreas[0].AxisY.LabelStyle.Font = new Font("맑은 고딕", 9f);
             this.chartDetail.ChartAreas[0].AxisX.TitleFont = new Font("맑은 고딕", 10f);

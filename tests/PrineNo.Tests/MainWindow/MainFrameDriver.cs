@@ -16,6 +16,7 @@ using PrineNo;
 public static class MainFrameDriver
 {
     private static MainFrame main;
+    private static DialogResult answer = DialogResult.None;
 
     [STAThread]
     public static void Main(string[] steps)
@@ -78,12 +79,20 @@ public static class MainFrameDriver
                 break;
             case "click":
                 object control = Field(argument);
+                // Mono keeps an exception of a BeginInvoke'd call for EndInvoke, so it is printed here.
                 main.BeginInvoke((Action)(() =>
                 {
-                    if (control is BarItem) ((BarItem)control).PerformClick();
-                    // A menu item of a context menu that is not open: its Click as if it were chosen.
-                    else if (control is ToolStripItem) typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-                    else ((Button)control).PerformClick();
+                    try
+                    {
+                        if (control is BarItem) ((BarItem)control).PerformClick();
+                        // A menu item of a context menu that is not open: its Click as if it were chosen.
+                        else if (control is ToolStripItem) typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+                        else ((Button)control).PerformClick();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine("error|" + ex);
+                    }
                 }));
                 break;
             case "clickmap":
@@ -158,6 +167,94 @@ public static class MainFrameDriver
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == argument).ToArray())
                     form.Close();
                 break;
+            // Searches, site popups and the contribution analysis (helper jb).
+            case "check":
+                // A check box turned over by the user.
+                CheckEdit checkEdit = (CheckEdit)Field(argument);
+                checkEdit.Checked = !checkEdit.Checked;
+                break;
+            case "radio":
+                // An item of a radio group chosen (group and index parted by '|').
+                string[] radio = argument.Split('|');
+                ((RadioGroup)Field(radio[0])).SelectedIndex = int.Parse(radio[1]);
+                break;
+            case "formchart":
+                // The series of a chart of an open form: legend text, shown or not, points (form and field parted by '|').
+                string[] chartOf = argument.Split('|');
+                Form chartForm = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == chartOf[0]);
+                System.Windows.Forms.DataVisualization.Charting.Chart chart = (System.Windows.Forms.DataVisualization.Charting.Chart)chartForm.GetType()
+                    .GetField(chartOf[1], BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(chartForm);
+                Console.WriteLine("chart|" + chartOf[1] + "|" + chart.Visible + "|" + string.Join("|", chart.Series.Select(s => s.LegendText + ":" + s.Enabled + ":" + s.Points.Count)));
+                break;
+            case "formlist":
+                // The items of a radio group or checked list of an open form, the chosen or checked ones marked '*'.
+                string[] listOf = argument.Split('|');
+                Form listForm = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == listOf[0]);
+                object listControl = listForm.GetType().GetField(listOf[1], BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(listForm);
+                RadioGroup radios = listControl as RadioGroup;
+                CheckedListBoxControl checks = listControl as CheckedListBoxControl;
+                Console.WriteLine("list|" + listOf[1] + "|" + string.Join("|", radios != null
+                    ? radios.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().Select((item, i) => item.Value + ":" + item.Description + (i == radios.SelectedIndex ? "*" : ""))
+                    : Enumerable.Range(0, checks.Items.Count).Select(i => checks.Items[i].Value + (checks.GetItemChecked(i) ? "*" : ""))));
+                break;
+            case "formradio":
+                // An item of a radio group of an open form chosen (form, field and index parted by '|'); posted, as a click
+                // is, since what it starts may show a message box.
+                string[] formRadio = argument.Split('|');
+                Form radioForm = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == formRadio[0]);
+                RadioGroup formRadioGroup = (RadioGroup)radioForm.GetType().GetField(formRadio[1], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(radioForm);
+                main.BeginInvoke((Action)(() => formRadioGroup.SelectedIndex = int.Parse(formRadio[2])));
+                break;
+            case "detailgrid":
+                // The rows of the query control's result grid.
+                object queryData = Field("ucSearchDetail");
+                DevExpress.XtraGrid.Views.Grid.GridView search = (DevExpress.XtraGrid.Views.Grid.GridView)queryData.GetType().GetField("GvSearch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(queryData);
+                for (int row = 0; row < search.RowCount; row++)
+                    Console.WriteLine("detailrow|" + string.Join("|", search.Columns.Select(c => Convert.ToString(search.GetRowCellValue(row, c)))));
+                break;
+            case "caption":
+                Console.WriteLine("caption|" + argument + "|" + ((BarItem)Field(argument)).Caption);
+                break;
+            case "gridclick":
+                // A click on the first row's cell of that column of the attribute grid.
+                DataGridView cells = (DataGridView)Field("gcDetails");
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells,
+                    new object[] { new DataGridViewCellMouseEventArgs(int.Parse(argument), 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                break;
+            case "answer":
+                // The button the next message box is answered with (Yes, No, OK...).
+                answer = (DialogResult)Enum.Parse(typeof(DialogResult), argument);
+                break;
+            case "pickshape":
+                // A shape of that code added to its layer's selection, as a Ctrl+click on it does (layer and code parted by '|').
+                string[] pickShape = argument.Split('|');
+                DevExpress.XtraMap.VectorItemsLayer shapes = (DevExpress.XtraMap.VectorItemsLayer)((DevExpress.XtraMap.MapControl)Field("mapControl")).Layers[pickShape[0]];
+                shapes.SelectedItems.Add(shapes.Data.Items.First(item => Convert.ToString(item.Attributes["CODE"].Value) == pickShape[1]));
+                break;
+            case "contri":
+                // The contribution panel: shown or not, its list rows, and its four charts (titles, series: label=value points).
+                PopupContribution contribution = main.popupContribution;
+                Console.WriteLine("contri|" + ((Control)Field("panContri")).Visible);
+                DataGridView contriList = (DataGridView)typeof(PopupContribution).GetField("dgList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(contribution);
+                foreach (DataGridViewRow contriRow in contriList.Rows)
+                    Console.WriteLine("contrirow|" + string.Join("|", contriRow.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value))));
+                foreach (System.Windows.Forms.DataVisualization.Charting.Chart contriChart in new[] { contribution.GetWater, contribution.GetPoll, contribution.GetStandardPoint, contribution.GetPoint })
+                    Console.WriteLine("contrichart|" + contriChart.Name + "|" + string.Join("|", contriChart.Titles.Select(t => t.Text)) + "|" +
+                        string.Join("|", contriChart.Series.Select(s => string.Join(",", s.Points.Select(p => p.AxisLabel + "=" + string.Join("/", p.YValues))))));
+                break;
+            case "dblchart":
+                // A double click in the middle of a chart of the contribution panel.
+                Control contriChartControl = (Control)typeof(PopupContribution).GetField(argument, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main.popupContribution);
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(contriChartControl,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 2, contriChartControl.Width / 2, contriChartControl.Height / 2, 0) });
+                break;
+            case "formhp":
+                // The charts of the statistics popup: per chart its series, shown or not, and points (or boxes of a box plot).
+                Form statistics = Application.OpenForms.Cast<Form>().First(form => form.GetType().Name == "PopupDetailsNew");
+                object hp = statistics.GetType().GetField("hpChartControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(statistics);
+                foreach (DevExpress.XtraCharts.ChartControl one in (DevExpress.XtraCharts.ChartControl[])hp.GetType().GetField("hpChart").GetValue(hp))
+                    Console.WriteLine("hp|" + string.Join("|", one.Series.Select(s => s.Name + ":" + s.Visible + ":" + (s.DataSource is System.Collections.IList ? ((System.Collections.IList)s.DataSource).Count : s.Points.Count))));
+                break;
         }
     }
 
@@ -166,7 +263,12 @@ public static class MainFrameDriver
         foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToArray())
         {
             Console.WriteLine("message|" + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
-            form.Close();
+            // The answer of an "answer" step goes to the next message box; the others are closed (a question so answers No).
+            if (answer != DialogResult.None)
+                form.DialogResult = answer;
+            else
+                form.Close();
+            answer = DialogResult.None;
         }
     }
 }

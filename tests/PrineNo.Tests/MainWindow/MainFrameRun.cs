@@ -22,7 +22,8 @@ namespace PrineNo.Tests.MainWindow
         {
             string driver = Path.Combine(Folder, "MainFrameDriver.exe");
             string[] references = { "System.dll", "System.Core.dll", "System.Drawing.dll", "System.Windows.Forms.dll",
-                Path.Combine(Folder, "PrineNo.exe"), Path.Combine(Folder, "DevExpress.StandIn.dll") };
+                Path.Combine(Folder, "PrineNo.exe"), Path.Combine(Folder, "DevExpress.StandIn.dll"),
+                Path.Combine(Folder, "System.Windows.Forms.DataVisualization.StandIn.dll") };
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(
                 new CompilerParameters(references, driver) { GenerateExecutable = true }, Path.Combine(Folder, "MainWindow", "MainFrameDriver.cs"));
             Assert.False(results.Errors.HasErrors, string.Join("\n", results.Errors.Cast<CompilerError>()));
