@@ -215,10 +215,10 @@ public static class MainFrameDriver
             case "caption":
                 Console.WriteLine("caption|" + argument + "|" + ((BarItem)Field(argument)).Caption);
                 break;
-            case "gridclick":
+            case "columnclick":
                 // A click on the first row's cell of that column of the attribute grid.
-                DataGridView cells = (DataGridView)Field("gcDetails");
-                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells,
+                DataGridView attributeCells = (DataGridView)Field("gcDetails");
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(attributeCells,
                     new object[] { new DataGridViewCellMouseEventArgs(int.Parse(argument), 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
                 break;
             case "answer":
@@ -237,7 +237,7 @@ public static class MainFrameDriver
                 Console.WriteLine("contri|" + ((Control)Field("panContri")).Visible);
                 DataGridView contriList = (DataGridView)typeof(PopupContribution).GetField("dgList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(contribution);
                 foreach (DataGridViewRow contriRow in contriList.Rows)
-                    Console.WriteLine("contrirow|" + string.Join("|", contriRow.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value))));
+                    Console.WriteLine("contrirow|" + string.Join("|", contriRow.Cells.Cast<DataGridViewCell>().Select(contriCell => Convert.ToString(contriCell.Value))));
                 foreach (System.Windows.Forms.DataVisualization.Charting.Chart contriChart in new[] { contribution.GetWater, contribution.GetPoll, contribution.GetStandardPoint, contribution.GetPoint })
                     Console.WriteLine("contrichart|" + contriChart.Name + "|" + string.Join("|", contriChart.Titles.Select(t => t.Text)) + "|" +
                         string.Join("|", contriChart.Series.Select(s => string.Join(",", s.Points.Select(p => p.AxisLabel + "=" + string.Join("/", p.YValues))))));

@@ -21,7 +21,8 @@ namespace PrineNo.Tests.MainWindow
         {
             Clean();
             Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('TB_w', '수질 측정망', '2001.01', '2097.12'), " +
-                "('TB_f', '환경기초시설', '2001.01', '2001.12'), ('TB_g', '수리/수문/기상', '2001.01', '2001.12'), ('TB_l', '부하량', '2001', '2097')");
+                "('TB_f', '환경기초시설', '2001.01', '2001.12'), ('TB_g', '수리/수문/기상', '2001.01', '2001.12'), ('TB_e', '수생태 측정망', '2001', '2001'), " +
+                "('TB_l', '부하량', '2001', '2097')");
             Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, cd_admin, cd_area, cd_basin, lon, lat) VALUES " +
                 "('TB01A10', 'TB하천', 'A', '3020051010', '300902', '3009000102', 127.30, 36.35), ('TB01K10', 'TB자체', 'K', '3020051010', '300902', '3009000102', 127.29, 36.34)");
             // Month m of 2001: 수온 m, BOD 2 in odd months and 4 in even ones, TP m/100.
@@ -39,6 +40,8 @@ namespace PrineNo.Tests.MainWindow
             Execute("INSERT INTO s_bo_site (cd_site, sitename, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBO01', 'TB보', '3020051010', '300902', '3009000102', 127.37, 36.42)");
             Execute("INSERT INTO s_bo (cd_site, `date`, up_waterlevel, down_waterlevel, inflow, discharge, storage, storagerate) VALUES " +
                 "('TBO01', '2001-03-04', 11.5, 8, 10, 9, 50, 60), ('TBO01', '2001-05-04', 13.5, 8, 10, 9, 50, 60)");
+            Execute("INSERT INTO a_site (cd_site, name, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBE01', 'TB생태', '3020051010', '300902', '3009000102', 127.38, 36.43)");
+            Execute("INSERT INTO a_attach (cd_site, `date`, `count`, evaluation) VALUES ('TBE01', 2001, 1, 'B')");
             Execute("INSERT INTO pollution_admin (cd_admin, `year`, pop) VALUES ('3020000000', 2001, 1000), ('3023000000', 2001, 2000)");
             Execute("INSERT INTO load_admin (cd_admin, `year`, d_bod, total_bod) VALUES ('3020000000', 2001, 5, 9)");
             // The loads of the 소권역 of 3009 (and 3011): every column of the second twice the first's, the TP ones the other
@@ -69,6 +72,7 @@ namespace PrineNo.Tests.MainWindow
                 "DELETE FROM facility_inflow WHERE cd_facility LIKE 'TB%'; DELETE FROM pollution_landfill WHERE cd_facility LIKE 'TB%'; " +
                 "DELETE FROM s_dam_site WHERE cd_site LIKE 'TB%'; DELETE FROM s_dam WHERE cd_site LIKE 'TB%'; " +
                 "DELETE FROM s_bo_site WHERE cd_site LIKE 'TB%'; DELETE FROM s_bo WHERE cd_site LIKE 'TB%'; " +
+                "DELETE FROM a_site WHERE cd_site LIKE 'TB%'; DELETE FROM a_attach WHERE cd_site LIKE 'TB%'; " +
                 "DELETE FROM pollution_admin WHERE `year` = 2001 AND cd_admin IN ('3020000000', '3023000000'); DELETE FROM load_admin WHERE `year` = 2001 AND cd_admin = '3020000000'; " +
                 "DELETE FROM load_area WHERE `year` = 2097 AND cd_area IN ('300901', '300902', '301101', '301102'); " +
                 "DELETE FROM pollution_area WHERE `year` = 2097 AND cd_area IN ('300901', '300902', '301101', '301102')");
@@ -128,6 +132,22 @@ namespace PrineNo.Tests.MainWindow
             List<string> rows = Lines(lines, "row|").Where(row => row.Contains("|TB")).ToList();
             Assert.Equal("row|1|TBD01|TB댐|127.36|36.41|2001|70.50|10.000|9.000|500.000|55.0", rows[0]);
             Assert.Equal("row|1|TBO01|TB보|127.37|36.42|2001-05|13.50|8.00|10.000|9.000|50.000|60.0", rows[1]);
+        }
+
+        [Fact]
+        public void Ecology_search_grades_the_sites_and_their_popup_and_detailed_search_show_the_grades_as_a_table()
+        {
+            List<string> lines = MainFrameRun.Run("toggle 수생태 측정망", "select 수생태 측정망", "pick cboEcoYear|2001", "click btnEcoSearch", "grid",
+                "caption barStatusLayerName", "clickmap 수생태 측정망|TBE01", "click popDetails", "wait", "formgrid PopupDetails|gvDetails",
+                "formchart PopupDetails|chartDetail", "close PopupDetails", "click gotoSearch", "wait", "detailgrid");
+
+            // 부착조류, first survey of the year: grade B is class 2.
+            Assert.Equal("grid|1|번호|CODE|명칭|경도|위도|연도|회차|등급기호|등급", Lines(lines, "grid|")[0]);
+            Assert.Contains("row|1|TBE01|TB생태|127.38|36.43|2001|1|B|2", lines);
+            Assert.Equal("caption|barStatusLayerName|레이어: 수생태 측정망 > 등급", Lines(lines, "caption|")[0]);
+            Assert.Equal("formrow|TB생태|2001|1|B|2", Lines(lines, "formrow|")[0]);
+            Assert.Equal("chart|chartDetail|False|", Lines(lines, "chart|")[0]);
+            Assert.Equal("detailrow|TBE01|TB생태|2001|1|B", Lines(lines, "detailrow|")[0]);
         }
 
         [Fact]
@@ -229,8 +249,8 @@ namespace PrineNo.Tests.MainWindow
         public void A_refused_site_popup_or_statistics_leaves_the_grid_theming_the_map()
         {
             List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 중권역 대표지점", "pick cboWaterYear|2097", "click btnWaterSearch",
-                "clickmap 중권역 대표지점|3009A10", "click popDetails", "gridclick 12", "caption barStatusLayerName",
-                "click barStatistics", "gridclick 7", "caption barStatusLayerName");
+                "clickmap 중권역 대표지점|3009A10", "click popDetails", "columnclick 12", "caption barStatusLayerName",
+                "click barStatistics", "columnclick 7", "caption barStatusLayerName");
 
             Assert.Equal(2, Lines(lines, "message|선택한 레이어는 상세정보를 제공하지 않습니다.").Count);
             Assert.Equal(new[] { "caption|barStatusLayerName|레이어: 중권역 대표지점 > SS", "caption|barStatusLayerName|레이어: 중권역 대표지점 > 수온" },
