@@ -276,9 +276,9 @@ namespace PrineNo
                 {
                     List<string> tempArr = this.dbData[i + 1];
                     string SRT = ConvertYearToShort(tempArr[2]);
-                    // "-999" marks a missing value. It is added as an empty point so the line
-                    // shows a gap instead of a dip.
-                    if (tempArr[this.columnIndex].Equals("-999"))
+                    // "-999", or a blank (the query's NULL for a period without a valid value), marks a
+                    // missing value. It is added as an empty point so the line shows a gap instead of a dip.
+                    if (tempArr[this.columnIndex].Equals("-999") || tempArr[this.columnIndex] == "")
                     {
                         chartSeries[0].Points.AddXY(SRT, DBNull.Value);
                     }
