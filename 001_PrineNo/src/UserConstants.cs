@@ -60,18 +60,18 @@ namespace PrineNo
             // throws KeyNotFoundException.
             if (_index <= 2)
             {
-                // The key text is written inline rather than taken from MAP_KEY, so changing
-                // MAP_KEY does not change this URL or MAP_BASE. The placeholders appear in the
+                // The server and key come from the MapAddress setting, or the inline text rather than
+                // MAP_KEY, so changing MAP_KEY does not change this URL or MAP_BASE. The placeholders appear in the
                 // order {0}/{2}/{1}, while MAP_SAT uses {0}/{1}/{2}. The same format arguments
                 // therefore land in different path segments for the two services. Example: with
                 // arguments 7, 100, 200 this gives .../7/200/100.png.
-                return "http://api.vworld.kr/req/wmts/1.0.0/YOUR_VWORLD_API_KEY/"+dicMapType[_index]+"/{0}/{2}/{1}.png";
+                return (System.Configuration.ConfigurationManager.AppSettings["MapAddress"] ?? "http://api.vworld.kr/req/wmts/1.0.0/YOUR_VWORLD_API_KEY/")+dicMapType[_index]+"/{0}/{2}/{1}.png";
             }
             else
             {
                 // Every index of 3 or above returns the satellite template, so the "sat" entry in
                 // dicMapType is never read here.
-                return MAP_SAT;
+                return System.Configuration.ConfigurationManager.AppSettings["MapSatelliteAddress"] ?? MAP_SAT;
             }
         }
         /// <summary>

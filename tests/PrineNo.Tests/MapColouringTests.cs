@@ -105,7 +105,7 @@ namespace PrineNo.Tests
             try
             {
                 Uri tile = new LocalProvider().TileSource.GetTileByZoomLevel(7, 100, 200);
-                Assert.Equal("http://api.vworld.kr/req/wmts/1.0.0/YOUR_VWORLD_API_KEY/gray/7/200/100.png", tile.ToString());
+                Assert.Equal("http://127.0.0.1:8766/wmts/gray/7/200/100.png", tile.ToString());
             }
             finally
             {
