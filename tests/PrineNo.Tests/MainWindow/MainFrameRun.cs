@@ -40,6 +40,9 @@ namespace PrineNo.Tests.MainWindow
                 WorkingDirectory = Folder
             };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // Mono's file dialog opens in the desktop folder (or the last one it used) and saves nothing while that folder is
+            // missing, as ~/Desktop is on a new machine.
+            start.EnvironmentVariables["XDG_DESKTOP_DIR"] = Folder;
             List<string> lines = new List<string>();
             using (Process process = Process.Start(start))
             {
