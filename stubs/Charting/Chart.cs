@@ -197,7 +197,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     [Serializable]
     public class Legend : ChartNamedElement
     {
-        public Legend() { }
         public Legend(string name) { Name = name; }
 
         public StringAlignment Alignment { get; set; }

@@ -207,7 +207,7 @@ namespace DevExpress.XtraBars
             RepositoryItemTrackBar trackBarItem = editItem?.Edit as RepositoryItemTrackBar;
             if (trackBarItem != null)
             {
-                TrackBar trackBar = new TrackBar { Minimum = trackBarItem.Minimum, Maximum = trackBarItem.Maximum };
+                TrackBar trackBar = new TrackBar { Maximum = trackBarItem.Maximum };
                 if (editItem.EditValue is int) trackBar.Value = Math.Max(trackBar.Minimum, Math.Min(trackBar.Maximum, (int)editItem.EditValue));
                 trackBar.ValueChanged += (sender, e) => editItem.EditValue = trackBar.Value;
                 return new ToolStripControlHost(trackBar) { Enabled = item.Enabled, ToolTipText = item.Caption };
@@ -297,14 +297,6 @@ namespace DevExpress.XtraBars.Navigation
 
     public class SelectedPageChangingEventArgs : CancelEventArgs
     {
-        public SelectedPageChangingEventArgs(NavigationPageBase oldPage, NavigationPageBase page)
-        {
-            OldPage = oldPage;
-            Page = page;
-        }
-
-        public NavigationPageBase OldPage { get; }
-        public NavigationPageBase Page { get; }
     }
 
     public delegate void SelectedPageChangingEventHandler(object sender, SelectedPageChangingEventArgs e);
@@ -334,23 +326,23 @@ namespace DevExpress.XtraBars.Navigation
             get { return SelectedTab as NavigationPageBase; }
             set
             {
-                if (value == SelectedTab || !AllowChange(value)) return;
+                if (value == SelectedTab || !AllowChange()) return;
                 settingPage = true;
                 SelectedTab = value;
                 settingPage = false;
             }
         }
 
-        private bool AllowChange(NavigationPageBase page)
+        private bool AllowChange()
         {
-            SelectedPageChangingEventArgs e = new SelectedPageChangingEventArgs(SelectedPage, page);
+            SelectedPageChangingEventArgs e = new SelectedPageChangingEventArgs();
             SelectedPageChanging?.Invoke(this, e);
             return !e.Cancel;
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
-            if (!settingPage && !AllowChange(e.TabPage as NavigationPageBase)) e.Cancel = true;
+            if (!settingPage && !AllowChange()) e.Cancel = true;
             base.OnSelecting(e);
         }
     }
@@ -672,12 +664,6 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelEventArgs : EventArgs
     {
-        public DockPanelEventArgs(DockPanel panel)
-        {
-            Panel = panel;
-        }
-
-        public DockPanel Panel { get; }
     }
 
     public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
@@ -740,7 +726,7 @@ namespace DevExpress.XtraBars.Docking
             {
                 visibility = value;
                 Visible = value != DockVisibility.Hidden;
-                if (value == DockVisibility.Hidden) ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
+                if (value == DockVisibility.Hidden) ClosedPanel?.Invoke(this, new DockPanelEventArgs());
             }
         }
 

@@ -470,13 +470,6 @@ namespace DevExpress.XtraCharts
 
     public class CustomDrawSeriesEventArgs : EventArgs
     {
-        public CustomDrawSeriesEventArgs(SeriesBase series, string legendText)
-        {
-            Series = series;
-            LegendText = legendText;
-        }
-
-        public SeriesBase Series { get; }
         public string LegendText { get; set; }
     }
 

@@ -558,10 +558,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; }
     }
 
     public class ItemCheckEventArgs : EventArgs
@@ -693,13 +690,9 @@ namespace DevExpress.XtraEditors.Controls
             checkState = isChecked ? CheckState.Checked : CheckState.Unchecked;
         }
 
-        public CheckedListBoxItem(object value, string description) : this(value)
+        public CheckedListBoxItem(object value, string description, CheckState checkState, object tag) : this(value)
         {
             Description = description;
-        }
-
-        public CheckedListBoxItem(object value, string description, CheckState checkState, object tag) : this(value, description)
-        {
             this.checkState = checkState;
             Tag = tag;
         }
@@ -709,7 +702,6 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; set; }
         public string Description { get; set; }
         public object Tag { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public CheckState CheckState
         {
@@ -754,7 +746,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public int Add(object value, string description, CheckState checkState, bool enabled)
         {
-            return Add(new CheckedListBoxItem(value, description, checkState, null) { Enabled = enabled });
+            return Add(new CheckedListBoxItem(value, description, checkState, null));
         }
 
         public void AddRange(CheckedListBoxItem[] newItems)
@@ -907,7 +899,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public ComboBoxItemCollection Items { get; }
         public List<EditorButton> Buttons { get; } = new List<EditorButton>();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         /// <summary>DisableTextEditor and HideTextEditor allow choosing from the list only.</summary>
         public TextEditStyles TextEditStyle
@@ -990,7 +981,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTrackBar : RepositoryItem
     {
-        public int Minimum { get; set; }
         public int Maximum { get; set; } = 10;
     }
 
@@ -1010,33 +1000,20 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public UserRepositoryItemAttribute(string registerMethodName)
         {
-            RegisterMethodName = registerMethodName;
         }
-
-        public string RegisterMethodName { get; }
     }
 
-    /// <summary>The types that make up one editor, registered under its name.</summary>
+    /// <summary>One editor registered under its name; of its parts, only the type of its settings is kept.</summary>
     public class EditorClassInfo
     {
         public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, DevExpress.XtraEditors.Drawing.BaseEditPainter painter, bool designTimeVisible, Image image)
         {
             Name = name;
-            EditorType = editorType;
             RepositoryType = repositoryType;
-            ViewInfoType = viewInfoType;
-            Painter = painter;
-            DesignTimeVisible = designTimeVisible;
-            Image = image;
         }
 
         public string Name { get; }
-        public Type EditorType { get; }
         public Type RepositoryType { get; }
-        public Type ViewInfoType { get; }
-        public DevExpress.XtraEditors.Drawing.BaseEditPainter Painter { get; }
-        public bool DesignTimeVisible { get; }
-        public Image Image { get; }
     }
 
     public class EditorClassInfoCollection : System.Collections.ObjectModel.Collection<EditorClassInfo>
@@ -1069,10 +1046,7 @@ namespace DevExpress.XtraEditors.ViewInfo
     {
         public BaseEditViewInfo(RepositoryItem item)
         {
-            Item = item;
         }
-
-        public RepositoryItem Item { get; }
     }
 
     public class RadioGroupViewInfo : BaseEditViewInfo

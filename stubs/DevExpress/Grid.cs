@@ -381,14 +381,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             Button = mouse.Button;
             Clicks = mouse.Clicks;
-            Location = mouse.Location;
             RowHandle = rowHandle;
             Column = column;
         }
 
         public MouseButtons Button { get; }
         public int Clicks { get; }
-        public System.Drawing.Point Location { get; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
     }
@@ -397,12 +395,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowClickEventArgs : MouseEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs mouse, int rowHandle) : base(mouse.Button, mouse.Clicks, mouse.X, mouse.Y, mouse.Delta)
+        public RowClickEventArgs(MouseEventArgs mouse) : base(mouse.Button, mouse.Clicks, mouse.X, mouse.Y, mouse.Delta)
         {
-            RowHandle = rowHandle;
         }
-
-        public int RowHandle { get; }
     }
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -522,7 +517,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             MouseEventArgs mouse = new MouseEventArgs(e.Button, clicks, e.X, e.Y, 0);
             GridColumn column = e.ColumnIndex >= 0 ? Columns[GridControl.Columns[e.ColumnIndex].DataPropertyName] : null;
-            RowClick?.Invoke(this, new RowClickEventArgs(mouse, e.RowIndex));
+            RowClick?.Invoke(this, new RowClickEventArgs(mouse));
             if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, e.RowIndex, column));
         }
 

@@ -180,7 +180,6 @@ namespace DevExpress.XtraMap
 
     public class MapCustomElement : MapItem
     {
-        public CoordPoint Location { get; set; }
         public Color TextColor { get; set; } = Color.Empty;
         public Color TextGlowColor { get; set; } = Color.Empty;
         public string Text { get; set; } = "";
@@ -297,8 +296,6 @@ namespace DevExpress.XtraMap
     /// <summary>Reads a KML file's placemarks (points → MapDot, lines → MapPolyline, polygons → MapPath) with their names.</summary>
     public class KmlFileDataAdapter : FileDataAdapterBase
     {
-        public event EventHandler<ItemsLoadedEventArgs> ItemsLoaded;
-
         protected override IEnumerable<MapItem> Read(string path)
         {
             List<MapItem> items = new List<MapItem>();
@@ -314,18 +311,12 @@ namespace DevExpress.XtraMap
                 item.Attributes.Add(new MapItemAttribute { Name = "name", Type = typeof(string), Value = (string)placemark.Elements().FirstOrDefault(e => e.Name.LocalName == "name") });
                 items.Add(item);
             }
-            ItemsLoaded?.Invoke(this, new ItemsLoadedEventArgs(items));
             return items;
         }
     }
 
     public class ItemsLoadedEventArgs : EventArgs
     {
-        public ItemsLoadedEventArgs(IEnumerable<MapItem> items)
-        {
-            Items = items;
-        }
-
         public IEnumerable<MapItem> Items { get; }
     }
 
@@ -338,8 +329,6 @@ namespace DevExpress.XtraMap
 
     public class ColorizerColorItem
     {
-        public ColorizerColorItem() { }
-
         public ColorizerColorItem(Color color)
         {
             Color = color;
@@ -460,7 +449,6 @@ namespace DevExpress.XtraMap
 
     public class MapItemStyle
     {
-        public Color Fill { get; set; } = Color.Empty;
         public Color Stroke { get; set; } = Color.Empty;
         public int StrokeWidth { get; set; } = 1;
     }
@@ -553,10 +541,7 @@ namespace DevExpress.XtraMap
     public class ViewportChangedEventArgs : EventArgs { }
     public delegate void ViewportChangedEventHandler(object sender, ViewportChangedEventArgs e);
 
-    public class MapErrorEventArgs : EventArgs
-    {
-        public Exception Exception { get; set; }
-    }
+    public class MapErrorEventArgs : EventArgs { }
 
     public delegate void MapErrorEventHandler(object sender, MapErrorEventArgs e);
 
@@ -606,23 +591,10 @@ namespace DevExpress.XtraMap
 
     public interface ICacheOptionsProvider { }
 
-    /// <summary>A tile source: the image size at the largest zoom, the tile size, and each tile's address.</summary>
+    /// <summary>A tile source: each tile's address (the sizes it is made with are not used here).</summary>
     public abstract class MapTileSourceBase
     {
-        protected MapTileSourceBase(int imageWidth, int imageHeight, int tileWidth, int tileHeight, ICacheOptionsProvider cacheOptionsProvider)
-        {
-            ImageWidth = imageWidth;
-            ImageHeight = imageHeight;
-            TileWidth = tileWidth;
-            TileHeight = tileHeight;
-            CacheOptionsProvider = cacheOptionsProvider;
-        }
-
-        public int ImageWidth { get; }
-        public int ImageHeight { get; }
-        public int TileWidth { get; }
-        public int TileHeight { get; }
-        public ICacheOptionsProvider CacheOptionsProvider { get; }
+        protected MapTileSourceBase(int imageWidth, int imageHeight, int tileWidth, int tileHeight, ICacheOptionsProvider cacheOptionsProvider) { }
 
         public abstract Uri GetTileByZoomLevel(int zoomLevel, int tilePositionX, int tilePositionY);
     }
@@ -644,14 +616,7 @@ namespace DevExpress.XtraMap
 
     public class HeatmapPoint
     {
-        public HeatmapPoint(GeoPoint location, double value)
-        {
-            Location = location;
-            Value = value;
-        }
-
-        public GeoPoint Location { get; }
-        public double Value { get; }
+        public HeatmapPoint(GeoPoint location, double value) { }
     }
 
     public class HeatmapPointStorage
@@ -781,11 +746,7 @@ namespace DevExpress.XtraMap
         public MouseEventArgs MouseArgs { get; }
     }
 
-    public class MapSelectionChangingEventArgs : EventArgs
-    {
-        public List<object> Selection { get; internal set; }
-        public bool Cancel { get; set; }
-    }
+    public class MapSelectionChangingEventArgs : EventArgs { }
 
     public class MapSelectionChangedEventArgs : EventArgs
     {
@@ -801,25 +762,18 @@ namespace DevExpress.XtraMap
     public delegate void MapSelectionChangingEventHandler(object sender, MapSelectionChangingEventArgs e);
     public delegate void MapSelectionChangedEventHandler(object sender, MapSelectionChangedEventArgs e);
 
-    /// <summary>The map's editor: its create mode and the items it is editing (none are drawn with the mouse here).</summary>
+    /// <summary>The map's editor: the items it is editing (none are drawn with the mouse here, so a create mode does nothing).</summary>
     public class MapEditor
     {
         public event EventHandler<MapItemCreatingEventArgs> MapItemCreating;
 
-        public CreatableMapItemKind? CreateMode { get; private set; }
         public List<MapItem> ActiveItems { get; } = new List<MapItem>();
         /// <summary>Whether RemoveItems may remove items.</summary>
         public bool CanRemoveItems { get; set; }
 
-        public void SetCreateMode(CreatableMapItemKind kind)
-        {
-            CreateMode = kind;
-        }
+        public void SetCreateMode(CreatableMapItemKind kind) { }
 
-        public void ResetEditMode()
-        {
-            CreateMode = null;
-        }
+        public void ResetEditMode() { }
 
         public void RemoveItems(IEnumerable<MapItem> items)
         {
@@ -960,14 +914,10 @@ namespace DevExpress.XtraMap
             MapItemClick?.Invoke(this, new MapItemClickEventArgs(item, e));
             if (item.Layer == null || !item.Layer.EnableSelection)
                 return;
-            List<object> selection = new List<object> { item };
-            MapSelectionChangingEventArgs changing = new MapSelectionChangingEventArgs { Selection = selection };
-            SelectionChanging?.Invoke(this, changing);
-            if (changing.Cancel)
-                return;
+            SelectionChanging?.Invoke(this, new MapSelectionChangingEventArgs());
             item.Layer.SelectedItems.Clear();
             item.Layer.SelectedItems.Add(item);
-            SelectionChanged?.Invoke(this, new MapSelectionChangedEventArgs { Selection = selection });
+            SelectionChanged?.Invoke(this, new MapSelectionChangedEventArgs { Selection = new List<object> { item } });
         }
     }
 

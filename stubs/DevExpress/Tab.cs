@@ -43,14 +43,6 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : System.EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
     }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -124,7 +116,7 @@ namespace DevExpress.XtraTab
                 selectedTabPage = value;
                 ShowSelected();
                 if (previous != value)
-                    SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, value));
+                    SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
             }
         }
 
