@@ -277,8 +277,7 @@ namespace PrineNo
 
         private void panelControl5_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // Page 3 of the main tab is hidden by default, and a double-click on this panel shows
-            // it; without that page there is nothing to show.
+            // A double-click on this panel shows the main tab's hidden page 3, if the tab has one.
             if (this.tabMain.TabPages.Count > 3)
                 this.tabMain.TabPages[3].PageVisible = true;          
         }

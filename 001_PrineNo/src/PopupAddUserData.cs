@@ -77,8 +77,6 @@ namespace PrineNo
 
             DataTable layers = MySqlDao.instance.SelectUserLayerInfo();
             int idx = layers.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["idx"])).DefaultIfEmpty(0).Max() + 1;
-            if (MySqlDao.instance.CheckUserLayer(idx.ToString()).Rows.Count > 0)
-                return;
             List<string> layer = new List<string> { idx.ToString(), txtName.Text.Trim() };
             layer.AddRange(Enumerable.Range(4, 10).Select(i => i < header.Length ? header[i].Trim() : ""));
             MySqlDao.instance.InsertUserLayer(layer.ToArray());
