@@ -29,7 +29,7 @@ namespace PrineNo.Tests
         [InlineData(2, SeriesChartType.StackedColumn)]
         [InlineData(3, SeriesChartType.Bar)]
         [InlineData(4, SeriesChartType.StackedBar)]
-        public void ChartObject_draws_each_value_column_as_a_series_of_its_chart_kind(int chartType, SeriesChartType kind)
+        public void ChartObject_draws_each_value_column_as_a_series_of_its_chart_kind_with_gaps_for_minus999_and_blanks(int chartType, SeriesChartType kind)
         {
             Chart chart = NewChart();
 
@@ -40,15 +40,6 @@ namespace PrineNo.Tests
             Assert.All(chart.Series, s => Assert.Equal(kind, s.ChartType));
             Assert.Equal(new[] { "2020-01", "2020-02" }, chart.Series[0].Points.Select(p => p.AxisLabel));
             Assert.Equal(new[] { 1.5, 2.5 }, chart.Series[0].Points.Select(p => p.YValues[0]));
-        }
-
-        [Fact]
-        public void ChartObject_leaves_a_gap_for_minus999_and_blank_values()
-        {
-            Chart chart = NewChart();
-
-            new ChartObject(chart, 2, "갑천", "{0:0.0}", new List<string> { "BOD", "TP" }, 0, false, 2).Draw(Rows);
-
             Assert.Equal(new[] { true, true }, chart.Series[1].Points.Select(p => p.IsEmpty));
             Assert.Equal(new[] { false, false }, chart.Series[0].Points.Select(p => p.IsEmpty));
         }

@@ -1,52 +1,19 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace PrineNo.Tests
 {
-    /// <summary>
-    /// The forms the ribbon and the site popups open, each shown on an STA thread with a message loop; message boxes
-    /// are closed as they appear and their texts kept.
-    /// </summary>
+    /// <summary>The forms the ribbon and the site popups open, each shown on its own window thread (UiThread).</summary>
     public class FormTests
     {
-        private static void OnUiThread(Action<List<string>> body)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                List<string> messages = new List<string>();
-                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    closer.Tick += (sender, e) =>
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                        {
-                            messages.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box)));
-                            box.Close();
-                        }
-                    };
-                    closer.Start();
-                    try { body(messages); }
-                    catch (Exception e) { error = e; }
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         private static void PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
@@ -70,15 +37,6 @@ namespace PrineNo.Tests
             all.OfType<Button>().First(button => button.Text == text).PerformClick();
         }
 
-        private static int Execute(string sql)
-        {
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["MySqlDao"].ConnectionString))
-            {
-                connection.Open();
-                return new MySqlCommand(sql, connection).ExecuteNonQuery();
-            }
-        }
-
         /// <summary>Runs the body while the survey server stand-in serves a copy of the test survey data at the
         /// SurveyServer address.</summary>
         private static void WithSurveyServer(Action body)
@@ -87,15 +45,13 @@ namespace PrineNo.Tests
             Directory.CreateDirectory(folder);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "survey")))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
-            SurveyServer.Program server = new SurveyServer.Program(folder, ConfigurationManager.AppSettings["SurveyServer"]);
-            server.Start();
             try
             {
-                body();
+                using (new SurveyServerRun(folder))
+                    body();
             }
             finally
             {
-                server.Stop();
                 Directory.Delete(folder, true);
             }
         }
@@ -103,12 +59,12 @@ namespace PrineNo.Tests
         [Fact]
         public void Data_status_lists_the_catalogue_of_db_info()
         {
-            Execute("DELETE FROM db_info WHERE tablename = 'T9_status'");
-            Execute("INSERT INTO db_info (tablename, cat, cat_sub, period_from, period_to, organ) VALUES ('T9_status', 'T9분류', 'T9세부', '2098', '2099', 'T9기관')");
+            Db.Execute("DELETE FROM db_info WHERE tablename = 'T9_status'");
+            Db.Execute("INSERT INTO db_info (tablename, cat, cat_sub, period_from, period_to, organ) VALUES ('T9_status', 'T9분류', 'T9세부', '2098', '2099', 'T9기관')");
             MySqlDao.instance.Open();
             try
             {
-                OnUiThread(messages =>
+                UiThread.Run(messages =>
                 {
                     using (PopupDBStatus form = new PopupDBStatus())
                     {
@@ -122,7 +78,7 @@ namespace PrineNo.Tests
             finally
             {
                 MySqlDao.instance.Close();
-                Execute("DELETE FROM db_info WHERE tablename = 'T9_status'");
+                Db.Execute("DELETE FROM db_info WHERE tablename = 'T9_status'");
             }
         }
 
@@ -131,7 +87,7 @@ namespace PrineNo.Tests
         {
             WithSurveyServer(() =>
             {
-                OnUiThread(messages =>
+                UiThread.Run(messages =>
                 {
                     for (int attempt = 0; attempt < 2; attempt++)
                     {
@@ -155,7 +111,7 @@ namespace PrineNo.Tests
         [Fact]
         public void Survey_login_keeps_the_token_lists_the_projects_and_logout_forgets_it()
         {
-            WithSurveyServer(() => OnUiThread(messages =>
+            WithSurveyServer(() => UiThread.Run(messages =>
             {
                 using (SocialLogin form = new SocialLogin())
                 {
@@ -184,7 +140,7 @@ namespace PrineNo.Tests
         [Fact]
         public void Popup_search_conditions_report_the_chosen_range_and_period()
         {
-            OnUiThread(messages =>
+            UiThread.Run(messages =>
             {
                 UCWaterConditions conditions = new UCWaterConditions
                 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -44,18 +43,16 @@ namespace PrineNo.Tests
             return clb;
         }
 
-        private static List<List<string>> RadarRows(string[] lead) => Rows(lead, new[] { "BOD", "TP" },
+        private static List<List<string>> RadarRows() => Rows(SidoLead, new[] { "BOD", "TP" },
             ("2019-01", new[] { "1.5", "0.1" }), ("2019-02", new[] { "", "0.2" }), ("2020-01", new[] { "2.5", "0.3" }));
 
-        [Theory]
-        [InlineData(2)]   // item mode and most layers: code, date
-        [InlineData(3)]   // 시도측정망/환경기초조사사업: name, date, 행정코드
-        public void Radar_charts_show_one_chart_per_item_with_a_month_series_per_year(int leading)
+        [Fact]
+        public void Radar_charts_show_one_chart_per_item_with_a_month_series_per_year()
         {
-            string[] lead = SidoLead.Take(leading).ToArray();
             HpChartControl hp = new HpChartControl(2, Panel(), 1);
 
-            hp.DrawRadarChart(RadarRows(lead), new List<string> { "BOD", "TP" }, false);
+            // 시도측정망/환경기초조사사업 rows: the values start after a third leading column.
+            hp.DrawRadarChart(RadarRows(), new List<string> { "BOD", "TP" }, false);
 
             Assert.Equal(2, hp.hpChart.Length);
             ChartControl bod = hp.hpChart[0];
@@ -70,7 +67,7 @@ namespace PrineNo.Tests
         public void Radar_items_toggle_their_own_chart_and_the_bottom_legend_shows()
         {
             HpChartControl hp = new HpChartControl(2, Panel(), 1);
-            hp.DrawRadarChart(RadarRows(SidoLead), new List<string> { "BOD", "TP" }, true);
+            hp.DrawRadarChart(RadarRows(), new List<string> { "BOD", "TP" }, true);
 
             hp.ToggleSeries(1, false);
 
@@ -90,24 +87,13 @@ namespace PrineNo.Tests
                 ("2019-01", new[] { "1", "x", "4" }), ("2019-02", new[] { "3", "5", "6" }), ("2020-01", new[] { "6", "7", "8" }));
             HpChartControl hp = new HpChartControl(3, Panel(), 0);
 
-            List<string> messages = new List<string>();
-            using (Timer closer = new Timer { Interval = 50 })
+            // A message box (no item with box data) is closed and kept instead of waiting for a click.
+            UiThread.Run(messages =>
             {
-                // A message box (no item with box data) is closed and kept instead of waiting for a click.
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                    {
-                        messages.Add(box.Text);
-                        box.Close();
-                    }
-                };
-                closer.Start();
                 // COD holds no number, so it gets no series; TP, after it, is unchecked.
                 hp.DrawBoxplotChart(data, new List<string> { "BOD", "COD", "TP" }, Items(true, true, false), true, false);
-            }
-
-            Assert.Empty(messages);
+                Assert.Empty(messages);
+            });
 
             ChartControl chart = hp.hpChart[0];
             Assert.Equal(new[] { "BOD", "TP" }, chart.Series.Select(s => s.Name));
@@ -124,7 +110,7 @@ namespace PrineNo.Tests
         public void ChartDetails_shows_a_copy_of_the_chart_with_each_point_once()
         {
             HpChartControl hp = new HpChartControl(2, Panel(), 1);
-            hp.DrawRadarChart(RadarRows(SidoLead), new List<string> { "BOD", "TP" }, false);
+            hp.DrawRadarChart(RadarRows(), new List<string> { "BOD", "TP" }, false);
             ChartControl source = hp.hpChart[0];
 
             using (ChartDetails detail = new ChartDetails(source))

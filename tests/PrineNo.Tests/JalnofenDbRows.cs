@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using MySql.Data.MySqlClient;
 
 namespace PrineNo.Tests
 {
@@ -13,7 +11,6 @@ namespace PrineNo.Tests
         static readonly string[][] Keys =
         {
             new[] { "code", "cd_admin" }, new[] { "cd_sarea", "cd_area" }, new[] { "cd_sbasin", "cd_basin" },
-            new[] { "tablename", "db_info" },
             new[] { "cd_site", "wq_site", "wq_river", "wq_admin_site", "wq_admin", "wq_environment_site", "wq_environment",
                     "a_site", "a_fish", "s_dam_site", "s_dam", "s_waterlevel_site", "s_waterlevel", "s_waterlevel_year",
                     "s_rainfall_site", "s_rainfall" },
@@ -28,7 +25,6 @@ INSERT INTO cd_admin VALUES ('D900000000','D9도',NULL,NULL,NULL,NULL), ('D90100
  ('D901002001','D9도','D9시','D9면','D9리',NULL), ('D902000000','D9도','D9군',NULL,NULL,NULL), ('D902001000','D9도','D9군','D9읍',NULL,NULL);
 INSERT INTO cd_area VALUES ('D90101','D9소권역','D901','D9중권역'), ('D90102','D9소권역2','D901','D9중권역');
 INSERT INTO cd_basin VALUES ('D901010101','D9소유역','D9010101','D9단위유역'), ('D901010102','D9소유역2','D9010101','D9단위유역');
-INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('D9_river','D9','2015.01','2020.12');
 INSERT INTO wq_site (cd_site, sitename, cd_category, cd_admin, cd_area, cd_basin) VALUES
  ('D9W1','D9강1','A','D901001000','D90101','D901010101'), ('D9W2','D9강2','T','D901002001','D90102','D901010102'),
  ('D9W3','D9호수','B','D901001000','D90101','D901010101');
@@ -69,7 +65,7 @@ INSERT INTO pollution_basin (cd_basin, year, farmcount) VALUES ('D901010101',201
         public JalnofenDbRows()
         {
             Delete();
-            Execute(Insert);
+            Db.Execute(Insert);
             JALNOFEN.DBcon.instance.Open();
         }
 
@@ -83,17 +79,7 @@ INSERT INTO pollution_basin (cd_basin, year, farmcount) VALUES ('D901010101',201
         {
             foreach (string[] key in Keys)
                 for (int i = 1; i < key.Length; i++)
-                    Execute("DELETE FROM " + key[i] + " WHERE " + key[0] + " LIKE 'D9%';");
-        }
-
-        static void Execute(string sql)
-        {
-            using (var conn = new MySqlConnection(ConfigurationManager.ConnectionStrings["DBcon"].ConnectionString))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+                    Db.Execute("DELETE FROM " + key[i] + " WHERE " + key[0] + " LIKE 'D9%';");
         }
     }
 }

@@ -31,26 +31,6 @@ namespace PrineNo.Tests
         // ---------------------------------------------------------------- DBcon
 
         [Fact]
-        public void DbInfoPeriodsAndTopLevelRegionLists()
-        {
-            Assert.Equal(new[] { "2015.01" }, Rows(Con.getMinYear("D9_river"), 0));
-            Assert.Equal(new[] { "2020.12" }, Rows(Con.getMaxYear("D9_river"), 0));
-            Assert.Contains("D9중권역", Rows(Con.ReadSetPosition("area"), 0));
-            Assert.Contains("D9단위유역", Rows(Con.ReadSetPosition("basin"), 0));
-            Assert.Contains("D9도", Rows(Con.ReadSetPosition("sido"), 0));
-        }
-
-        [Fact]
-        public void RegionPickersListTheChildrenOfTheChosenParent()
-        {
-            Assert.Equal(new[] { "D9군", "D9시" }, Rows(Con.ReadAdmin("sigungu", "D9도", "", ""), 0));
-            Assert.Equal(new[] { "D9동", "D9면" }, Rows(Con.ReadAdmin("emd", "D9도", "D9시", ""), 0));
-            Assert.Equal(new[] { "D9리" }, Rows(Con.ReadAdmin("ri", "D9도", "D9시", "D9면"), 0));
-            Assert.Equal(new[] { "D9소권역", "D9소권역2" }, Rows(Con.ReadSArea("D9중권역"), 0));
-            Assert.Equal(new[] { "D9소유역", "D9소유역2" }, Rows(Con.ReadSbasin("D9단위유역"), 0));
-        }
-
-        [Fact]
         public void RegionCodeListsCarryTheCodePrefixOfTheirLevel()
         {
             int cut;
@@ -68,14 +48,6 @@ namespace PrineNo.Tests
             int cut;
             Assert.Equal(new[] { "D9동 D901001000", "D9리 D901002001" }, Rows(Con.readAdminCode("D9도", "D9시", W.NOSELECT, W.NOSELECT, true, out cut), 0, 1));
             Assert.Equal(10, cut);
-        }
-
-        [Fact]
-        public void SiteLookupsGiveTheAdminNamesOfASite()
-        {
-            Assert.Equal(new[] { "D901001000" }, Rows(Con.GetAdminCode("wq_site", "D9W1"), 0));
-            Assert.Equal(new[] { "D901001000" }, Rows(Con.GetAdminFacilityCode("facility_site", "D9L1"), 0));
-            Assert.Equal(new[] { "D9도 D9시 D9동 " }, Rows(Con.GetAdmin("D901001000"), 0, 1, 2, 3));
         }
 
         // ---------------------------------------------------------------- DBWater

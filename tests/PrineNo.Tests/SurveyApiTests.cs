@@ -1,6 +1,3 @@
-using System;
-using System.Configuration;
-using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using PrineNo;
@@ -8,26 +5,10 @@ using Xunit;
 
 namespace PrineNo.Tests
 {
-    /// <summary>
-    /// The survey REST calls of ApiServices against the survey server stand-in, started on the address of the
-    /// SurveyServer setting and serving the files of Data/survey.
-    /// </summary>
-    public class SurveyApiTests : IDisposable
+    /// <summary>The survey REST calls of ApiServices against the survey server stand-in (SurveyServerRun).</summary>
+    public class SurveyApiTests : IClassFixture<SurveyServerRun>
     {
-        private readonly SurveyServer.Program server;
         private readonly ApiServices api = new ApiServices();
-
-        public SurveyApiTests()
-        {
-            server = new SurveyServer.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "survey"),
-                ConfigurationManager.AppSettings["SurveyServer"]);
-            server.Start();
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-        }
 
         private string Login()
         {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace PrineNo.Tests.MainWindow
@@ -33,16 +31,7 @@ namespace PrineNo.Tests.MainWindow
 
         private static void Clean()
         {
-            Execute("DELETE FROM wq_site WHERE cd_site LIKE 'TC%'; DELETE FROM user_layer_items WHERE sitename LIKE 'TC%'; DELETE FROM user_layer_lists WHERE name LIKE 'TC%'");
-        }
-
-        private static void Execute(string sql)
-        {
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["MySqlDao"].ConnectionString))
-            {
-                connection.Open();
-                new MySqlCommand(sql, connection).ExecuteNonQuery();
-            }
+            Db.Execute("DELETE FROM wq_site WHERE cd_site LIKE 'TC%'; DELETE FROM user_layer_items WHERE sitename LIKE 'TC%'; DELETE FROM user_layer_lists WHERE name LIKE 'TC%'");
         }
 
         private static string Line(List<string> lines, string prefix, int index = 0)
@@ -71,8 +60,8 @@ namespace PrineNo.Tests.MainWindow
         public void Lower_layer_of_a_chosen_basin_shows_its_sub_basins_rivers_and_sites_and_restore_brings_all_back()
         {
             List<string> lines = MainFrameRun.Run("click btnReset", "toggle 물환경관리유역", "toggle 하천수", "select 소권역", "mapselect 소권역|300901",
-                "click popDeleteSelected", "select 중권역", "mapselect 중권역|3009", "click popDeleteSelected", "nop",
-                "shown 중권역", "shown 소권역", "shown 국가하천", "shown 하천수", "click btnReset", "nop", "shown 중권역", "shown 소권역", "shown 국가하천", "shown 하천수");
+                "click popDeleteSelected", "select 중권역", "mapselect 중권역|3009", "click popDeleteSelected", "wait",
+                "shown 중권역", "shown 소권역", "shown 국가하천", "shown 하천수", "click btnReset", "wait", "shown 중권역", "shown 소권역", "shown 국가하천", "shown 하천수");
 
             Assert.Equal("message|복구할 선택영역이 없습니다.", Line(lines, "message|"));
             Assert.Equal("message|시도, 시군구, 중권역, 단위유역 레이어에서만 수행할 수 있습니다.", Line(lines, "message|", 1));
@@ -92,9 +81,9 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Keeping_chosen_regions_hides_the_others_and_a_second_keep_first_undoes_the_earlier_one()
         {
-            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "toggle 하천수", "select 중권역", "mapselect 중권역|3009", "click popKeepSelected", "nop",
+            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "toggle 하천수", "select 중권역", "mapselect 중권역|3009", "click popKeepSelected", "wait",
                 "shown 중권역", "shown 국가하천", "shown 하천수", "toggle 시군구", "select 시군구", "mapselect 시군구|43110",
-                "click popKeepSelected", "nop", "shown 중권역", "shown 국가하천", "shown 시군구", "shown 하천수");
+                "click popKeepSelected", "wait", "shown 중권역", "shown 국가하천", "shown 시군구", "shown 하천수");
 
             Assert.Equal(new[] { "3009" }, Codes(Line(lines, "shown|중권역")));
             Assert.Equal(new[] { "3009" }, Codes(Line(lines, "shown|국가하천")));
@@ -111,9 +100,9 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Reset_view_fits_the_cut_regions_and_reset_all_returns_to_the_basin_map()
         {
-            Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, lon, lat) VALUES ('TCF01', 'TC찾기1', 'A', 127.11, 36.11)");
+            Db.Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, lon, lat) VALUES ('TCF01', 'TC찾기1', 'A', 127.11, 36.11)");
 
-            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "toggle 하천수", "select 중권역", "mapselect 중권역|3009", "click popKeepSelected", "nop",
+            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "toggle 하천수", "select 중권역", "mapselect 중권역|3009", "click popKeepSelected", "wait",
                 "show mapControl.ZoomLevel", "press MainFrame|btnFindSite", "edit txtFind|TC찾기1", "press MainFrame|btnFind", "show mapControl.ZoomLevel",
                 "click popResetView", "show mapControl.ZoomLevel",
                 "click popResetAll", "shown 중권역", "shown 소권역", "shown 국가하천", "shown 하천수", "show regionCut");
@@ -127,19 +116,19 @@ namespace PrineNo.Tests.MainWindow
             Assert.Equal("show|regionCut|False", Line(lines, "show|regionCut"));
         }
 
-        private static readonly string[] WaterSearch = { "toggle 수질 측정망", "select 하천수", "pick cboWaterYear|2020", "edit chkWaterYearOnly|true", "click btnWaterSearch", "nop" };
+        private static readonly string[] WaterSearch = { "toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2020", "edit chkWaterYearOnly|true", "click btnWaterSearch", "wait" };
 
         [Fact]
         public void Legend_settings_apply_a_title_and_classes_and_a_template_left_by_cancel_is_not_kept()
         {
             List<string> lines = MainFrameRun.Run(WaterSearch.Concat(new[] { "gridclick pH|1", "gridclick pH|2", "forms",
-                "edit PopupSetupLegend|cboStep|5", "edit PopupSetupLegend|txtTitle|TC 범례", "press PopupSetupLegend|btnApply", "nop", "legendlist",
+                "edit PopupSetupLegend|cboStep|5", "edit PopupSetupLegend|txtTitle|TC 범례", "press PopupSetupLegend|btnApply", "wait", "legends",
                 "press PopupSetupLegend|btnClose", "gridclick pH|2", "edit PopupSetupLegend|cboTemplates|수온", "press PopupSetupLegend|btnClose",
-                "gridclick pH|1", "nop", "legendlist" }).ToArray());
+                "gridclick pH|1", "wait", "legends" }).ToArray());
 
             Assert.Equal("forms|MainFrame|PopupSetupLegend", Line(lines, "forms|"));
             Assert.StartsWith("legend|TC 범례|", Line(lines, "legend|"));
-            Assert.Equal(5, Line(lines, "legend|").Split('|')[4].Split(',').Length);
+            Assert.Equal(5, Line(lines, "legend|").Split('|').Skip(4).Count());
             Assert.Equal(Line(lines, "legend|"), Line(lines, "legend|", 1));
         }
 
@@ -147,8 +136,8 @@ namespace PrineNo.Tests.MainWindow
         public void Legend_placement_moves_and_hides_the_map_legend()
         {
             List<string> lines = MainFrameRun.Run(new[] { "click popPositionLegend" }.Concat(WaterSearch).Concat(new[] { "click popPositionLegend",
-                "formcell PopupPositionLegend|dgProperties|0|1|BottomLeft", "formcell PopupPositionLegend|dgProperties|0|2|Hidden",
-                "press PopupPositionLegend|btnApply", "press PopupPositionLegend|btnClose", "nop", "forms", "legendlist" }).ToArray());
+                "formcell PopupPositionLegend|dgProperties|수온 (℃)|위치|BottomLeft", "formcell PopupPositionLegend|dgProperties|수온 (℃)|표시여부|Hidden",
+                "press PopupPositionLegend|btnApply", "press PopupPositionLegend|btnClose", "wait", "forms", "legends" }).ToArray());
 
             Assert.Equal("message|표시할 범례 정보가 없습니다.", Line(lines, "message|"));
             Assert.Equal("forms|MainFrame", Line(lines, "forms|"));
@@ -158,15 +147,16 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Category_legend_box_lists_the_shown_site_layers_and_a_piled_legend_leaves_with_its_theme()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "toggle 하천수", "select 호소수", "edit chkMainCategory|true", "legendlist",
-                "edit chkMainCategory|false", "legendlist", "toggle 하천수", "select 하천수", "pick cboWaterYear|2020", "edit chkWaterYearOnly|true",
-                "click btnWaterSearch", "nop", "edit chkPileLegend|true", "gridclick pH|1", "nop", "legendlist", "show layerObject.HashLegend.Keys",
-                "gridclick 일자|1", "nop", "legendlist", "show layerObject.HashLegend.Keys");
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "toggle 하천수", "select 호소수", "edit chkMainCategory|true", "legends",
+                "edit chkMainCategory|false", "legends", "toggle 하천수", "select 하천수", "edit cboWaterYear|2020", "edit chkWaterYearOnly|true",
+                "click btnWaterSearch", "wait", "edit chkPileLegend|true", "gridclick pH|1", "wait", "legends", "show layerObject.HashLegend.Keys",
+                "gridclick 일자|1", "wait", "legends", "show layerObject.HashLegend.Keys");
 
             string[] categories = Line(lines, "legend|").Split('|');
+            string[] shownCategories = categories.Skip(4).Select(item => item.Substring(item.IndexOf(' ') + 1)).ToArray();
             Assert.Equal("수질 측정망 분류", categories[1]);
-            Assert.Contains("호소수", categories[4].Split(','));
-            Assert.DoesNotContain("하천수", categories[4].Split(','));
+            Assert.Contains("호소수", shownCategories);
+            Assert.DoesNotContain("하천수", shownCategories);
             Assert.StartsWith("legend|하천수 - pH|", Line(lines, "legend|", 1));
             Assert.Equal(2, lines.Count(line => line.StartsWith("legend|")));
             Assert.Equal("show|layerObject.HashLegend.Keys|하천수", Line(lines, "show|layerObject.HashLegend.Keys"));
@@ -178,8 +168,8 @@ namespace PrineNo.Tests.MainWindow
         {
             string file = Path.Combine(folder, "style.xml");
             List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "select 중권역", "gridclick 중권역|1", "click btnSetupLayerStyle", "forms",
-                "edit PopupSetupStyle|rdoStyle|1", "edit PopupSetupStyle|cboRamp|COLOR2 Blues", "press PopupSetupStyle|적용", "nop", "forms", "shown 중권역",
-                "press MainFrame|btnFileSave", "filename " + file, "nop");
+                "edit PopupSetupStyle|rdoStyle|1", "edit PopupSetupStyle|cboRamp|COLOR2 Blues", "press PopupSetupStyle|적용", "wait", "forms", "shown 중권역",
+                "press MainFrame|btnFileSave", "filename " + file, "wait");
 
             Assert.Equal("forms|MainFrame|PopupSetupStyle", Line(lines, "forms|"));
             Assert.Equal("forms|MainFrame", Line(lines, "forms|", 1));
@@ -193,7 +183,7 @@ namespace PrineNo.Tests.MainWindow
             string file = Path.Combine(folder, "project.xml");
             List<string> saved = MainFrameRun.Run("toggle 물환경관리유역", "select 중권역", "edit numUpdown|30", "edit numThick|3", "edit numFontSize|12",
                 "edit colorEditBorder|#0000FF", "edit colorEditFont|#FF0000", "edit cboStyle|Black", "toggle 하천수", "select 하천수", "edit numSize|15",
-                "edit cboMarker|사각형", "press MainFrame|btnFileSave", "filename " + file, "nop");
+                "edit cboMarker|사각형", "press MainFrame|btnFileSave", "filename " + file, "wait");
 
             Assert.Equal("message|프로젝트 파일을 저장하였습니다.", Line(saved, "message|"));
             XmlDocument project = Project(file);
@@ -204,7 +194,7 @@ namespace PrineNo.Tests.MainWindow
             project.DocumentElement.RemoveChild(sites);
             basin.SetAttribute("BorderSize", "2");
             project.Save(file);
-            List<string> opened = MainFrameRun.Run("press MainFrame|btnFileOpen", "filename " + file, "nop", "nodes", "layers", "toggle 물환경관리유역", "select 중권역",
+            List<string> opened = MainFrameRun.Run("press MainFrame|btnFileOpen", "filename " + file, "wait", "nodes", "layers", "toggle 물환경관리유역", "select 중권역",
                 "show numThick.Value", "show numFontSize.Value", "show colorEditBorder.Color.Name", "toggle 하천수", "select 하천수", "show numSize.Value");
 
             Assert.Equal(Line(MainFrameRun.Run("nodes"), "nodes|"), Line(opened, "nodes|"));
@@ -217,15 +207,14 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Site_finder_centres_the_map_on_a_single_hit_and_lists_several_to_pick_from()
         {
-            Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, admin, lon, lat) VALUES ('TCF01', 'TC찾기1', 'A', '충청남도 공주시 반포면', 127.11, 36.11), " +
+            Db.Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, admin, lon, lat) VALUES ('TCF01', 'TC찾기1', 'A', '충청남도 공주시 반포면', 127.11, 36.11), " +
                 "('TCF02', 'TC찾기2', 'B', '대전광역시 유성구', 127.22, 36.22)");
 
-            List<string> lines = MainFrameRun.Run("press MainFrame|btnFindSite", "visible panFind", "edit txtFind|TC찾기1", "press MainFrame|btnFind",
+            List<string> lines = MainFrameRun.Run("press MainFrame|btnFindSite", "show panFind.Visible", "edit txtFind|TC찾기1", "press MainFrame|btnFind",
                 "show mapControl.CenterPoint.Latitude", "show mapControl.ZoomLevel", "show lstFind.Visible", "edit txtFind|TC찾기", "press MainFrame|btnFind",
                 "show lstFind.Items", "show lstFind.Visible", "edit lstFind|1", "dblclick lstFind", "show mapControl.CenterPoint.Latitude", "show mapControl.ZoomLevel");
 
-            Assert.Equal("visible|panFind|True", Line(lines, "visible|"));
-            Assert.Equal(new[] { "show|mapControl.CenterPoint.Latitude|36.11", "show|mapControl.ZoomLevel|13", "show|lstFind.Visible|False",
+            Assert.Equal(new[] { "show|panFind.Visible|True", "show|mapControl.CenterPoint.Latitude|36.11", "show|mapControl.ZoomLevel|13", "show|lstFind.Visible|False",
                 "show|lstFind.Items|TC찾기1 / 하천 / 충청남도 공주시,TC찾기2 / 호소 / 대전광역시 유성구", "show|lstFind.Visible|True",
                 "show|mapControl.CenterPoint.Latitude|36.22", "show|mapControl.ZoomLevel|14" }, lines.Where(line => line.StartsWith("show|")));
         }
@@ -246,7 +235,7 @@ namespace PrineNo.Tests.MainWindow
         public void Map_picture_is_saved_where_the_user_chooses_and_a_double_click_on_the_tool_panel_is_harmless()
         {
             string file = Path.Combine(folder, "map.png");
-            List<string> lines = MainFrameRun.Run("press MainFrame|btnSavePdf", "filename " + file, "nop", "dblclick panelControl5", "show tabMain.TabPages.Count");
+            List<string> lines = MainFrameRun.Run("press MainFrame|btnSavePdf", "filename " + file, "wait", "dblclick panelControl5", "show tabMain.TabPages.Count");
 
             using (System.Drawing.Image picture = System.Drawing.Image.FromFile(file))
                 Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, picture.RawFormat);
@@ -259,9 +248,9 @@ namespace PrineNo.Tests.MainWindow
             string csv = Path.Combine(folder, "sites.csv");
             File.WriteAllText(csv, "sitename,address,lon,lat,조사자,수심\nTC지점1,대전,127.30,36.30,홍길동,1.5\nTC지점2,공주,127.10,36.45,김철수,2.0\n");
 
-            List<string> lines = MainFrameRun.Run(new[] { "edit chkHeatmap|true" }.Concat(WaterSearch).Concat(new[] { "click btnWaterSearch", "nop", "press MainFrame|btnAddLayer", "forms", "edit PopupAddUserData|txtName|TC사용자",
-                "press PopupAddUserData|CSV 추가", "filename " + csv, "nop", "close PopupAddUserData", "nodes", "toggle TC사용자", "select TC사용자", "grid",
-                "layers", "edit numSize|12", "show selectedLayerIndex", "press MainFrame|btnFileSave", "filename " + Path.Combine(folder, "user.xml"), "nop" }).ToArray());
+            List<string> lines = MainFrameRun.Run(new[] { "edit chkHeatmap|true" }.Concat(WaterSearch).Concat(new[] { "click btnWaterSearch", "wait", "press MainFrame|btnAddLayer", "forms", "edit PopupAddUserData|txtName|TC사용자",
+                "press PopupAddUserData|CSV 추가", "filename " + csv, "wait", "close PopupAddUserData", "nodes", "toggle TC사용자", "select TC사용자", "grid",
+                "layers", "edit numSize|12", "show selectedLayerIndex", "press MainFrame|btnFileSave", "filename " + Path.Combine(folder, "user.xml"), "wait" }).ToArray());
 
             Assert.Equal("forms|MainFrame|PopupAddUserData", Line(lines, "forms|"));
             Assert.Equal("message|레이어에 정상적으로 적용되었습니다.", Line(lines, "message|"));

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace PrineNo.Tests.MainWindow
@@ -20,30 +18,30 @@ namespace PrineNo.Tests.MainWindow
         public SearchAndPopupTests()
         {
             Clean();
-            Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('TB_w', '수질 측정망', '2001.01', '2097.12'), " +
+            Db.Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('TB_w', '수질 측정망', '2001.01', '2097.12'), " +
                 "('TB_f', '환경기초시설', '2001.01', '2001.12'), ('TB_g', '수리/수문/기상', '2001.01', '2001.12'), ('TB_e', '수생태 측정망', '2001', '2001'), " +
                 "('TB_l', '부하량', '2001', '2097')");
-            Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, cd_admin, cd_area, cd_basin, lon, lat) VALUES " +
+            Db.Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, cd_admin, cd_area, cd_basin, lon, lat) VALUES " +
                 "('TB01A10', 'TB하천', 'A', '3020051010', '300902', '3009000102', 127.30, 36.35), ('TB01K10', 'TB자체', 'K', '3020051010', '300902', '3009000102', 127.29, 36.34)");
             // Month m of 2001: 수온 m, BOD 2 in odd months and 4 in even ones, TP m/100.
-            Execute("INSERT INTO wq_river (cd_site, `date`, `count`, temp, bod, tp) VALUES " + string.Join(", ", Enumerable.Range(1, 12).Select(m =>
+            Db.Execute("INSERT INTO wq_river (cd_site, `date`, `count`, temp, bod, tp) VALUES " + string.Join(", ", Enumerable.Range(1, 12).Select(m =>
                 string.Format("('TB01A10', '2001-{0:00}-04', 1, {0}, {1}, {2})", m, m % 2 == 1 ? 2 : 4, m / 100.0))));
-            Execute("INSERT INTO wq_ggself (cd_site, `date`, `count`, temp, bod) VALUES ('TB01K10', '2001-03-04', 1, 9.5, 1.5)");
-            Execute("INSERT INTO wq_river (cd_site, `date`, `count`, temp, ss, bod, tp) VALUES ('3009A10', '2097-02-04', 1, 5, 8, 2.5, 0.05), ('3009A10', '2097-06-04', 1, 21, 6, 3.5, 0.07)");
-            Execute("INSERT INTO facility_site (cd_facility, name, category, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES " +
+            Db.Execute("INSERT INTO wq_ggself (cd_site, `date`, `count`, temp, bod) VALUES ('TB01K10', '2001-03-04', 1, 9.5, 1.5)");
+            Db.Execute("INSERT INTO wq_river (cd_site, `date`, `count`, temp, ss, bod, tp) VALUES ('3009A10', '2097-02-04', 1, 5, 8, 2.5, 0.05), ('3009A10', '2097-06-04', 1, 21, 6, 3.5, 0.07)");
+            Db.Execute("INSERT INTO facility_site (cd_facility, name, category, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES " +
                 "('TBW01', 'TB하수', 'W', '3020051010', '300902', '3009000102', 127.31, 36.36), ('TBL01', 'TB매립', 'L', '3020051010', '300902', '3009000102', 127.32, 36.37)");
-            Execute("INSERT INTO facility_discharge (cd_facility, `date`, number, rate_total, bod, tp) VALUES ('TBW01', '2001-03-04', '1', 100, 4.5, 0.2)");
-            Execute("INSERT INTO facility_inflow (cd_facility, `date`, number, waterrate, bod, tp) VALUES ('TBW01', '2001-03-04', '1', 120, 150, 3.1)");
-            Execute("INSERT INTO pollution_landfill (cd_facility, `date`, waterrate, bod) VALUES ('TBL01', '2001-03-04', 12, 55)");
-            Execute("INSERT INTO s_dam_site (cd_site, sitename, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBD01', 'TB댐', '3020051010', '300902', '3009000102', 127.36, 36.41)");
-            Execute("INSERT INTO s_dam (cd_site, `date`, waterlevel, inflow, discharge, storage, storagerate) VALUES ('TBD01', '2001-03-04', 70.5, 10, 9, 500, 55)");
-            Execute("INSERT INTO s_bo_site (cd_site, sitename, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBO01', 'TB보', '3020051010', '300902', '3009000102', 127.37, 36.42)");
-            Execute("INSERT INTO s_bo (cd_site, `date`, up_waterlevel, down_waterlevel, inflow, discharge, storage, storagerate) VALUES " +
+            Db.Execute("INSERT INTO facility_discharge (cd_facility, `date`, number, rate_total, bod, tp) VALUES ('TBW01', '2001-03-04', '1', 100, 4.5, 0.2)");
+            Db.Execute("INSERT INTO facility_inflow (cd_facility, `date`, number, waterrate, bod, tp) VALUES ('TBW01', '2001-03-04', '1', 120, 150, 3.1)");
+            Db.Execute("INSERT INTO pollution_landfill (cd_facility, `date`, waterrate, bod) VALUES ('TBL01', '2001-03-04', 12, 55)");
+            Db.Execute("INSERT INTO s_dam_site (cd_site, sitename, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBD01', 'TB댐', '3020051010', '300902', '3009000102', 127.36, 36.41)");
+            Db.Execute("INSERT INTO s_dam (cd_site, `date`, waterlevel, inflow, discharge, storage, storagerate) VALUES ('TBD01', '2001-03-04', 70.5, 10, 9, 500, 55)");
+            Db.Execute("INSERT INTO s_bo_site (cd_site, sitename, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBO01', 'TB보', '3020051010', '300902', '3009000102', 127.37, 36.42)");
+            Db.Execute("INSERT INTO s_bo (cd_site, `date`, up_waterlevel, down_waterlevel, inflow, discharge, storage, storagerate) VALUES " +
                 "('TBO01', '2001-03-04', 11.5, 8, 10, 9, 50, 60), ('TBO01', '2001-05-04', 13.5, 8, 10, 9, 50, 60)");
-            Execute("INSERT INTO a_site (cd_site, name, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBE01', 'TB생태', '3020051010', '300902', '3009000102', 127.38, 36.43)");
-            Execute("INSERT INTO a_attach (cd_site, `date`, `count`, evaluation) VALUES ('TBE01', 2001, 1, 'B')");
-            Execute("INSERT INTO pollution_admin (cd_admin, `year`, pop) VALUES ('3020000000', 2001, 1000), ('3023000000', 2001, 2000)");
-            Execute("INSERT INTO load_admin (cd_admin, `year`, d_bod, total_bod) VALUES ('3020000000', 2001, 5, 9)");
+            Db.Execute("INSERT INTO a_site (cd_site, name, cd_admin, cd_sarea, cd_sbasin, lon, lat) VALUES ('TBE01', 'TB생태', '3020051010', '300902', '3009000102', 127.38, 36.43)");
+            Db.Execute("INSERT INTO a_attach (cd_site, `date`, `count`, evaluation) VALUES ('TBE01', 2001, 1, 'B')");
+            Db.Execute("INSERT INTO pollution_admin (cd_admin, `year`, pop) VALUES ('3020000000', 2001, 1000), ('3023000000', 2001, 2000)");
+            Db.Execute("INSERT INTO load_admin (cd_admin, `year`, d_bod, total_bod) VALUES ('3020000000', 2001, 5, 9)");
             // The loads of the 소권역 of 3009 (and 3011): every column of the second twice the first's, the TP ones the other
             // way round, each sector a value of its own (column i of a block holds i % 7 + 1); land areas alike.
             List<string> columns = new List<string>();
@@ -53,9 +51,9 @@ namespace PrineNo.Tests.MainWindow
                 columns.AddRange(Sectors.Select(sector => item + "_" + sector));
             Func<string, int, string> loads = (area, k) => "('" + area + "', 2097, " +
                 string.Join(", ", columns.Select((column, i) => (i % 7 + 1) * (column.Contains("tp") ? 3 - k : k))) + ")";
-            Execute("INSERT INTO load_area (cd_area, `year`, " + string.Join(", ", columns) + ") VALUES " +
+            Db.Execute("INSERT INTO load_area (cd_area, `year`, " + string.Join(", ", columns) + ") VALUES " +
                 loads("300901", 1) + ", " + loads("300902", 2) + ", " + loads("301101", 1) + ", " + loads("301102", 2));
-            Execute("INSERT INTO pollution_area (cd_area, `year`, total_earth) VALUES ('300901', 2097, 20000000), ('300902', 2097, 20000000), " +
+            Db.Execute("INSERT INTO pollution_area (cd_area, `year`, total_earth) VALUES ('300901', 2097, 20000000), ('300902', 2097, 20000000), " +
                 "('301101', 2097, 20000000), ('301102', 2097, 20000000)");
         }
 
@@ -66,7 +64,7 @@ namespace PrineNo.Tests.MainWindow
 
         private static void Clean()
         {
-            Execute("DELETE FROM db_info WHERE tablename LIKE 'TB\\_%'; DELETE FROM wq_site WHERE cd_site LIKE 'TB%'; DELETE FROM wq_river WHERE cd_site LIKE 'TB%'; " +
+            Db.Execute("DELETE FROM db_info WHERE tablename LIKE 'TB\\_%'; DELETE FROM wq_site WHERE cd_site LIKE 'TB%'; DELETE FROM wq_river WHERE cd_site LIKE 'TB%'; " +
                 "DELETE FROM wq_ggself WHERE cd_site LIKE 'TB%'; DELETE FROM wq_river WHERE cd_site = '3009A10' AND `date` LIKE '2097%'; " +
                 "DELETE FROM facility_site WHERE cd_facility LIKE 'TB%'; DELETE FROM facility_discharge WHERE cd_facility LIKE 'TB%'; " +
                 "DELETE FROM facility_inflow WHERE cd_facility LIKE 'TB%'; DELETE FROM pollution_landfill WHERE cd_facility LIKE 'TB%'; " +
@@ -78,15 +76,6 @@ namespace PrineNo.Tests.MainWindow
                 "DELETE FROM pollution_area WHERE `year` = 2097 AND cd_area IN ('300901', '300902', '301101', '301102')");
         }
 
-        private static void Execute(string sql)
-        {
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["MySqlDao"].ConnectionString))
-            {
-                connection.Open();
-                new MySqlCommand(sql, connection).ExecuteNonQuery();
-            }
-        }
-
         /// <summary>The lines printed with that prefix, in order.</summary>
         private static List<string> Lines(List<string> lines, string prefix)
         {
@@ -96,22 +85,22 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Water_search_gives_each_site_its_mean_of_the_year_or_of_the_month_and_themes_the_first_item()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "pick cboWaterYear|2001", "click btnWaterSearch", "grid",
-                "caption barStatusLayerName", "check chkWaterYearOnly", "pick cboWaterMonth|03", "click btnWaterSearch", "grid");
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2001", "click btnWaterSearch", "grid",
+                "show barStatusLayerName.Caption", "edit chkWaterYearOnly|false", "edit cboWaterMonth|03", "click btnWaterSearch", "grid");
 
             List<string> rows = Lines(lines, "row|").Where(row => row.Contains("|TB01A10|")).ToList();
             Assert.Equal(2, rows.Count);
             // 번호|CODE|명칭|경도|위도|분류|일자|수온|pH|DO|BOD|COD|SS|전기전도도|TN|TP
             Assert.StartsWith("row|1|TB01A10|TB하천|127.3|36.35|하천수|2001|6.5|||3.0|||||0.065|", rows[0]);
             Assert.StartsWith("row|1|TB01A10|TB하천|127.3|36.35|하천수|2001-03|3.0|||2.0|||||0.030|", rows[1]);
-            Assert.Equal("caption|barStatusLayerName|레이어: 하천수 > 수온", Lines(lines, "caption|")[0]);
+            Assert.Equal("show|barStatusLayerName.Caption|레이어: 하천수 > 수온", Lines(lines, "show|barStatusLayerName.Caption|")[0]);
         }
 
         [Fact]
         public void Facility_search_gives_outflow_or_inflow_by_the_radio_and_landfill_leachate_for_the_landfill_layer()
         {
-            List<string> lines = MainFrameRun.Run("toggle 환경기초시설", "select 공공하수처리시설", "pick cboFacilityYear|2001", "click btnFacilitySearch", "grid",
-                "radio rdoFacility|1", "click btnFacilitySearch", "grid", "select 매립시설", "click btnFacilitySearch", "grid");
+            List<string> lines = MainFrameRun.Run("toggle 환경기초시설", "select 공공하수처리시설", "edit cboFacilityYear|2001", "click btnFacilitySearch", "grid",
+                "edit rdoFacility|1", "click btnFacilitySearch", "grid", "select 매립시설", "click btnFacilitySearch", "grid");
 
             List<string> grids = Lines(lines, "grid|");
             List<string> rows = Lines(lines, "row|").Where(row => row.Contains("|TBW01|") || row.Contains("|TBL01|")).ToList();
@@ -126,8 +115,8 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Hydrology_search_gives_the_dams_year_and_the_weirs_month()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수리/수문/기상", "select 댐", "pick cboGateYear|2001", "click btnGateSearch", "grid",
-                "select 보", "check chkGateYearOnly", "pick cboGateMonth|05", "click btnGateSearch", "grid");
+            List<string> lines = MainFrameRun.Run("toggle 수리/수문/기상", "select 댐", "edit cboGateYear|2001", "click btnGateSearch", "grid",
+                "select 보", "edit chkGateYearOnly|false", "edit cboGateMonth|05", "click btnGateSearch", "grid");
 
             List<string> rows = Lines(lines, "row|").Where(row => row.Contains("|TB")).ToList();
             Assert.Equal("row|1|TBD01|TB댐|127.36|36.41|2001|70.50|10.000|9.000|500.000|55.0", rows[0]);
@@ -137,14 +126,14 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Ecology_search_grades_the_sites_and_their_popup_and_detailed_search_show_the_grades_as_a_table()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수생태 측정망", "select 수생태 측정망", "pick cboEcoYear|2001", "click btnEcoSearch", "grid",
-                "caption barStatusLayerName", "clickmap 수생태 측정망|TBE01", "click popDetails", "wait", "formgrid PopupDetails|gvDetails",
+            List<string> lines = MainFrameRun.Run("toggle 수생태 측정망", "select 수생태 측정망", "edit cboEcoYear|2001", "click btnEcoSearch", "grid",
+                "show barStatusLayerName.Caption", "clickmap 수생태 측정망|TBE01", "click popDetails", "wait", "formgrid PopupDetails|gvDetails",
                 "formchart PopupDetails|chartDetail", "close PopupDetails", "click gotoSearch", "wait", "detailgrid");
 
             // 부착조류, first survey of the year: grade B is class 2.
             Assert.Equal("grid|1|번호|CODE|명칭|경도|위도|연도|회차|등급기호|등급", Lines(lines, "grid|")[0]);
             Assert.Contains("row|1|TBE01|TB생태|127.38|36.43|2001|1|B|2", lines);
-            Assert.Equal("caption|barStatusLayerName|레이어: 수생태 측정망 > 등급", Lines(lines, "caption|")[0]);
+            Assert.Equal("show|barStatusLayerName.Caption|레이어: 수생태 측정망 > 등급", Lines(lines, "show|barStatusLayerName.Caption|")[0]);
             Assert.Equal("formrow|TB생태|2001|1|B|2", Lines(lines, "formrow|")[0]);
             Assert.Equal("chart|chartDetail|False|", Lines(lines, "chart|")[0]);
             Assert.Equal("detailrow|TBE01|TB생태|2001|1|B", Lines(lines, "detailrow|")[0]);
@@ -153,8 +142,8 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Region_search_gives_pollution_sources_or_loads_of_the_level_by_code_prefix()
         {
-            List<string> lines = MainFrameRun.Run("toggle 행정구역", "select 시군구", "pick cboPollYear|2001", "click btnPollSearch", "grid",
-                "radio rdoPollLoad|1", "click btnPollSearch", "grid");
+            List<string> lines = MainFrameRun.Run("toggle 행정구역", "select 시군구", "edit cboPollYear|2001", "click btnPollSearch", "grid",
+                "edit rdoPollLoad|1", "click btnPollSearch", "grid");
 
             // 오염원 생활계: total population first; 부하량 BOD: 생활계 point, non-point and total discharge first.
             List<string> rows = Lines(lines, "row|");
@@ -167,7 +156,7 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Site_popup_of_the_own_network_lists_its_sites_not_the_representative_ones()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 금강청 자체측정망", "pick cboWaterYear|2001", "clickmap 금강청 자체측정망|TB01K10",
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 금강청 자체측정망", "edit cboWaterYear|2001", "clickmap 금강청 자체측정망|TB01K10",
                 "click popDetails", "formlist PopupDetails|rdoSites", "formgrid PopupDetails|gvDetails", "close PopupDetails");
 
             Assert.Equal("list|rdoSites|TB01K10:TB자체*", Lines(lines, "list|")[0]);
@@ -177,9 +166,9 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Statistics_popup_draws_a_radar_per_item_and_a_box_per_year_for_the_selected_sites_only()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "pick cboWaterYear|2001", "clickmap 하천수|TB01A10",
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2001", "clickmap 하천수|TB01A10",
                 "click barStatistics", "forms", "formhp", "formradio PopupDetailsNew|rdoChart|1", "wait", "formhp", "close PopupDetailsNew",
-                "toggle 수리/수문/기상", "select 댐", "pick cboGateYear|2001", "clickmap 댐|TBD01", "click barStatistics", "wait", "formradio PopupDetailsNew|rdoType|1",
+                "toggle 수리/수문/기상", "select 댐", "edit cboGateYear|2001", "clickmap 댐|TBD01", "click barStatistics", "wait", "formradio PopupDetailsNew|rdoType|1",
                 "wait", "formlist PopupDetailsNew|clbItems", "close PopupDetailsNew");
 
             Assert.Contains("forms|MainFrame|PopupDetailsNew", lines);
@@ -197,13 +186,13 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Jump_to_the_detailed_search_runs_the_query_tabs_search_for_the_site_and_year()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "pick cboWaterYear|2001", "clickmap 하천수|TB01A10", "click gotoSearch",
-                "visible ucSearchDetail", "detail deWaterStart", "detailgrid", "tab tabMain 0", "toggle 환경기초시설", "select 공공하수처리시설",
-                "pick cboFacilityYear|2001", "clickmap 공공하수처리시설|TBW01", "click gotoSearch", "detailgrid", "tab tabMain 0", "toggle 수리/수문/기상",
-                "select 댐", "pick cboGateYear|2001", "clickmap 댐|TBD01", "click gotoSearch", "detailgrid");
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2001", "clickmap 하천수|TB01A10", "click gotoSearch",
+                "show ucSearchDetail.Visible", "show ucSearchDetail.deWaterStart.Text", "detailgrid", "tab tabMain 0", "toggle 환경기초시설", "select 공공하수처리시설",
+                "edit cboFacilityYear|2001", "clickmap 공공하수처리시설|TBW01", "click gotoSearch", "detailgrid", "tab tabMain 0", "toggle 수리/수문/기상",
+                "select 댐", "edit cboGateYear|2001", "clickmap 댐|TBD01", "click gotoSearch", "detailgrid");
 
-            Assert.Equal("visible|ucSearchDetail|True", Lines(lines, "visible|")[0]);
-            Assert.Equal("detail|deWaterStart|2001-01-01", Lines(lines, "detail|")[0]);
+            Assert.Equal("show|ucSearchDetail.Visible|True", Lines(lines, "show|ucSearchDetail.Visible|")[0]);
+            Assert.Equal("show|ucSearchDetail.deWaterStart.Text|2001-01-01", Lines(lines, "show|ucSearchDetail.deWaterStart.Text|")[0]);
             List<string> rows = Lines(lines, "detailrow|");
             Assert.Equal(14, rows.Count);
             Assert.StartsWith("detailrow|TB01A10|TB하천|2001-01||1|||2|", rows[0]);
@@ -215,7 +204,7 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Contribution_analysis_ranks_the_sub_basins_colours_them_and_charts_their_loads_and_the_representative_site()
         {
-            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "select 중권역", "pickshape 중권역|3009", "answer Yes", "click popAnalysisSelected", "wait",
+            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "select 중권역", "mapselect 중권역|3009", "answer Yes", "click popAnalysisSelected", "wait",
                 "contri", "grid", "formradio PopupContribution|rdoItem|1", "wait", "contri");
 
             Assert.Equal("message|선택영역에 대한 기여율을 분석하시겠습니까?", Lines(lines, "message|")[0]);
@@ -238,8 +227,8 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Full_chart_of_a_water_chart_cleared_for_want_of_data_opens_empty()
         {
-            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "select 중권역", "pickshape 중권역|3011", "answer Yes", "click popAnalysisSelected", "wait",
-                "contri", "dblchart chartWater", "forms");
+            List<string> lines = MainFrameRun.Run("toggle 물환경관리유역", "select 중권역", "mapselect 중권역|3011", "answer Yes", "click popAnalysisSelected", "wait",
+                "contri", "dblclick popupContribution.chartWater", "forms");
 
             Assert.Equal("contrichart|chartWater||", Lines(lines, "contrichart|")[0]);
             Assert.Equal("forms|MainFrame|PopupContribution|ShowFullChart", Lines(lines, "forms|")[0]);
@@ -248,13 +237,13 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void A_refused_site_popup_or_statistics_leaves_the_grid_theming_the_map()
         {
-            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 중권역 대표지점", "pick cboWaterYear|2097", "click btnWaterSearch",
-                "clickmap 중권역 대표지점|3009A10", "click popDetails", "columnclick 12", "caption barStatusLayerName",
-                "click barStatistics", "columnclick 7", "caption barStatusLayerName");
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 중권역 대표지점", "edit cboWaterYear|2097", "click btnWaterSearch",
+                "clickmap 중권역 대표지점|3009A10", "click popDetails", "gridclick SS|1", "show barStatusLayerName.Caption",
+                "click barStatistics", "gridclick 수온|1", "show barStatusLayerName.Caption");
 
             Assert.Equal(2, Lines(lines, "message|선택한 레이어는 상세정보를 제공하지 않습니다.").Count);
-            Assert.Equal(new[] { "caption|barStatusLayerName|레이어: 중권역 대표지점 > SS", "caption|barStatusLayerName|레이어: 중권역 대표지점 > 수온" },
-                Lines(lines, "caption|"));
+            Assert.Equal(new[] { "show|barStatusLayerName.Caption|레이어: 중권역 대표지점 > SS", "show|barStatusLayerName.Caption|레이어: 중권역 대표지점 > 수온" },
+                Lines(lines, "show|barStatusLayerName.Caption|"));
         }
     }
 }

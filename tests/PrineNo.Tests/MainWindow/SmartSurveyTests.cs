@@ -1,34 +1,17 @@
-using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.IO;
 using System.Linq;
 using Xunit;
 
 namespace PrineNo.Tests.MainWindow
 {
     /// <summary>
-    /// The smart survey (ribbon 스마트조사) in the running program, against the survey server stand-in started on the
-    /// address of the SurveyServer setting and serving Data/survey: user surveyor@test.kr (pw-11), project 7 (category
-    /// "1", kinds type1 일반 and type4 호소) with one 일반 record (601, photo gen1.png) and one 호소 record (501, photo
-    /// photos/lake1.jpg) beside one without data.
+    /// The smart survey (ribbon 스마트조사) in the running program, against the survey server stand-in (SurveyServerRun)
+    /// serving Data/survey: user surveyor@test.kr (pw-11), project 7 (category "1", kinds type1 일반 and type4 호소) with
+    /// one 일반 record (601, photo gen1.png) and one 호소 record (501, photo photos/lake1.jpg) beside one without data.
     /// </summary>
-    public class SmartSurveyTests : IDisposable
+    public class SmartSurveyTests : IClassFixture<SurveyServerRun>
     {
-        private readonly SurveyServer.Program server;
-
-        public SmartSurveyTests()
-        {
-            server = new SurveyServer.Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "survey"),
-                ConfigurationManager.AppSettings["SurveyServer"]);
-            server.Start();
-        }
-
-        public void Dispose()
-        {
-            server.Stop();
-        }
-
         private static List<string> Lines(List<string> lines, string prefix)
         {
             return lines.Where(line => line.StartsWith(prefix)).ToList();

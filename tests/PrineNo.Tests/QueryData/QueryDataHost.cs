@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
@@ -16,20 +15,17 @@ using Xunit;
 namespace PrineNo.Tests.QueryData
 {
     /// <summary>
-    /// Hosts ucQueryData in a Form as MainFrame does (Dock Fill, then SetDefault) on an STA thread with a message
-    /// loop, and drives it through its controls. Message boxes are closed as they appear and their texts kept.
+    /// Hosts ucQueryData in a Form as MainFrame does (Dock Fill, then SetDefault) on a window thread (UiThread), and
+    /// drives it through its controls. The texts of the message boxes closed are in Messages.
     /// </summary>
     internal sealed class QueryDataHost : IDisposable
     {
-        private readonly System.Windows.Forms.Timer messageCloser = new System.Windows.Forms.Timer { Interval = 50 };
-
-        private QueryDataHost()
+        private QueryDataHost(List<string> messages)
         {
+            Messages = messages;
             Form = new Form { Size = new Size(1340, 640) };
             Control = new ucQueryData { Dock = DockStyle.Fill };
             Form.Controls.Add(Control);
-            messageCloser.Tick += (sender, e) => CloseMessageBoxes();
-            messageCloser.Start();
             Form.Show();
             Application.DoEvents();
             // Mono's WindowsFormsSynchronizationContext posts to the first thread that used it in the process;
@@ -40,30 +36,18 @@ namespace PrineNo.Tests.QueryData
 
         public Form Form { get; }
         public ucQueryData Control { get; }
-        public List<string> Messages { get; } = new List<string>();
+        public List<string> Messages { get; }
 
-        /// <summary>Runs the test body on an STA thread holding a freshly set-up control.</summary>
+        /// <summary>Runs the test body on a window thread (UiThread) holding a freshly set-up control.</summary>
         public static void Run(Action<QueryDataHost> body)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(messages =>
             {
-                try
+                using (QueryDataHost host = new QueryDataHost(messages))
                 {
-                    using (QueryDataHost host = new QueryDataHost())
-                    {
-                        body(host);
-                    }
-                }
-                catch (Exception e)
-                {
-                    error = e;
+                    body(host);
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         public T Get<T>(string field)
@@ -129,15 +113,6 @@ namespace PrineNo.Tests.QueryData
             Assert.False(worker.IsBusy, "the query did not finish");
         }
 
-        private void CloseMessageBoxes()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Messages.Add(Convert.ToString(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form)));
-                form.Close();
-            }
-        }
-
         internal sealed class FormContext : SynchronizationContext
         {
             private readonly Control control;
@@ -160,7 +135,6 @@ namespace PrineNo.Tests.QueryData
 
         public void Dispose()
         {
-            messageCloser.Dispose();
             Form.Close();
             Form.Dispose();
         }

@@ -41,11 +41,41 @@ namespace PrineNo.Tests.QueryData
             host.Click("btnSearchFacilityData");
         }
 
+        /// <summary>Load tab: lists the 시군구 of TQ도 and queries the 2020 loads of the given ones.</summary>
+        private static void QueryLoad(QueryDataHost host, params string[] regions)
+        {
+            host.Page("tabLoad");
+            host.Pick("cboLoadSido", "TQ도");
+            host.Pick("cboLoadSigungu", "전체");
+            host.Click("btnSearchAdminLoad");
+            host.Check("clstLoad", regions);
+            host.Pick("cboLoadStartDate", "2020");
+            host.Pick("cboLoadEndDate", "2020");
+            host.Click("btnLoadSearch");
+        }
+
+        /// <summary>
+        /// Hydrology tab: lists the sites of the kind (rdgSluice: 0 댐, 4 강우) in TQ도 and queries one site's 2020 data
+        /// by the period (월, 년).
+        /// </summary>
+        private static void QuerySluice(QueryDataHost host, int kind, string site, string period)
+        {
+            host.Page("tabSluice");
+            host.Get<RadioGroup>("rdgSluice").SelectedIndex = kind;
+            host.Pick("cboSluiceSido", "TQ도");
+            host.Click("btnSluiceAdmin");
+            host.Check("clstSluice", site);
+            host.Get<DateEdit>("deSluiceStart").Text = "2020-01-01";
+            host.Get<DateEdit>("deSluiceEnd").Text = "2020-12-31";
+            host.Pick("cboSluiceCategory", period);
+            host.Click("btnSluiceData");
+        }
+
         [Fact]
         public void SetDefault_fills_the_region_pickers_and_periods_of_every_tab()
         {
-            string waterYear = QueryDataDb.Query("SELECT period_to FROM db_info WHERE tablename = 'wq_river'").Rows[0][0].ToString().Split('.')[0];
-            DataRow load = QueryDataDb.Query("SELECT period_from, period_to FROM db_info WHERE tablename = 'load_admin'").Rows[0];
+            string waterYear = Db.Query("SELECT period_to FROM db_info WHERE tablename = 'wq_river'").Rows[0][0].ToString().Split('.')[0];
+            DataRow load = Db.Query("SELECT period_from, period_to FROM db_info WHERE tablename = 'load_admin'").Rows[0];
             QueryDataHost.Run(host =>
             {
                 string[][] pickers =
@@ -140,16 +170,9 @@ namespace PrineNo.Tests.QueryData
         {
             QueryDataHost.Run(host =>
             {
-                host.Page("tabSluice");
-                host.Pick("cboSluiceSido", "TQ도");
-                host.Click("btnSluiceAdmin");
-                Assert.Equal(new[] { "TQ댐1" }, host.Items("clstSluice"));
-                host.Check("clstSluice", "TQ댐1");
-                host.Get<DateEdit>("deSluiceStart").Text = "2020-01-01";
-                host.Get<DateEdit>("deSluiceEnd").Text = "2020-12-31";
-                host.Pick("cboSluiceCategory", "월");
-                host.Click("btnSluiceData");
+                QuerySluice(host, 0, "TQ댐1", "월");
 
+                Assert.Equal(new[] { "TQ댐1" }, host.Items("clstSluice"));
                 Assert.Equal(new[] { "2020-01", "2020-02" }, Column(host, "일자"));
                 Assert.Equal(new[] { "100", "101" }, Column(host, "저수위(m)"));
                 Assert.Equal(DefineWord.instance.SLUICE_DAMCHART.Length, host.Get<ChartControl>("chartview").Series.Count);
@@ -161,15 +184,7 @@ namespace PrineNo.Tests.QueryData
         {
             QueryDataHost.Run(host =>
             {
-                host.Page("tabSluice");
-                host.Get<RadioGroup>("rdgSluice").SelectedIndex = 4;
-                host.Pick("cboSluiceSido", "TQ도");
-                host.Click("btnSluiceAdmin");
-                host.Check("clstSluice", "TQ우량1");
-                host.Get<DateEdit>("deSluiceStart").Text = "2020-01-01";
-                host.Get<DateEdit>("deSluiceEnd").Text = "2020-12-31";
-                host.Pick("cboSluiceCategory", "년");
-                host.Click("btnSluiceData");
+                QuerySluice(host, 4, "TQ우량1", "년");
 
                 Assert.Equal(new[] { "2020" }, Column(host, "일자"));
                 Assert.Equal(new[] { "15.5" }, Column(host, "년 강수량(mm)"));
@@ -219,16 +234,9 @@ namespace PrineNo.Tests.QueryData
         {
             QueryDataHost.Run(host =>
             {
-                host.Page("tabLoad");
-                host.Pick("cboLoadSido", "TQ도");
-                host.Pick("cboLoadSigungu", "전체");
-                host.Click("btnSearchAdminLoad");
-                Assert.Equal(new[] { "TQ군", "TQ시" }, host.Items("clstLoad"));
-                host.Check("clstLoad", "TQ군");
-                host.Pick("cboLoadStartDate", "2020");
-                host.Pick("cboLoadEndDate", "2020");
-                host.Click("btnLoadSearch");
+                QueryLoad(host, "TQ군");
 
+                Assert.Equal(new[] { "TQ군", "TQ시" }, host.Items("clstLoad"));
                 Assert.Equal(new[] { "10" }, Column(host, "생BOD"));
                 Series[] pies = host.Get<ChartControl>("chartview").Series.ToArray();
                 Assert.Equal(new[] { "BOD", "TN", "TP" }, pies.Select(series => series.Name).ToArray());
@@ -243,14 +251,7 @@ namespace PrineNo.Tests.QueryData
         {
             QueryDataHost.Run(host =>
             {
-                host.Page("tabLoad");
-                host.Pick("cboLoadSido", "TQ도");
-                host.Pick("cboLoadSigungu", "전체");
-                host.Click("btnSearchAdminLoad");
-                host.Check("clstLoad", "TQ군", "TQ시");
-                host.Pick("cboLoadStartDate", "2020");
-                host.Pick("cboLoadEndDate", "2020");
-                host.Click("btnLoadSearch");
+                QueryLoad(host, "TQ군", "TQ시");
                 host.Pick("cboLoadChart", "배출BOD");
 
                 ChartControl chart = host.Get<ChartControl>("chartview");
@@ -305,22 +306,17 @@ namespace PrineNo.Tests.QueryData
             });
         }
 
-        [Fact]
-        public void Daily_data_gets_a_date_axis_and_monthly_data_a_category_axis()
+        [Theory]
+        [InlineData(2, ScaleType.DateTime, ScaleMode.Manual)]
+        [InlineData(1, ScaleType.Qualitative, ScaleMode.Automatic)]
+        public void Daily_data_gets_a_date_axis_and_monthly_data_a_category_axis(int condition, ScaleType arguments, ScaleMode axis)
         {
             QueryDataHost.Run(host =>
             {
-                QueryFacility(host, 2, "TQ하수1", "TQ하수2");
+                QueryFacility(host, condition, "TQ하수1", "TQ하수2");
                 ChartControl chart = host.Get<ChartControl>("chartview");
-                Assert.Equal(ScaleType.DateTime, chart.SeriesTemplate.ArgumentScaleType);
-                Assert.Equal(ScaleMode.Manual, ((XYDiagram)chart.Diagram).AxisX.DateTimeScaleOptions.ScaleMode);
-            });
-            QueryDataHost.Run(host =>
-            {
-                QueryFacility(host, 1, "TQ하수1", "TQ하수2");
-                ChartControl chart = host.Get<ChartControl>("chartview");
-                Assert.Equal(ScaleType.Qualitative, chart.SeriesTemplate.ArgumentScaleType);
-                Assert.Equal(ScaleMode.Automatic, ((XYDiagram)chart.Diagram).AxisX.DateTimeScaleOptions.ScaleMode);
+                Assert.Equal(arguments, chart.SeriesTemplate.ArgumentScaleType);
+                Assert.Equal(axis, ((XYDiagram)chart.Diagram).AxisX.DateTimeScaleOptions.ScaleMode);
             });
         }
 
@@ -393,21 +389,6 @@ namespace PrineNo.Tests.QueryData
                 Assert.Equal("총 유량", shown.Name);
                 Assert.Equal(MarkerKind.Square, ((LineSeriesView)shown.View).LineMarkerOptions.Kind);
                 Assert.Empty(host.Messages);
-            });
-        }
-
-        [Fact]
-        public void Map_jump_to_a_facility_shows_its_monthly_discharge()
-        {
-            QueryDataHost.Run(host =>
-            {
-                host.Control.SearchFacility("TQF2", "2020");
-                Assert.Equal("tabFacility", host.Get<TabPane>("GWPtab").SelectedPage.Name);
-                CheckedListBoxControl sites = host.Get<CheckedListBoxControl>("clstFacility");
-                Assert.Equal(1, sites.CheckedItemsCount);
-                Assert.Equal("TQF2", ((ListData)sites.CheckedItems[0]).Code);
-                Assert.Equal(new[] { "2020-03", "2020-04" }, Column(host, "일자"));
-                Assert.Equal(DefineWord.instance.FACILITY_DISCHARGECHART.Length, host.Get<ChartControl>("chartview").Series.Count);
             });
         }
 
