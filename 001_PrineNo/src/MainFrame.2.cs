@@ -72,6 +72,8 @@ namespace PrineNo
             // further down relies on these exact sentinels surviving to mean "nothing found".
             this.lfAttrMax = -999999999.0;
             this.lfAttrMin = 999999999.0;
+            this.lfQAttrMax = -999999999.0;
+            this.lfQAttrMin = 999999999.0;
 
             // Heatmap points are rebuilt from scratch on every update so stale points from a
             // previous attribute do not remain.
@@ -221,8 +223,8 @@ namespace PrineNo
                             value = 0.0;
 
                             // Flow range feeds QGradient for flow-based symbol sizing. lfQAttrMax
-                            // and lfQAttrMin are not reset at the start of this method, so they
-                            // carry over from earlier calls.
+                            // and lfQAttrMin are reset at the start of this method, as lfAttrMax
+                            // and lfAttrMin are.
                             if (double.TryParse(Convert.ToString(mapitem.Attributes["유량"].Value), out value))
                             {
                                 if (value != -999.0)
@@ -423,6 +425,8 @@ namespace PrineNo
                         // Eleven boundaries give ten bands for the default gradient.
                         this.legendValue.ValueGradient = Utilities.GetValues(this.lfAttrMin, this.lfAttrMax, 11);
                     }
+                    // The flow bands follow the flow range just scanned, with as many boundaries as the value bands.
+                    this.legendValue.QGradient = Utilities.GetValues(this.lfQAttrMin, this.lfQAttrMax, this.legendValue.ValueGradient.Count);
 
                     this.legendValue.MinValue = this.lfAttrMin;
                     this.legendValue.MaxValue = this.lfAttrMax;
@@ -463,9 +467,8 @@ namespace PrineNo
                 {
                     this.legendValue.ColorGradient = Utilities.GetTempGradients();
                     this.legendValue.ValueGradient = Utilities.GetValues(this.lfAttrMin, this.lfAttrMax, UserConstants.LegendColorsTEMP.Length + 1);
-                    // QGradient is only built when the legend is first created; cached legends
-                    // keep the flow bands from that first call even if the flow range changes
-                    // later.
+                    // QGradient is built here when the legend is first created; a cached legend
+                    // rebuilds it from the flow range of each later call.
                     this.legendValue.QGradient = Utilities.GetValues(this.lfQAttrMin, this.lfQAttrMax, UserConstants.LegendColorsTEMP.Length + 1);
                 }
                 else if (layerProperties.ParentLayerName.Equals("수질 측정망") && this.attributeName.ToUpper().Equals("DO"))

@@ -55,7 +55,7 @@ namespace PrineNo
 
 			string layerForTrue = string.Empty;
 			List<string> layersForFalse = new List<string>();
-			// 읍면동, 동리 and 소권역 have no branch. If another layer name is set, layerForTrue stays
+			// 동리 and 소권역 have no branch. If another layer name is set, layerForTrue stays
 			// empty, no layer is shown and every tree node is left unchanged.
 			if (lastSelectedLayerName.Equals("시도"))
 			{
@@ -96,6 +96,15 @@ namespace PrineNo
 				layersForFalse.Add("소권역");
 				layersForFalse.Add("단위유역");
 				layersForFalse.Add("소유역");
+			}
+			else if (lastSelectedLayerName.Equals("읍면동"))
+			{
+				layerForTrue = "읍면동";
+				foreach (string name in new[] { "시도", "시군구", "읍면동", "동리", "중권역", "소권역", "단위유역", "소유역" })
+				{
+					mapControl.Layers[name].Visible = name == layerForTrue;
+					if (name != layerForTrue) layersForFalse.Add(name);
+				}
 			}
 			else if (lastSelectedLayerName.Equals("중권역"))
 			{
@@ -183,6 +192,7 @@ namespace PrineNo
 					if (layer.Name.Equals("시도") ||
 						layer.Name.Equals("시군구") ||
 						layer.Name.Equals("읍면동") ||
+						layer.Name.Equals("동리") ||
 						layer.Name.Equals("중권역") ||
 						layer.Name.Equals("소권역") ||
 						layer.Name.Equals("단위유역") ||
@@ -255,12 +265,13 @@ namespace PrineNo
 		private string GetSqlString()
 		{
 			// If lastSelectedLayerName matches none of the branches, lineParam stays "" and each
-			// term starts with " like", so the result is only usable after a keep-selected run on
-			// 시도, 시군구, 중권역 or 단위유역.
+			// term starts with " like", so the result is only usable after a keep-selected run or
+			// region cut on 시도, 시군구, 읍면동, 중권역 or 단위유역.
 			string lineParam = "";
 
 			if (lastSelectedLayerName.Equals("시도") ||
-				lastSelectedLayerName.Equals("시군구"))
+				lastSelectedLayerName.Equals("시군구") ||
+				lastSelectedLayerName.Equals("읍면동"))
 			{
 				lineParam = "cd_admin";
 			}
@@ -293,7 +304,8 @@ namespace PrineNo
 			string lineParam = "";
 
 			if (lastSelectedLayerName.Equals("시도") ||
-				lastSelectedLayerName.Equals("시군구"))
+				lastSelectedLayerName.Equals("시군구") ||
+				lastSelectedLayerName.Equals("읍면동"))
 			{
 				lineParam = "cd_admin";
 			}

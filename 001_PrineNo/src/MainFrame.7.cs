@@ -645,9 +645,10 @@ namespace PrineNo
                         // code matched against the CODE attribute of "중권역" shapes. A CODE shorter
                         // than four characters throws here.
                         streamCode = Convert.ToString(mi.Attributes["CODE"].Value).Substring(0,4);
-                        // An empty BOD or TP attribute counts as 0.0, so a site with no
-                        // measurement falls below any positive target and is coloured as meeting
-                        // it.
+                        // A site with no value for the item is skipped, so its sub-basin stays
+                        // unclassified.
+                        if (Convert.ToString(mi.Attributes[_item].Value) == "")
+                            continue;
                         if (Convert.ToString(mi.Attributes["BOD"].Value) != "")
                             bod = Convert.ToDouble(mi.Attributes["BOD"].Value);
                         if (Convert.ToString(mi.Attributes["TP"].Value) != "")

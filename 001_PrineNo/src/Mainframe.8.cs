@@ -349,9 +349,9 @@ namespace PrineNo
                         {
                             if (dlg.ShowDialog() == DialogResult.OK)
                             {
-                                // No survey means nothing to load, so the existing smart-survey
-                                // layer is kept.
-                                if (dlg.projectControl.SurveyList.Items.Count == 0)
+                                // No checked survey means nothing to load, so the existing
+                                // smart-survey layer is kept.
+                                if (dlg.projectControl.SurveyList.CheckedItems.Count == 0)
                                     return;
 
                                 if (galleryCtlPhoto.Visible)

@@ -114,16 +114,15 @@ namespace PrineNo
 
     private void UpdateSurveyType(ProjectInfo _project)
     {
+      // The list is cleared first, so a project without kinds keeps none of the previous project's.
+      clbSelectType.Items.Clear();
+
       if (_project.Kind_Json != null && !_project.Kind_Json.Equals(""))
       {
         // Each enabled survey field is a key "type1", "type2", … in Kind_Json, mapped to index 0,
         // 1, … of the category's kind array. Missing keys are skipped, and only true values add a
         // checked item.
         var root = JObject.Parse(_project.Kind_Json);
-
-        // The list is cleared only when Kind_Json has content. On a null or empty value the
-        // previous project's items stay and a message is shown.
-        clbSelectType.Items.Clear();
 
         // Category "0", "1" and "2" select the first, second and third kind arrays. Any other
         // value leaves the list empty.

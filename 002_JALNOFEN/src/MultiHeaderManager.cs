@@ -628,11 +628,10 @@ namespace JALNOFEN
                     // j advances after every third column.
                     for (int a = i + 1; a < GvSearch.Columns.Count; a++)
                     {
-                        // This test uses the absolute column index a, not the offset from "일자".
-                        // Which columns get captioned sub-bands therefore depends on where "일자"
-                        // sits. Columns at index 12 and above go through the branch that blanks
-                        // the sub-band captions.
-                        if (a < 12)
+                        // This test uses the offset from "일자": the first nine value columns
+                        // (BOD, TN, TP) keep their sub-band captions, wherever "일자" sits; the
+                        // columns after them go through the branch that blanks the captions.
+                        if (a - i < 10)
                         {
                             if (k == 0)
                             {
@@ -656,10 +655,10 @@ namespace JALNOFEN
                         }                        
                         else
                         {
-                            // Columns from index 12 onward are grouped the same way, but each
-                            // sub-band they land in has its caption set to an empty string. Those
-                            // bands still exist and still hold the column. Only the caption text
-                            // is cleared.
+                            // Value columns from the tenth onward are grouped the same way, but
+                            // each sub-band they land in has its caption set to an empty string.
+                            // Those bands still exist and still hold the column. Only the caption
+                            // text is cleared.
                             if (k == 0)
                             {
                                 childBand4[j].Caption = "";
@@ -677,9 +676,8 @@ namespace JALNOFEN
                             }
                             k = k + 1;
 
-                            // The rollover here must stay in step with the branch above. If "일자"
-                            // were placed so that index 12 fell mid-block, both branches would
-                            // share one k and j, and blanking would start partway through a band.
+                            // The rollover here must stay in step with the branch above; both
+                            // share one k and j, and the tenth value column starts a new block.
                             if (k == 3)
                             {
                                 k = 0;

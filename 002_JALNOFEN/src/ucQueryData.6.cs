@@ -647,15 +647,14 @@ namespace JALNOFEN
                     CheckedListBoxItem item = (CheckedListBoxItem)((CheckedListBoxControl)e.SelectedControl).GetItem(index);
 
                     // 전체 제외 ToolTip 표출
-                    if (index != 0)
+                    if (index != 0 || clstLoad.Items.Count <= 2)
                     {
                         if (toolTipData.GetLoadDB() != null)
                         {
-                            // The list's item 0 is the select-all entry, so list item n is
-                            // described by tooltip table row n-1. Hovering item 3 shows column 2
-                            // of row 2. This holds only when the select-all entry exists, which
-                            // SetClstAddItem adds only for more than two rows.
-                            string toolTipString = toolTipData.GetLoadDB().Rows[index - 1][2].ToString();
+                            // When the list's item 0 is the select-all entry, which SetClstAddItem
+                            // adds only for more than two rows, list item n is described by
+                            // tooltip table row n-1; otherwise by row n. Column 2 is shown.
+                            string toolTipString = toolTipData.GetLoadDB().Rows[clstLoad.Items.Count > 2 ? index - 1 : index][2].ToString();
                             e.Info = new ToolTipControlInfo(index, toolTipString);
 
                         }
@@ -677,11 +676,11 @@ namespace JALNOFEN
                     CheckedListBoxItem item = (CheckedListBoxItem)((CheckedListBoxControl)e.SelectedControl).GetItem(index);
 
                     // 전체 제외 ToolTip 표출
-                    if (index != 0)
+                    if (index != 0 || clstPollution.Items.Count <= 2)
                     {
                         if (toolTipData.GetPollutionDB() != null)
                         {
-                            string toolTipString = toolTipData.GetPollutionDB().Rows[index - 1][2].ToString();
+                            string toolTipString = toolTipData.GetPollutionDB().Rows[clstPollution.Items.Count > 2 ? index - 1 : index][2].ToString();
                             e.Info = new ToolTipControlInfo(index, toolTipString);
                         }
                         // 전체 항목 ToolTip 표출

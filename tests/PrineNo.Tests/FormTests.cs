@@ -126,7 +126,7 @@ namespace PrineNo.Tests
 
                     Assert.NotEqual("", GlobalVariable.dorviro_access_token);
                     Assert.True(form.projectControl.Visible);
-                    Assert.Equal(2, projects.RowCount);
+                    Assert.Equal(3, projects.RowCount);
 
                     Click(form.projectControl, "로그아웃");
                     PumpUntil(() => GlobalVariable.dorviro_access_token == "");

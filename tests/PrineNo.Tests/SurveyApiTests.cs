@@ -22,7 +22,7 @@ namespace PrineNo.Tests
 
             ProjectInfo[] own = api.GetProjectList(token, "11").Result;
             Assert.Equal(new[] { "금강 수질조사" }, own.Select(p => p.Prj_Name));
-            Assert.Equal(2, api.GetProjectPublicList(token).Result.Length);
+            Assert.Equal(3, api.GetProjectPublicList(token).Result.Length);
 
             Assert.NotNull(api.GetUserLogout(token, "refresh").Result);
             Assert.Null(api.GetProjectPublicList(token).Result);

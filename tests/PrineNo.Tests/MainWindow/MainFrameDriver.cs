@@ -346,16 +346,23 @@ public static class MainFrameDriver
                 ((Button)Field(login, "btnLogin")).PerformClick();
                 break;
             case "project":
-                // A click on the row of the project of that id in the login dialog's list, which prints the survey kinds
-                // offered, then its 레이어에 추가 button.
+                // A click on the row of the project of that id in the login dialog's list, posted as a project without
+                // kinds shows a message box; then the survey kinds offered are printed.
                 ProjectControl projects = ((SocialLogin)OpenForm("SocialLogin")).projectControl;
                 DevExpress.XtraGrid.Views.Grid.GridView list = (DevExpress.XtraGrid.Views.Grid.GridView)Field(projects, "gvProjectList");
                 for (int wait = 0; wait < 100 && list.RowCount == 0; wait++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 int projectRow = Enumerable.Range(0, list.RowCount).First(row => ((ProjectInfo)list.GetRow(row)).Id == argument);
-                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list.GridControl,
-                    new object[] { new DataGridViewCellMouseEventArgs(2, projectRow, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
-                Console.WriteLine("surveys|" + string.Join("|", projects.SurveyList.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(item => item + ":" + item.CheckState)));
-                Post(((Button)Field(projects, "btnGet")).PerformClick);
+                Post(() =>
+                {
+                    typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list.GridControl,
+                        new object[] { new DataGridViewCellMouseEventArgs(2, projectRow, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                    Console.WriteLine("surveys|" + string.Join("|", projects.SurveyList.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(item => item + ":" + item.CheckState)));
+                });
+                break;
+            case "untick":
+                // The box of that survey kind in the login dialog's list unticked.
+                CheckedListBoxControl kinds = ((SocialLogin)OpenForm("SocialLogin")).projectControl.SurveyList;
+                kinds.SetItemChecked(kinds.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(argument), false);
                 break;
             case "items":
                 // The items of a layer: title and tooltip as their patterns resolve, then the attributes.

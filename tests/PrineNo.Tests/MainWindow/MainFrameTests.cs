@@ -55,6 +55,17 @@ namespace PrineNo.Tests.MainWindow
         }
 
         [Fact]
+        public void Jump_to_the_detailed_search_from_a_sample_site_sets_the_region_pickers_to_the_sites_eup_myeon_dong()
+        {
+            List<string> lines = MainFrameRun.Run("toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2020", "mapselect 하천수|3011A10", "click gotoSearch",
+                "show ucSearchDetail.cboSigungu.Text", "show ucSearchDetail.cboEmd.Text", "tab tabMain 0", "toggle 수리/수문/기상", "select 보",
+                "edit cboGateYear|2020", "mapselect 보|3012O01", "click gotoSearch", "show ucSearchDetail.cboSluiceEmd.Text");
+
+            Assert.Equal(new[] { "show|ucSearchDetail.cboSigungu.Text|청주시", "show|ucSearchDetail.cboEmd.Text|오송읍", "show|ucSearchDetail.cboSluiceEmd.Text|금남면" },
+                lines.Where(line => line.StartsWith("show|")));
+        }
+
+        [Fact]
         public void A_site_popup_shows_the_sites_months_from_the_chosen_year()
         {
             Db.Execute("INSERT INTO wq_river (cd_site, `date`, `count`, temp, bod) VALUES ('T9A10', '1999-03-04', 1, 11.5, 2.5), ('T9A10', '1999-05-06', 1, 18.5, 3.5)");

@@ -31,7 +31,8 @@ namespace PrineNo.Tests.MainWindow
 
         private static void Clean()
         {
-            Db.Execute("DELETE FROM wq_site WHERE cd_site LIKE 'TC%'; DELETE FROM user_layer_items WHERE sitename LIKE 'TC%'; DELETE FROM user_layer_lists WHERE name LIKE 'TC%'");
+            Db.Execute("DELETE FROM wq_site WHERE cd_site LIKE 'TC%'; DELETE FROM user_layer_items WHERE sitename LIKE 'TC%'; DELETE FROM user_layer_lists WHERE name LIKE 'TC%'; " +
+                "DELETE FROM facility_site WHERE cd_facility LIKE 'TC%'; DELETE FROM facility_discharge WHERE cd_facility LIKE 'TC%'");
         }
 
         private static string Line(List<string> lines, string prefix, int index = 0)
@@ -76,6 +77,28 @@ namespace PrineNo.Tests.MainWindow
             Assert.StartsWith("shown|소권역|False|False|", Line(lines, "shown|소권역", 1));
             Assert.Equal(3, Codes(Line(lines, "shown|국가하천", 1)).Length);
             Assert.Contains("3011A10", Codes(Line(lines, "shown|하천수", 1)));
+        }
+
+        [Fact]
+        public void Lower_layer_of_a_chosen_eup_myeon_dong_limits_the_searches_to_its_code_and_restore_brings_it_back()
+        {
+            Db.Execute("INSERT INTO facility_site (cd_facility, name, category, cd_admin, lon, lat) VALUES ('TCW01', 'TC하수', 'W', '3020051010', 127.31, 36.30), " +
+                "('TCW02', 'TC하수2', 'W', '3023051000', 127.41, 36.39)");
+            Db.Execute("INSERT INTO facility_discharge (cd_facility, `date`, number, rate_total, bod) VALUES ('TCW01', '2020-03-04', '1', 100, 4.5), ('TCW02', '2020-03-04', '1', 90, 3.5)");
+
+            List<string> lines = MainFrameRun.Run("toggle 행정구역", "select 읍면동", "mapselect 읍면동|30200510", "click popDeleteSelected", "wait",
+                "shown 동리", "toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2020", "click btnWaterSearch", "grid", "toggle 환경기초시설",
+                "select 공공하수처리시설", "edit cboFacilityYear|2020", "click btnFacilitySearch", "grid", "click btnReset", "wait", "shown 읍면동", "shown 동리");
+
+            // 진잠동 (30200510) holds the 갑천 site and the plant TCW01, not TCW02 of 오정동.
+            Assert.StartsWith("shown|동리|True|True|3020051010,3020051020|", Line(lines, "shown|동리"));
+            Assert.Equal(new[] { "message|선택한 영역만의 하부 레이어를 활성화 하겠습니까?" }, lines.Where(line => line.StartsWith("message|")));
+            List<string> rows = lines.Where(line => line.StartsWith("row|")).ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith("row|1|3009A10|갑천|", rows[0]);
+            Assert.StartsWith("row|1|TCW01|TC하수|", rows[1]);
+            Assert.StartsWith("shown|읍면동|True|True|30200510,30200540,30230510|", Line(lines, "shown|읍면동"));
+            Assert.StartsWith("shown|동리|False|False|3020051010,3020051020,3023051010|", Line(lines, "shown|동리", 1));
         }
 
         [Fact]

@@ -20,9 +20,9 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void Survey_points_of_two_kinds_come_onto_the_map_and_a_points_photo_opens_from_the_gallery()
         {
-            List<string> lines = MainFrameRun.Run("click barGetSmart", "login surveyor@test.kr|pw-11", "project 7",
+            List<string> lines = MainFrameRun.Run("click barGetSmart", "login surveyor@test.kr|pw-11", "project 7", "press SocialLogin|btnGet",
                 "items 스마트조사-일반", "items 스마트조사-호소", "grid", "clickmap 스마트조사-호소|501", "gallery", "open 0", "viewer", "close ImageViewer",
-                "click barGetSmart", "login surveyor@test.kr|pw-11", "project 7", "layers");
+                "click barGetSmart", "login surveyor@test.kr|pw-11", "project 7", "press SocialLogin|btnGet", "layers");
 
             Assert.Equal("surveys|일반:Checked|호소:Checked", Lines(lines, "surveys|").First());
             List<string> items = Lines(lines, "item|");
@@ -48,13 +48,28 @@ namespace PrineNo.Tests.MainWindow
         {
             // Project 8 is listed (public) but auth.json does not grant it to the user, so its export is refused.
             List<string> lines = MainFrameRun.Run("click barGetSmart", "login surveyor@test.kr|pw-12", "forms",
-                "login surveyor@test.kr|pw-11", "project 8", "forms", "layers");
+                "login surveyor@test.kr|pw-11", "project 8", "press SocialLogin|btnGet", "forms", "layers");
 
             Assert.Contains("message|로그인에 실패하였습니다.", lines);
             Assert.Contains("forms|MainFrame|SocialLogin", lines);
             Assert.Equal(new[] { "surveys|일반:Checked" }, Lines(lines, "surveys|"));
             Assert.Equal("forms|MainFrame", Lines(lines, "forms|").Last());
             Assert.DoesNotContain(lines, line => line.StartsWith("layer|스마트조사"));
+        }
+
+        [Fact]
+        public void A_project_without_survey_kinds_or_with_every_kind_unticked_fetches_nothing_and_keeps_the_loaded_survey_layers()
+        {
+            // Project 9 is listed but sets no survey kinds.
+            string[] login = { "click barGetSmart", "login surveyor@test.kr|pw-11", "project 7" };
+            List<string> lines = MainFrameRun.Run(login.Concat(new[] { "press SocialLogin|btnGet", "wait" }).Concat(login)
+                .Concat(new[] { "project 9", "wait", "press SocialLogin|btnGet", "wait", "layers" }).Concat(login)
+                .Concat(new[] { "untick 일반", "untick 호소", "press SocialLogin|btnGet", "wait", "layers" }).ToArray());
+
+            Assert.Equal("surveys|", Lines(lines, "surveys|")[2]);
+            Assert.Equal(new[] { "message|설정된 조사분야가 없습니다.", "message|가져올 데이터가 없습니다.", "message|가져올 데이터가 없습니다." }, Lines(lines, "message|"));
+            Assert.Equal(new[] { "layer|스마트조사-일반|True|601", "layer|스마트조사-호소|True|501", "layer|스마트조사-일반|True|601", "layer|스마트조사-호소|True|501" },
+                Lines(lines, "layer|스마트조사"));
         }
     }
 }

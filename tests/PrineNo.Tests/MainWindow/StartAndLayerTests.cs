@@ -8,7 +8,7 @@ namespace PrineNo.Tests.MainWindow
 {
     /// <summary>
     /// The main window's layers, theming and settings (jobs.md J4-J8, J26-J28, J41, J43), run in its own process
-    /// (MainFrameRun) on MariaDB. The rows it needs carry codes with "TA" and the year 2096 and are removed again; the
+    /// (MainFrameRun) on MariaDB. The rows it needs carry codes with "TA" and the years 2095 and 2096 and are removed again; the
     /// ini and update files of the program's folder that a run rewrites are put back.
     /// </summary>
     public class StartAndLayerTests : IDisposable
@@ -20,14 +20,15 @@ namespace PrineNo.Tests.MainWindow
         public StartAndLayerTests()
         {
             Clean();
-            Db.Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('TA_w', '수질 측정망', '2096.01', '2096.12')");
+            Db.Execute("INSERT INTO db_info (tablename, cat, period_from, period_to) VALUES ('TA_w', '수질 측정망', '2095.01', '2096.12')");
             // Named to come after the sample sites, as the sites are read ordered by name.
             Db.Execute("INSERT INTO wq_site (cd_site, sitename, cd_category, rep_marea, lon, lat) VALUES " +
                 "('3009TA1', '하TA갑천', 'A', 'O', 127.35, 36.31), ('3011TA1', '하TA미호', 'A', 'O', 127.36, 36.62), ('TAA01', '하TA하천', 'A', NULL, 127.30, 36.30), " +
                 "('TAT01', '하TA총량1', 'T', NULL, 127.10, 36.40), ('TAT02', '하TA총량2', 'T', NULL, 127.12, 36.42)");
             Db.Execute("INSERT INTO wq_river (cd_site, `date`, `count`, ph, `do`, bod) VALUES " +
                 "('3009TA1', '2096-05-01', 1, 7.0, 15, 2.5), ('3011TA1', '2096-05-01', 1, 8.0, 1, 4.0), ('TAA01', '2096-05-01', 1, 9.0, 6, 12)");
-            Db.Execute("INSERT INTO wq_basin (cd_site, `date`, `count`, waterrate, bod) VALUES ('TAT01', '2096-05-01', 1, 10, 1), ('TAT02', '2096-05-01', 1, 100, 2)");
+            Db.Execute("INSERT INTO wq_basin (cd_site, `date`, `count`, waterrate, bod) VALUES ('TAT01', '2096-05-01', 1, 10, 1), ('TAT02', '2096-05-01', 1, 100, 2), " +
+                "('TAT01', '2095-05-01', 1, 90, 1), ('TAT02', '2095-05-01', 1, 6, 2)");
             Db.Execute("INSERT INTO a_site (cd_site, name, lon, lat) VALUES ('TAE01', 'TA생태', 127.33, 36.33)");
         }
 
@@ -114,16 +115,18 @@ namespace PrineNo.Tests.MainWindow
         }
 
         [Fact]
-        public void Symbols_grow_with_the_band_of_their_value_or_of_their_flow_times_the_shape_factor()
+        public void Symbols_grow_with_the_band_of_their_value_or_of_their_flow_of_each_search_times_the_shape_factor()
         {
             List<string> lines = Search("하천수", "gridclick BOD|1", "edit chkShapeSize|true", "colours 하천수", "edit numShapeFactor|2", "colours 하천수",
-                "select 수질오염총량", "click btnWaterSearch", "gridclick BOD|1", "edit chkApplyQ|true", "colours 수질오염총량");
+                "select 수질오염총량", "click btnWaterSearch", "gridclick BOD|1", "edit chkApplyQ|true", "colours 수질오염총량",
+                "edit cboWaterYear|2095", "click btnWaterSearch", "gridclick BOD|1", "colours 수질오염총량");
 
             // (7 + 2 × band) × factor: BOD 2.5, 4 and 12 lie in bands 2, 3 and 6 of the reference bounds; the flows 10
-            // and 100 of 수질오염총량 in the first and last of its seven flow bands.
+            // and 100 of 수질오염총량 in the first and last of its seven flow bands, and in 2095 the flows 90 and 6 of that
+            // year's range in the last and first.
             Func<string, string> size = line => line.Split('|')[5];
             string[] sizes = lines.Where(line => line.StartsWith("colour|") && line.Contains("TA")).Select(size).ToArray();
-            Assert.Equal(new[] { "11", "13", "19", "22", "26", "38", "14", "38" }, sizes);
+            Assert.Equal(new[] { "11", "13", "19", "22", "26", "38", "14", "38", "38", "14" }, sizes);
         }
 
         [Fact]
@@ -131,10 +134,12 @@ namespace PrineNo.Tests.MainWindow
         {
             List<string> lines = Search("중권역 대표지점", "gridclick BOD|1", "edit chkObjectWater|true", "colours 중권역", "legends", "edit chkObjectWater|false", "colours 중권역");
 
-            // marea.ini: BOD 3.0 is the target of 3009 (II) and 3011 (II); the sites measure 2.5 and 4.0.
-            string[] met = Colours(lines, "3009", "3011");
+            // marea.ini: BOD 3.0 is the target of 3009 (II) and 3011 (II); the sites measure 2.5 and 4.0. 3012's
+            // representative site (db/sample.sql) has no value in 2096, so 3012 stays unclassified.
+            string[] met = Colours(lines, "3009", "3011", "3012");
             Assert.Equal(new[] { "#FF0000FF", "{중권역}(II)" }, new[] { met[0].Split('|')[4], met[0].Split('|')[6] });
             Assert.Equal(new[] { "#FFFF0000", "{중권역}(II)" }, new[] { met[1].Split('|')[4], met[1].Split('|')[6] });
+            Assert.Equal(new[] { "", "" }, new[] { met[2].Split('|')[4], met[2].Split('|')[6] });
             Assert.Contains("legend|중권역 목표수질|BottomLeft|Auto|#FF0000FF 달성|#FFFF0000 미달성", lines);
             Assert.Equal("{중권역}", lines.Last(line => line.StartsWith("colour|3011|")).Split('|')[6]);
         }

@@ -1,9 +1,12 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
+using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -260,6 +263,47 @@ namespace PrineNo.Tests.QueryData
                 // 생활계 배출 BOD of TQ군 and TQ시.
                 Assert.Equal(new double[] { 5, 8 }, chart.Series[0].Points.Select(point => point.Values[0]).ToArray());
                 Assert.Equal("{A:VP}", ((XYDiagram)chart.Diagram).AxisY.Label.TextPattern);
+            });
+        }
+
+        [Fact]
+        public void Load_discharge_headers_split_each_item_into_total_point_and_non_point_below_the_province_level()
+        {
+            QueryDataHost.Run(host =>
+            {
+                host.Page("tabLoad");
+                host.Get<RadioGroup>("rdgLoadCategory").SelectedIndex = 2;
+                QueryLoad(host, "TQ군");
+
+                // 시군구 rows put 일자 one column further than 시도 rows do.
+                Assert.Equal(new[] { "BOD(전체,점,비점)", "TN(전체,점,비점)", "TP(전체,점,비점)" }, host.Get<BandedGridView>("GvSearch").Bands.Skip(1).Take(3)
+                    .Select(band => band.Caption + "(" + string.Join(",", band.Children.Select(child => child.Caption)) + ")"));
+            });
+        }
+
+        [Fact]
+        public void Tooltips_of_a_region_list_without_its_select_all_item_name_each_items_own_parent()
+        {
+            QueryDataHost.Run(host =>
+            {
+                host.Page("tabLoad");
+                host.Pick("cboLoadSido", "TQ도");
+                host.Pick("cboLoadSigungu", "TQ군");
+                host.Get<CheckEdit>("cheLoad").Checked = true;
+                host.Click("btnSearchAdminLoad");
+
+                // The mouse over each item of the two-row 동리 list, as the list's tooltip controller asks.
+                CheckedListBoxControl list = host.Get<CheckedListBoxControl>("clstLoad");
+                MethodInfo tooltip = typeof(ucQueryData).GetMethod("toolTipController1_GetActiveObjectInfo", BindingFlags.Instance | BindingFlags.NonPublic);
+                string[] tips = Enumerable.Range(0, list.Items.Count).Select(index =>
+                {
+                    Rectangle item = list.GetItemRectangle(index);
+                    ToolTipControllerGetActiveObjectInfoEventArgs hover = new ToolTipControllerGetActiveObjectInfoEventArgs(list, new Point(item.X + 2, item.Y + 2));
+                    tooltip.Invoke(host.Control, new object[] { null, hover });
+                    return hover.Info.Text;
+                }).ToArray();
+                Assert.Equal(new[] { "TQ동", "TQ리" }, host.Items("clstLoad"));
+                Assert.Equal(new[] { "TQ군", "TQ읍" }, tips);
             });
         }
 
