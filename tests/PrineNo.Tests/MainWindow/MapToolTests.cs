@@ -86,9 +86,9 @@ namespace PrineNo.Tests.MainWindow
                 "('TCW02', 'TC하수2', 'W', '3023051000', 127.41, 36.39)");
             Db.Execute("INSERT INTO facility_discharge (cd_facility, `date`, number, rate_total, bod) VALUES ('TCW01', '2020-03-04', '1', 100, 4.5), ('TCW02', '2020-03-04', '1', 90, 3.5)");
 
-            List<string> lines = MainFrameRun.Run("toggle 행정구역", "select 읍면동", "mapselect 읍면동|30200510", "click popDeleteSelected", "wait",
-                "shown 동리", "toggle 수질 측정망", "select 하천수", "edit cboWaterYear|2020", "click btnWaterSearch", "grid", "toggle 환경기초시설",
-                "select 공공하수처리시설", "edit cboFacilityYear|2020", "click btnFacilitySearch", "grid", "click btnReset", "wait", "shown 읍면동", "shown 동리");
+            List<string> lines = MainFrameRun.Run(new[] { "toggle 행정구역", "select 읍면동", "mapselect 읍면동|30200510", "click popDeleteSelected", "wait",
+                "shown 동리" }.Concat(WaterSearch).Concat(new[] { "grid", "toggle 환경기초시설", "select 공공하수처리시설", "edit cboFacilityYear|2020",
+                "click btnFacilitySearch", "grid", "click btnReset", "wait", "shown 읍면동", "shown 동리" }).ToArray());
 
             // 진잠동 (30200510) holds the 갑천 site and the plant TCW01, not TCW02 of 오정동.
             Assert.StartsWith("shown|동리|True|True|3020051010,3020051020|", Line(lines, "shown|동리"));
