@@ -31,7 +31,7 @@ namespace PrineNo
             request.AddParameter("project_id", _projectId);
             request.AddParameter("search_type", _searchType);
             CancellationTokenSource source = new CancellationTokenSource();
-            IRestResponse response = client.Execute(request);
+            IRestResponse response = await client.ExecuteAsync(request, source.Token);
 
             if (_searchType == "0")
             {
