@@ -34,7 +34,7 @@ namespace PrineNo
 
             // Both thresholds and colours are '|'-separated lists in the settings file.
             char[] charSeparators = new char[] { '|' };
-            string[] result = null;
+            string[] result = new string[0];
 
             // Nothing is read unless the section has at least one key. All five items are then
             // added together.
@@ -67,6 +67,7 @@ namespace PrineNo
 
                 //BOD Color Set
                 tempString = iniUltil.GetIniValue("Reference", "BOD_COLOR");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -95,6 +96,7 @@ namespace PrineNo
 
                 //COD Value Set
                 tempString = iniUltil.GetIniValue("Reference", "COD_VALUE");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -109,6 +111,7 @@ namespace PrineNo
 
                 //COD Color Set
                 tempString = iniUltil.GetIniValue("Reference", "COD_COLOR");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -132,6 +135,7 @@ namespace PrineNo
 
                 //TOC Value Set
                 tempString = iniUltil.GetIniValue("Reference", "TOC_VALUE");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -147,6 +151,7 @@ namespace PrineNo
 
                 //TOC Color Set
                 tempString = iniUltil.GetIniValue("Reference", "TOC_COLOR");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -169,6 +174,7 @@ namespace PrineNo
 
                 //TP Value Set
                 tempString = iniUltil.GetIniValue("Reference", "TP_VALUE");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -184,6 +190,7 @@ namespace PrineNo
 
                 //TP Color Set
                 tempString = iniUltil.GetIniValue("Reference", "TP_COLOR");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -207,6 +214,7 @@ namespace PrineNo
 
                 //DO Value Set
                 tempString = iniUltil.GetIniValue("Reference", "DO_VALUE");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
@@ -221,6 +229,7 @@ namespace PrineNo
 
                 //DO Color Set
                 tempString = iniUltil.GetIniValue("Reference", "DO_COLOR");
+                result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
                     result = tempString.Split(charSeparators, StringSplitOptions.RemoveEmptyEntries);
