@@ -38,8 +38,9 @@ namespace PrineNo
 
                     // Empty fields are dropped when splitting, so every line needs five non-empty
                     // fields or the indexing below throws.
-                    if (_value != "" && _value != null)
-                        _splitStr = _value.Split(_seperatorChar, StringSplitOptions.RemoveEmptyEntries);
+                    if (_value == "" || _value == null)
+                        continue;
+                    _splitStr = _value.Split(_seperatorChar, StringSplitOptions.RemoveEmptyEntries);
                     
                     _item.ItemID = _keys[i];
                     _item.ItemName = _splitStr[0];
