@@ -729,8 +729,12 @@ namespace PrineNo
 
                 Utilities.UserMessageBox("레이어에 정상적으로 적용되었습니다.", Utilities.MessageBoxType.INFORMATION);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                main.GetTreeView.EndUpdate();
+                main.GetTreeView.ResumeLayout();
+
+                Utilities.UserMessageBox(ex.Message, Utilities.MessageBoxType.INFORMATION);
             }
         }
 
