@@ -900,10 +900,9 @@ namespace PrineNo
                         _legendValue.AttrName.Equals("TOC") ||
                         _legendValue.AttrName.Equals("TP") || _legendValue.AttrName.Equals("DO"))
                     {
-                        // The array has ValueGradient.Count slots, but the loop fills only Count-1
-                        // of them, so the last stop stays 0.
+                        // The array has ValueGradient.Count slots, and the loop fills all of them.
                         arr = new double[_legendValue.ValueGradient.Count];
-                        for (int i = 0; i < _legendValue.ValueGradient.Count - 1; i++)
+                        for (int i = 0; i < _legendValue.ValueGradient.Count; i++)
                         {
                             arr[i] = _legendValue.ValueGradient[i];
                         }
@@ -962,7 +961,7 @@ namespace PrineNo
                     _legendValue.AttrName.Equals("TP"))
                 {
                     arr = new double[_legendValue.ValueGradient.Count];
-                    for (int i = 0; i < _legendValue.ValueGradient.Count - 1; i++)
+                    for (int i = 0; i < _legendValue.ValueGradient.Count; i++)
                     {
                         arr[i] = _legendValue.ValueGradient[i];
                     }
@@ -972,7 +971,7 @@ namespace PrineNo
                     if (check && _legendValue.AttrName.Equals("DO"))
                     {
                         arr = new double[_legendValue.ValueGradient.Count];
-                        for (int i = 0; i < _legendValue.ValueGradient.Count - 1; i++)
+                        for (int i = 0; i < _legendValue.ValueGradient.Count; i++)
                         {
                             arr[i] = _legendValue.ValueGradient[i];
                         }
