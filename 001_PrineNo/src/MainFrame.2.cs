@@ -665,7 +665,12 @@ namespace PrineNo
                         {
                             if (mapItem.Attributes[this.legendValue.AttrName].Value != null && Convert.ToString(mapItem.Attributes[this.legendValue.AttrName].Value) != "")
                             {
-                                double value = Convert.ToDouble(mapItem.Attributes[this.legendValue.AttrName].Value);
+                                string dp = Convert.ToString(mapItem.Attributes[this.legendValue.AttrName].Value);
+                                double value;
+
+                                // Letter grades use the same 0 to 4 values as the range scan.
+                                if (!double.TryParse(dp, out value))
+                                    value = "ABCDE".IndexOf(dp);
 
                                 for (int kv = 0; kv < this.legendValue.ValueGradient.Count - 1; kv++)
                                 {
