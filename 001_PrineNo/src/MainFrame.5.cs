@@ -711,7 +711,10 @@ namespace PrineNo
 		{
 			// Records the user's dock state so that tabMain_SelectedPageChanged can restore it.
 			// This handler also fires when the tab switch hides the panel.
-			lastDockStatus = dockPanel.Visibility;
+			if (tabMain.SelectedTabPageIndex == 0)
+			{
+				lastDockStatus = dockPanel.Visibility;
+			}
 		}
 
 		private void btnToolbarControls_Click(object sender, EventArgs e)
