@@ -34,7 +34,16 @@ namespace PrineNo
 				return;
 			}
 			else
+			{
+				if (mapControl.Layers[selectedLayerIndex] as VectorItemsLayer == null)
+				{
+					return;
+				}
+
+				if (layerProperties.ParentLayerName == null) return;
+
 				regionCut = false;
+			}
 
 			currentLayerForViewReset = null;
 
@@ -43,15 +52,6 @@ namespace PrineNo
 			{
 				mapControl.Legends.Clear();
 			}
-
-			// Returns before the layers are restored but after regionCut is cleared and the
-			// legends are removed, so a second reset reports that there is nothing to restore.
-			if (mapControl.Layers[selectedLayerIndex] as VectorItemsLayer == null)
-			{
-				return;
-			}
-
-			if (layerProperties.ParentLayerName == null) return;
 
 			string layerForTrue = string.Empty;
 			List<string> layersForFalse = new List<string>();
@@ -601,6 +601,10 @@ namespace PrineNo
 			VectorItemsLayer layer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
 			if (layer == null) return;
 			if (txtFilterMin.Text.Trim().Equals(""))
+			{
+				return;
+			}
+			if (!double.TryParse(txtFilterMin.Text, out _))
 			{
 				return;
 			}
