@@ -54,10 +54,8 @@ namespace PrineNo
                 {
                     if (treeView.Nodes[i].GetNodeCount(true) > 0)
                     {
-                        // GetNodeCount(true) also counts grandchildren, while Nodes[j] holds
-                        // direct children only. A child with children of its own pushes j past the
-                        // end.
-                        for (int j = 0; j < treeView.Nodes[i].GetNodeCount(true); j++)
+                        // The loop runs over direct children only, matching what Nodes[j] holds.
+                        for (int j = 0; j < treeView.Nodes[i].Nodes.Count; j++)
                         {
                             if (selectedLayerName == treeView.Nodes[i].Nodes[j].Text)
                             {
@@ -513,7 +511,8 @@ namespace PrineNo
 
         private void lstFind_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // With no row selected, SelectedIndex is -1 and indexing the coordinate lists throws.
+            // With no row selected, SelectedIndex is -1 and nothing is done.
+            if (lstFind.SelectedIndex < 0) return;
             mapControl.SetCenterPoint(new GeoPoint(findLat[lstFind.SelectedIndex], findLon[lstFind.SelectedIndex]), true);
             // A list pick zooms to 14, one level closer than the single-hit jump to 13.
             mapControl.ZoomLevel = 14;
