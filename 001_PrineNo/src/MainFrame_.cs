@@ -587,8 +587,9 @@ namespace PrineNo
                 // 지도 및 속성 데이터를 Open
                 layerDataManager.AddLayers();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Utilities.UserMessageBox("지도 레이어를 불러오는 중 오류가 발생했습니다.\n" + ex.Message, Utilities.MessageBoxType.ERROR);
                 return;
             }
             finally
