@@ -256,9 +256,9 @@ namespace PrineNo
             {
                 if (treeView.Nodes[i].GetNodeCount(true) > 0)
                 {
-                    // GetNodeCount(true) also counts grandchildren. If any first-level child has
-                    // children of its own, j can run past Nodes.Count, and Nodes[j] would throw.
-                    for (int j = 0; j < treeView.Nodes[i].GetNodeCount(true); j++)
+                    // Only the direct children of each root are searched, so j stays within
+                    // Nodes.Count.
+                    for (int j = 0; j < treeView.Nodes[i].Nodes.Count; j++)
                     {
                         if (activedLayer.Name == treeView.Nodes[i].Nodes[j].Text)
                         {
@@ -397,7 +397,7 @@ namespace PrineNo
                 // All items are hidden first, then only those found in SelectedItems are shown
                 // again by reference equality. That is O(items × selected). Unchecking makes every
                 // item visible again.
-                IEnumerable<MapItem> items = ((IMapDataAdapter)(activedLayer.Data as ShapefileDataAdapter)).Items;
+                IEnumerable<MapItem> items = ((IMapDataAdapter)activedLayer.Data).Items;
                 foreach (MapItem item in items)
                 {
                     item.Visible = false;
@@ -416,7 +416,7 @@ namespace PrineNo
             }
             else
             {
-                IEnumerable<MapItem> items = ((IMapDataAdapter)(activedLayer.Data as ShapefileDataAdapter)).Items;
+                IEnumerable<MapItem> items = ((IMapDataAdapter)activedLayer.Data).Items;
                 foreach (MapItem item in items)
                 {
                     item.Visible = true;
