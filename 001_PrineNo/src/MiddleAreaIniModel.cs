@@ -28,10 +28,11 @@ namespace PrineNo
                 {
                     MiddleAreaObject item = new MiddleAreaObject();
                     string iniValue = ini.GetIniValue("MiddleArea", (aryKeys[i]));
-                    // An empty or null value leaves words as it was, so the item takes the
-                    // previous key's fields, or throws if it is the first key.
+                    // An empty or null value has no fields, so that key is skipped.
                     if (iniValue != "" && iniValue != null)
                         words = iniValue.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
+                    else
+                        continue;
                    
                     item.AreaCode = aryKeys[i];
                     // Fewer than three non-empty fields raise IndexOutOfRangeException, because
