@@ -148,7 +148,10 @@ namespace PrineNo
         private void rdoType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (rdoType.SelectedIndex == 0)
+            {
+                columnStarting = columnStartingOri;
                 LoadInitItems(sender, SetTableType, 0);
+            }
             else
                 LoadInitItems(sender, SetTableType, 0, 1);
 
