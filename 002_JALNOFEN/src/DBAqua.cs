@@ -31,8 +31,8 @@ namespace JALNOFEN
         {
             DataSet ds = new DataSet();
             string query = "";
-            // Only the most specific non-ALL level filters the query. The branches are tested from
-            // broadest to narrowest, so a later level overrides the ones above it.
+            // The most specific non-ALL level picks the branch. A sigungu or emd also keeps to the
+            // sido and sigungu chosen above it; a ri is matched by its name alone.
             if (sido == DefineWord.instance.ALL && sigungu == DefineWord.instance.ALL &&
                 emd == DefineWord.instance.ALL && ri == DefineWord.instance.ALL)
             {
@@ -68,7 +68,7 @@ namespace JALNOFEN
                     query = @"SELECT a.name , a.cd_site 
                         FROM a_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.sigungu=@sigungu    
+                        WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + @"    
                         ORDER BY a.name ;";
                 }
             }
@@ -78,7 +78,7 @@ namespace JALNOFEN
                 query = @"SELECT a.name , a.cd_site 
                         FROM a_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.emd=@emd    
+                        WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + @"    
                         ORDER BY a.name ;";
             }
                 //리까지 검색시

@@ -806,5 +806,16 @@ namespace JALNOFEN
         {
             return value == null ? null : MySqlHelper.EscapeString(value);
         }
+
+        /// <summary>
+        /// The conditions on cd_admin (as b) that keep a chosen sigungu or emd within the sido, and
+        /// an emd within the sigungu, above it, since the same name stands under several of them.
+        /// ALL and NONE add no condition; the query binds @sido and @sigungu.
+        /// </summary>
+        public static string ParentAdminFilter(string sido, string sigungu = null)
+        {
+            return (sido == DefineWord.instance.ALL ? "" : " AND b.sido=@sido") +
+                (sigungu == null || sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE ? "" : " AND b.sigungu=@sigungu");
+        }
     }
 }
