@@ -48,7 +48,7 @@ namespace JALNOFEN
                 {
                     query = @"SELECT DISTINCT name, cd_facility FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.sigungu=@sigungu AND a.category='L'  
+                        WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + @" AND a.category='L'  
                         ORDER BY name ;";
                 }
             }
@@ -74,7 +74,7 @@ namespace JALNOFEN
                     {
                         query = @"SELECT DISTINCT name, cd_facility FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.sigungu=@sigungu AND a.category='L'  
+                        WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + @" AND a.category='L'  
                         ORDER BY name ;";
                     }
                 }
@@ -82,14 +82,14 @@ namespace JALNOFEN
                 {
                     query = @"SELECT DISTINCT name, cd_facility FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.emd=@emd AND a.category='L'  
+                        WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + @" AND a.category='L'  
                         ORDER BY name ;";
                 }
                 else
                 {
                     query = @"SELECT DISTINCT name, cd_facility FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.sigungu =@sigungu AND b.emd=@emd AND a.category='L'  
+                        WHERE b.sigungu =@sigungu AND b.emd=@emd" + DBcon.ParentAdminFilter(sido) + @" AND a.category='L'  
                         ORDER BY name ;";
                 }
             }
@@ -115,7 +115,7 @@ namespace JALNOFEN
                     {
                         query = @"SELECT DISTINCT name, cd_facility FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.sigungu=@sigungu AND a.category='L'  
+                        WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + @" AND a.category='L'  
                         ORDER BY name ;";
                     }
                 }
@@ -123,7 +123,7 @@ namespace JALNOFEN
                 {
                     query = @"SELECT DISTINCT name, cd_facility FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE b.emd=@emd AND a.category='L'  
+                        WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + @" AND a.category='L'  
                         ORDER BY name ;";
                 }
             }
