@@ -625,7 +625,7 @@ namespace JALNOFEN
             else if (ConditionIndex == 2)
             {
                 //일별일때
-                start = StartDate.Substring(0, 7) + "-00";
+                start = StartDate;
                 // The daily rows select and sort by sampledate but filter on date. Changing one of
                 // these columns without the other changes which rows fall in range. The rows are
                 // ordered by count within a day, so several samples on one date keep their order.
