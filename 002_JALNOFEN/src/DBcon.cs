@@ -222,9 +222,9 @@ namespace JALNOFEN
                     }
                     break;
                 case "emd":
-                    // Because of the second test, a sigungu of NONE matches neither branch here
-                    // and leaves sql empty.
-                    if (sigungu == DefineWord.instance.ALL && sigungu != DefineWord.instance.NONE)
+                    // A sigungu of ALL or NONE lists emd by sido alone, or without a sido filter
+                    // when sido is ALL.
+                    if (sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE)
                     {
                         if (sido == DefineWord.instance.ALL) {
                             sql += "SELECT DISTINCT emd FROM cd_admin WHERE emd IS NOT NULL ORDER BY emd;";
@@ -242,10 +242,17 @@ namespace JALNOFEN
                     if (emd == DefineWord.instance.ALL)
                     {
                         // When sigungu is NONE or ALL, ri is filtered by sido only. The ALL value
-                        // of sido is not special-cased here and goes into the query as a literal.
+                        // of sido lists every ri without a sido filter.
                         if (sigungu == DefineWord.instance.NONE || sigungu == DefineWord.instance.ALL)
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' ORDER BY ri;";
+                            if (sido == DefineWord.instance.ALL)
+                            {
+                                sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL ORDER BY ri;";
+                            }
+                            else
+                            {
+                                sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' ORDER BY ri;";
+                            }
                         }
                         else
                         {
@@ -317,7 +324,7 @@ namespace JALNOFEN
                 else if (sbasin == DefineWord.instance.ALL)
                 {
                         Code = 10;
-                        sql += "SELECT DISTINCT sname,cd_sbasin from cd_basin WHERE mname = '" + mbasin + "' ORDER BY mname;";
+                        sql += "SELECT DISTINCT sname,cd_sbasin from cd_basin WHERE mname = '" + mbasin + "' ORDER BY sname;";
                 }
                 else if (sbasin != DefineWord.instance.ALL)
                 {
@@ -373,7 +380,7 @@ namespace JALNOFEN
                 if (sarea == DefineWord.instance.NOSELECT)
                 {
                     Code = 4;
-                    sql += "SELECT DISTINCT mname,cd_marea from cd_area WHERE mname = '" + marea + "' group by mname ORDER BY sname;";
+                    sql += "SELECT DISTINCT mname,cd_marea from cd_area WHERE mname = '" + marea + "' group by mname ORDER BY mname;";
                 }
                 else if (sarea == DefineWord.instance.ALL)
                 {
@@ -496,6 +503,7 @@ namespace JALNOFEN
 
                         }else if (sigungu == DefineWord.instance.NONE)
                         {
+                            Code = 2;
                             sql += "select distinct sido ,substring(code,1,2) from cd_admin where sido ='" + sido + "' ORDER BY sido;";
                         }
                         else
@@ -510,6 +518,7 @@ namespace JALNOFEN
                             sql += "select distinct sigungu,substring(code,1,5) from cd_admin WHERE sigungu IS NOT NULL and sido ='" + sido + "' ORDER BY sigungu;";
                         }else if (sigungu == DefineWord.instance.NONE)
                         {
+                            Code = 2;
                             sql += "select distinct sido ,substring(code,1,2) from cd_admin where sido ='" + sido + "' ORDER BY sido;";
                         }
                         else
