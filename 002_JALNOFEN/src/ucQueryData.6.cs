@@ -604,7 +604,8 @@ namespace JALNOFEN
                 {
                     list[i] = new ListData(dataTable.Rows[i][0].ToString(), dataTable.Rows[i][1].ToString(), dataTable.Rows[i][2].ToString());
                 }
-                list[i] = new ListData(dataTable.Rows[i][0].ToString(), dataTable.Rows[i][1].ToString());
+                else
+                    list[i] = new ListData(dataTable.Rows[i][0].ToString(), dataTable.Rows[i][1].ToString());
 
                 clst.Items.Add(list[i]);
             }
