@@ -177,9 +177,8 @@ namespace PrineNo
                         treeView.Nodes[i].Checked = false;
                     }
 
-                    // GetNodeCount(true) counts all descendants, but only direct children are
-                    // indexed. This holds only while groups are one level deep.
-                    for (int j = 0; j < treeView.Nodes[i].GetNodeCount(true); j++)
+                    // The loop runs over direct children only, matching what Nodes[j] holds.
+                    for (int j = 0; j < treeView.Nodes[i].Nodes.Count; j++)
                     {
                         string nodeName = treeView.Nodes[i].Nodes[j].Text;
 
