@@ -13,8 +13,8 @@ namespace JALNOFEN
         DBcon dbCon = DBcon.instance;
 
         /// <summary>
-        /// Only one admin level filters at a time: the deepest level set to something other than
-        /// ALL wins, and the levels above it are ignored in the query. The category "environment"
+        /// The deepest admin level set to something other than ALL picks the branch. A sigungu or
+        /// emd also keeps to the sido and sigungu chosen above it. The category "environment"
         /// or "admin" picks a dedicated site table. Any other value is matched against
         /// wq_site.cd_category.
         /// </summary>
@@ -59,7 +59,7 @@ namespace JALNOFEN
                         sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_environment_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sigungu=@sigungu  " +
+                        "WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + "  " +
                         "ORDER BY a.sitename ;";
 
                     }
@@ -71,7 +71,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_environment_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.emd=@emd  " +
+                        "WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + "  " +
                         "ORDER BY a.sitename ;";
                 }
 
@@ -120,7 +120,7 @@ namespace JALNOFEN
                         sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_admin_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sigungu=@sigungu  " +
+                        "WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + "  " +
                         "ORDER BY a.sitename ;";
 
                     }
@@ -132,7 +132,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_admin_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.emd=@emd  " +
+                        "WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + "  " +
                         "ORDER BY a.sitename ;";
                 }
 
@@ -182,7 +182,7 @@ namespace JALNOFEN
                         sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sigungu=@sigungu  AND cd_category in ('" + category + "')  " +
+                        "WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + "  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
 
                     }
@@ -194,7 +194,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM wq_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.emd=@emd  AND cd_category in ('" + category + "')  " +
+                        "WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + "  AND cd_category in ('" + category + "')  " +
                         "ORDER BY a.sitename ;";
                 }
 
