@@ -47,7 +47,7 @@ namespace JALNOFEN
                     query = @"SELECT a.name , a.cd_facility 
                         FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE " + category + @" AND b.sigungu=@sigungu   
+                        WHERE " + category + @" AND b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + @"   
                         ORDER BY a.name ;";
                 }               
             }
@@ -56,7 +56,7 @@ namespace JALNOFEN
                 query = @"SELECT a.name , a.cd_facility 
                         FROM facility_site AS a 
                         INNER JOIN cd_admin AS b ON a.cd_admin = b.code 
-                        WHERE " + category + @" AND b.emd=@emd   
+                        WHERE " + category + @" AND b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + @"   
                         ORDER BY a.name ;";
             }
             else if (ri != DefineWord.instance.ALL)

@@ -47,7 +47,7 @@ namespace JALNOFEN
                     sql = "SELECT a.sitename , a.cd_site " +
                         "FROM " + category + "_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.sigungu=@sigungu    " +
+                        "WHERE b.sigungu=@sigungu" + DBcon.ParentAdminFilter(sido) + "    " +
                         "ORDER BY a.sitename ;";
 
                 }
@@ -60,7 +60,7 @@ namespace JALNOFEN
                 sql = "SELECT a.sitename , a.cd_site " +
                         "FROM " + category + "_site AS a " +
                         "INNER JOIN cd_admin AS b ON a.cd_admin = b.code " +
-                        "WHERE b.emd=@emd    " +
+                        "WHERE b.emd=@emd" + DBcon.ParentAdminFilter(sido, sigungu) + "    " +
                         "ORDER BY a.sitename ;";
             }
             else if (ri != DefineWord.instance.ALL)
