@@ -235,7 +235,7 @@ namespace JALNOFEN
                     }
                     else if (sigungu != DefineWord.instance.NONE)
                     {
-                        sql += "SELECT DISTINCT emd FROM cd_admin WHERE emd IS NOT NULL AND sigungu ='" + sigungu + "' ORDER BY emd;";
+                        sql += "SELECT DISTINCT emd FROM cd_admin WHERE emd IS NOT NULL AND sigungu ='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + " ORDER BY emd;";
                     }
                     break;
                 case "ri":
@@ -256,23 +256,25 @@ namespace JALNOFEN
                         }
                         else
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sigungu ='" + sigungu + "' ORDER BY ri;";
+                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sigungu ='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + " ORDER BY ri;";
                         }
                     } else
                     {
-                        // A specific emd is matched together with sido unless sido is ALL. This is
-                        // needed because the same emd name can exist under several sido.
+                        // A specific emd is matched together with sido unless sido is ALL, and with
+                        // a specific sigungu, because the same emd name can exist under several.
                         if (sido == DefineWord.instance.ALL)
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND emd ='" + emd + "' ORDER BY ri;";
+                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND emd ='" + emd + "'" + (sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE ? "" : " AND sigungu=@sigungu") + " ORDER BY ri;";
                         } else
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' AND emd ='" + emd + "' ORDER BY ri;";
+                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' AND emd ='" + emd + "'" + (sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE ? "" : " AND sigungu=@sigungu") + " ORDER BY ri;";
                         }
                     }
                     break;
             }
             MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
+            adptor.SelectCommand.Parameters.AddWithValue("@sido", sido);
+            adptor.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu);
             adptor.Fill(ds);
             return ds;
         }
@@ -425,16 +427,16 @@ namespace JALNOFEN
                 //emd,code,sigungu+ri,code,emd
                 Code = 10;
 
-                // A specific sigungu filters both halves of the union. NOSELECT, ALL and NONE all
-                // fall through to the sido-level filter below.
+                // A specific sigungu filters both halves of the union, within the sido unless sido
+                // is ALL. NOSELECT, ALL and NONE all fall through to the sido-level filter below.
                 if (sigungu != DefineWord.instance.NOSELECT && sigungu != DefineWord.instance.ALL && sigungu != DefineWord.instance.NONE) {
                     // In a UNION, MySQL names the result columns after the first SELECT, so "emd"
                     // in the ORDER BY is the first column. That column holds emd for the '동' rows
                     // and ri for the ri rows, so RIGHT(emd,1) ranks both kinds by their last
                     // character.
-                    sql += " (select distinct emd, substring(code,1, 10),sigungu from cd_admin WHERE emd IS NOT NULL AND emd LIKE '%동' AND sigungu='" + sigungu + "')\r\n" +
+                    sql += " (select distinct emd, substring(code,1, 10),sigungu from cd_admin WHERE emd IS NOT NULL AND emd LIKE '%동' AND sigungu='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + ")\r\n" +
                         "\t\t\t\t\t\t  union\r\n                          " +
-                        "(select distinct ri, substring(code, 1, 10),emd from cd_admin where ri is not null AND sigungu='" + sigungu + "') ORDER BY " +
+                        "(select distinct ri, substring(code, 1, 10),emd from cd_admin where ri is not null AND sigungu='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + ") ORDER BY " +
                         "CASE WHEN RIGHT(emd,1) = '읍' THEN 0   \r\n                            " +
                          "WHEN RIGHT(emd,1) = '면' THEN 1   \r\n                            " +
                          "WHEN RIGHT(emd,1) = '동' THEN 2\r\n" +
@@ -801,6 +803,7 @@ namespace JALNOFEN
             }
 
             MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
+            adptor.SelectCommand.Parameters.AddWithValue("@sido", sido);
             adptor.Fill(ds);
             CodeCut = Code;
             return ds;
