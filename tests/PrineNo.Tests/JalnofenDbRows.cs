@@ -22,7 +22,8 @@ namespace PrineNo.Tests
         const string Insert = @"
 INSERT INTO cd_admin VALUES ('D900000000','D9도',NULL,NULL,NULL,NULL), ('D901000000','D9도','D9시',NULL,NULL,NULL),
  ('D901001000','D9도','D9시','D9동',NULL,NULL), ('D901002000','D9도','D9시','D9면',NULL,NULL),
- ('D901002001','D9도','D9시','D9면','D9리',NULL), ('D902000000','D9도','D9군',NULL,NULL,NULL), ('D902001000','D9도','D9군','D9읍',NULL,NULL);
+ ('D901002001','D9도','D9시','D9면','D9리',NULL), ('D902000000','D9도','D9군',NULL,NULL,NULL), ('D902001000','D9도','D9군','D9읍',NULL,NULL),
+ ('D902002000','D9도','D9군','D9동',NULL,NULL), ('D951001000','D9도2','D9시','D9동',NULL,NULL);
 INSERT INTO cd_area VALUES ('D90101','D9소권역','D901','D9중권역'), ('D90102','D9소권역2','D901','D9중권역');
 INSERT INTO cd_basin VALUES ('D901010101','D9소유역','D9010101','D9단위유역'), ('D901010102','D9소유역2','D9010101','D9단위유역');
 INSERT INTO wq_site (cd_site, sitename, cd_category, cd_admin, cd_area, cd_basin) VALUES
@@ -36,7 +37,7 @@ INSERT INTO wq_admin (cd_site, date, bod) VALUES ('D9S1','2019-03-05',2), ('D9S1
 INSERT INTO wq_environment_site (cd_site, sitename, cd_admin) VALUES ('D9E1','D9환경1','D901001000');
 INSERT INTO wq_environment (cd_site, year, count, date, bod) VALUES ('D9E1',2019,1,'2019-05-02',2), ('D9E1',2019,2,'2019-09-02',-999);
 INSERT INTO a_site (cd_site, name, cd_admin, cd_sarea, cd_sbasin) VALUES ('D9A1','D9생태1','D901001000','D90101','D901010101'),
- ('D9A2','D9생태2','D901002001','D90102','D901010102');
+ ('D9A2','D9생태2','D901002001','D90102','D901010102'), ('D9A3','D9군의생태','D902002000',NULL,NULL), ('D9A4','D9도2의생태','D951001000',NULL,NULL);
 INSERT INTO a_fish VALUES ('D9A1',2018,2,'B'), ('D9A1',2019,1,'A'), ('D9A1',2019,2,'-999'), ('D9A1',2020,1,'C'), ('D9A2',2019,1,'E');
 INSERT INTO s_dam_site (cd_site, sitename, cd_admin, cd_sarea, cd_sbasin) VALUES ('D9D1','D9댐1','D901001000','D90101','D901010101'),
  ('D9D2','D9댐2','D902001000','D90102','D901010102');

@@ -89,6 +89,8 @@ namespace PrineNo.Tests
             // The start day is cut to the start of its month.
             Assert.Equal(new[] { "2019-03 2", "2019-04 6" }, Rows(db.SearchWaterSiteData(1, "2019-03-15", "2019-12-31", "'D9W1'", "wq_river"), 2, 7));
             Assert.Equal(new[] { "2019-03-05 1 2", "2019-03-20 1 " }, Rows(db.SearchWaterSiteData(2, "2019-01-01", "2019-03-31", "'D9W1'", "wq_river"), 2, 3, 8));
+            // Daily rows start on the start day itself.
+            Assert.Equal(new[] { "2019-03-20 1 " }, Rows(db.SearchWaterSiteData(2, "2019-03-10", "2019-03-31", "'D9W1'", "wq_river"), 2, 3, 8));
             Assert.Equal(new[] { "03 6", "04 6" }, Rows(db.SearchWaterSiteData(3, "2018-01-01", "2019-12-31", "'D9W1'", "wq_river"), 2, 7));
         }
 
@@ -107,6 +109,9 @@ namespace PrineNo.Tests
         {
             var db = new DBAqua();
             Assert.Equal(new[] { "D9A1", "D9A2" }, Rows(db.SearchAquaAdminSite("D9도", "D9시", W.ALL, W.ALL), 1));
+            // D9동 also names a town of D9군 and of D9시 in D9도2; only a sido of ALL takes in the other sido.
+            Assert.Equal(new[] { "D9A1" }, Rows(db.SearchAquaAdminSite("D9도", "D9시", "D9동", W.ALL), 1));
+            Same(new[] { "D9A1", "D9A2", "D9A4" }, Rows(db.SearchAquaAdminSite(W.ALL, "D9시", W.ALL, W.ALL), 1));
             Assert.Equal(new[] { "D9A1", "D9A2" }, Rows(db.SearchAquaAreaSite("D9중권역", W.ALL), 1));
             Assert.Equal(new[] { "D9A2" }, Rows(db.SearchAquaBasinSite("D9단위유역", "D9소유역2"), 1));
             Assert.Equal(new[] { "D9A1", "D9A2" }, Rows(db.SearchAquaNameSite("D9생태"), 1));

@@ -235,7 +235,7 @@ namespace PrineNo.Tests.MainWindow
 
             List<string> lines = MainFrameRun.Run("press MainFrame|btnFindSite", "show panFind.Visible", "edit txtFind|TC찾기1", "press MainFrame|btnFind",
                 "show mapControl.CenterPoint.Latitude", "show mapControl.ZoomLevel", "show lstFind.Visible", "edit txtFind|TC찾기", "press MainFrame|btnFind",
-                "show lstFind.Items", "show lstFind.Visible", "edit lstFind|1", "dblclick lstFind", "show mapControl.CenterPoint.Latitude", "show mapControl.ZoomLevel");
+                "show lstFind.Items", "show lstFind.Visible", "dblclick lstFind", "edit lstFind|1", "dblclick lstFind", "show mapControl.CenterPoint.Latitude", "show mapControl.ZoomLevel");
 
             Assert.Equal(new[] { "show|panFind.Visible|True", "show|mapControl.CenterPoint.Latitude|36.11", "show|mapControl.ZoomLevel|13", "show|lstFind.Visible|False",
                 "show|lstFind.Items|TC찾기1 / 하천 / 충청남도 공주시,TC찾기2 / 호소 / 대전광역시 유성구", "show|lstFind.Visible|True",

@@ -147,7 +147,7 @@ namespace PrineNo.Tests.MainWindow
         [Fact]
         public void A_value_filter_shows_only_the_points_beyond_it_until_it_is_turned_off()
         {
-            List<string> lines = Search("하천수", "gridclick BOD|1", "edit txtFilterMin|3", "click btnFilter", "show txtRowCount.Text", "colours 하천수",
+            List<string> lines = Search("하천수", "gridclick BOD|1", "edit txtFilterMin|삼", "click btnFilter", "edit txtFilterMin|3", "click btnFilter", "show txtRowCount.Text", "colours 하천수",
                 "click btnFilterOff", "show txtRowCount.Text", "colours 하천수");
 
             Assert.Equal(new[] { "show|txtRowCount.Text|2", "show|txtRowCount.Text|3" }, lines.Where(line => line.StartsWith("show|")));
