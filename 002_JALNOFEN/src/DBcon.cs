@@ -222,9 +222,9 @@ namespace JALNOFEN
                     }
                     break;
                 case "emd":
-                    // Because of the second test, a sigungu of NONE matches neither branch here
-                    // and leaves sql empty.
-                    if (sigungu == DefineWord.instance.ALL && sigungu != DefineWord.instance.NONE)
+                    // A sigungu of ALL or NONE lists emd by sido alone, or without a sido filter
+                    // when sido is ALL.
+                    if (sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE)
                     {
                         if (sido == DefineWord.instance.ALL) {
                             sql += "SELECT DISTINCT emd FROM cd_admin WHERE emd IS NOT NULL ORDER BY emd;";
@@ -235,37 +235,46 @@ namespace JALNOFEN
                     }
                     else if (sigungu != DefineWord.instance.NONE)
                     {
-                        sql += "SELECT DISTINCT emd FROM cd_admin WHERE emd IS NOT NULL AND sigungu ='" + sigungu + "' ORDER BY emd;";
+                        sql += "SELECT DISTINCT emd FROM cd_admin WHERE emd IS NOT NULL AND sigungu ='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + " ORDER BY emd;";
                     }
                     break;
                 case "ri":
                     if (emd == DefineWord.instance.ALL)
                     {
                         // When sigungu is NONE or ALL, ri is filtered by sido only. The ALL value
-                        // of sido is not special-cased here and goes into the query as a literal.
+                        // of sido lists every ri without a sido filter.
                         if (sigungu == DefineWord.instance.NONE || sigungu == DefineWord.instance.ALL)
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' ORDER BY ri;";
+                            if (sido == DefineWord.instance.ALL)
+                            {
+                                sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL ORDER BY ri;";
+                            }
+                            else
+                            {
+                                sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' ORDER BY ri;";
+                            }
                         }
                         else
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sigungu ='" + sigungu + "' ORDER BY ri;";
+                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sigungu ='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + " ORDER BY ri;";
                         }
                     } else
                     {
-                        // A specific emd is matched together with sido unless sido is ALL. This is
-                        // needed because the same emd name can exist under several sido.
+                        // A specific emd is matched together with sido unless sido is ALL, and with
+                        // a specific sigungu, because the same emd name can exist under several.
                         if (sido == DefineWord.instance.ALL)
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND emd ='" + emd + "' ORDER BY ri;";
+                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND emd ='" + emd + "'" + (sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE ? "" : " AND sigungu=@sigungu") + " ORDER BY ri;";
                         } else
                         {
-                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' AND emd ='" + emd + "' ORDER BY ri;";
+                            sql += "SELECT DISTINCT ri FROM cd_admin WHERE ri IS NOT NULL AND sido ='" + sido + "' AND emd ='" + emd + "'" + (sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE ? "" : " AND sigungu=@sigungu") + " ORDER BY ri;";
                         }
                     }
                     break;
             }
             MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
+            adptor.SelectCommand.Parameters.AddWithValue("@sido", sido);
+            adptor.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu);
             adptor.Fill(ds);
             return ds;
         }
@@ -317,7 +326,7 @@ namespace JALNOFEN
                 else if (sbasin == DefineWord.instance.ALL)
                 {
                         Code = 10;
-                        sql += "SELECT DISTINCT sname,cd_sbasin from cd_basin WHERE mname = '" + mbasin + "' ORDER BY mname;";
+                        sql += "SELECT DISTINCT sname,cd_sbasin from cd_basin WHERE mname = '" + mbasin + "' ORDER BY sname;";
                 }
                 else if (sbasin != DefineWord.instance.ALL)
                 {
@@ -373,7 +382,7 @@ namespace JALNOFEN
                 if (sarea == DefineWord.instance.NOSELECT)
                 {
                     Code = 4;
-                    sql += "SELECT DISTINCT mname,cd_marea from cd_area WHERE mname = '" + marea + "' group by mname ORDER BY sname;";
+                    sql += "SELECT DISTINCT mname,cd_marea from cd_area WHERE mname = '" + marea + "' group by mname ORDER BY mname;";
                 }
                 else if (sarea == DefineWord.instance.ALL)
                 {
@@ -418,16 +427,16 @@ namespace JALNOFEN
                 //emd,code,sigungu+ri,code,emd
                 Code = 10;
 
-                // A specific sigungu filters both halves of the union. NOSELECT, ALL and NONE all
-                // fall through to the sido-level filter below.
+                // A specific sigungu filters both halves of the union, within the sido unless sido
+                // is ALL. NOSELECT, ALL and NONE all fall through to the sido-level filter below.
                 if (sigungu != DefineWord.instance.NOSELECT && sigungu != DefineWord.instance.ALL && sigungu != DefineWord.instance.NONE) {
                     // In a UNION, MySQL names the result columns after the first SELECT, so "emd"
                     // in the ORDER BY is the first column. That column holds emd for the '동' rows
                     // and ri for the ri rows, so RIGHT(emd,1) ranks both kinds by their last
                     // character.
-                    sql += " (select distinct emd, substring(code,1, 10),sigungu from cd_admin WHERE emd IS NOT NULL AND emd LIKE '%동' AND sigungu='" + sigungu + "')\r\n" +
+                    sql += " (select distinct emd, substring(code,1, 10),sigungu from cd_admin WHERE emd IS NOT NULL AND emd LIKE '%동' AND sigungu='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + ")\r\n" +
                         "\t\t\t\t\t\t  union\r\n                          " +
-                        "(select distinct ri, substring(code, 1, 10),emd from cd_admin where ri is not null AND sigungu='" + sigungu + "') ORDER BY " +
+                        "(select distinct ri, substring(code, 1, 10),emd from cd_admin where ri is not null AND sigungu='" + sigungu + "'" + (sido == DefineWord.instance.ALL ? "" : " AND sido=@sido") + ") ORDER BY " +
                         "CASE WHEN RIGHT(emd,1) = '읍' THEN 0   \r\n                            " +
                          "WHEN RIGHT(emd,1) = '면' THEN 1   \r\n                            " +
                          "WHEN RIGHT(emd,1) = '동' THEN 2\r\n" +
@@ -496,6 +505,7 @@ namespace JALNOFEN
 
                         }else if (sigungu == DefineWord.instance.NONE)
                         {
+                            Code = 2;
                             sql += "select distinct sido ,substring(code,1,2) from cd_admin where sido ='" + sido + "' ORDER BY sido;";
                         }
                         else
@@ -510,6 +520,7 @@ namespace JALNOFEN
                             sql += "select distinct sigungu,substring(code,1,5) from cd_admin WHERE sigungu IS NOT NULL and sido ='" + sido + "' ORDER BY sigungu;";
                         }else if (sigungu == DefineWord.instance.NONE)
                         {
+                            Code = 2;
                             sql += "select distinct sido ,substring(code,1,2) from cd_admin where sido ='" + sido + "' ORDER BY sido;";
                         }
                         else
@@ -792,6 +803,7 @@ namespace JALNOFEN
             }
 
             MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
+            adptor.SelectCommand.Parameters.AddWithValue("@sido", sido);
             adptor.Fill(ds);
             CodeCut = Code;
             return ds;
@@ -805,6 +817,17 @@ namespace JALNOFEN
         private static string EscapeValue(string value)
         {
             return value == null ? null : MySqlHelper.EscapeString(value);
+        }
+
+        /// <summary>
+        /// The conditions on cd_admin (as b) that keep a chosen sigungu or emd within the sido, and
+        /// an emd within the sigungu, above it, since the same name stands under several of them.
+        /// ALL and NONE add no condition; the query binds @sido and @sigungu.
+        /// </summary>
+        public static string ParentAdminFilter(string sido, string sigungu = null)
+        {
+            return (sido == DefineWord.instance.ALL ? "" : " AND b.sido=@sido") +
+                (sigungu == null || sigungu == DefineWord.instance.ALL || sigungu == DefineWord.instance.NONE ? "" : " AND b.sigungu=@sigungu");
         }
     }
 }
