@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows DLL calls of 001_PrineNo under Mono on Linux (mapped by <dllmap> in 001_PrineNo/App.config):
+ * Stand-in for the Windows DLL calls of PrineNo under Mono on Linux (mapped by <dllmap> in PrineNo/App.config):
  * - kernel32 GetPrivateProfileString, WritePrivateProfileString and GetPrivateProfileSection, as IniUtil calls them
  *   (ANSI entry points: Mono hands the strings over as UTF-8, and the files are read and written as UTF-8);
  * - user32 WindowFromPoint and SendMessage, as MessageFilter calls them to reroute the mouse wheel.
