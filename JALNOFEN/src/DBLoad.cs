@@ -19,9 +19,9 @@ namespace JALNOFEN {
         /// <param name="item">대상</param>
         /// <param name="category">발생, 배출 또는 전체</param>
         /// <param name="condition">all, point, nonepoint</param>
-        /// <param name="oder">group by 항목</param>
+        /// <param name="groupBy">group by 항목</param>
         /// <returns></returns>
-        public DataSet ReadAdminLoadData(int codecut, string code, string startdate, string enddate, string item, string category, string condition, string oder) {
+        public DataSet ReadAdminLoadData(int codecut, string code, string startdate, string enddate, string item, string category, string condition, string groupBy) {
             DataSet ds = new DataSet();
             ds.Clear();
 
@@ -47,7 +47,7 @@ namespace JALNOFEN {
                  "SELECT " + cut + ",year," + Loadcategory(item, category, condition) + @"
                     FROM (SELECT * FROM load_admin  
                     WHERE (" + code + ")) AS a INNER JOIN cd_admin AS b ON a.cd_admin =b.code " +
-                    "WHERE a.year >=@startdate AND a.year <=@enddate group by a.year," + oder + ";";
+                    "WHERE a.year >=@startdate AND a.year <=@enddate group by a.year," + groupBy + ";";
 
             MySqlDataAdapter msda = new MySqlDataAdapter(query, dbCon.GetConn());
             msda.SelectCommand.Parameters.AddWithValue("@startdate", startdate);
@@ -57,7 +57,7 @@ namespace JALNOFEN {
             return ds;
         }
 
-        public DataSet ReadBasinLoadData(int CodeCut, string code, string startdate, string enddate, string item, string category, string condition, string oder) {
+        public DataSet ReadBasinLoadData(int CodeCut, string code, string startdate, string enddate, string item, string category, string condition, string groupBy) {
             DataSet ds = new DataSet();
             ds.Clear();
 
@@ -73,7 +73,7 @@ namespace JALNOFEN {
 
             query +=
                      "SELECT " + cut + ",year," + Loadcategory(item, category, condition) + @"FROM
-                    (SELECT * FROM load_basin   WHERE (" + code + ")) AS a INNER JOIN cd_basin AS b ON a.cd_basin =b.cd_sbasin where a.year >=@startdate AND a.year <=@enddate group by a.year," + oder + ";";
+                    (SELECT * FROM load_basin   WHERE (" + code + ")) AS a INNER JOIN cd_basin AS b ON a.cd_basin =b.cd_sbasin where a.year >=@startdate AND a.year <=@enddate group by a.year," + groupBy + ";";
 
 
             MySqlDataAdapter msda = new MySqlDataAdapter(query, dbCon.GetConn());
@@ -83,7 +83,7 @@ namespace JALNOFEN {
 
             return ds;
         }
-        public DataSet ReadAreaLoadData(int CodeCut, string code, string startdate, string enddate, string item, string category, string condition, string oder) {
+        public DataSet ReadAreaLoadData(int CodeCut, string code, string startdate, string enddate, string item, string category, string condition, string groupBy) {
             DataSet ds = new DataSet();
             ds.Clear();
             string query = "";
@@ -99,7 +99,7 @@ namespace JALNOFEN {
 
             query +=
                      "SELECT " + cut + ",year," + Loadcategory(item, category, condition) + @"FROM
-                    (SELECT * FROM load_area   WHERE (" + code + ")) AS a INNER JOIN cd_area AS b ON a.cd_area =b.cd_sarea  where a.year >=@startdate AND a.year <=@enddate group by a.year," + oder + ";";
+                    (SELECT * FROM load_area   WHERE (" + code + ")) AS a INNER JOIN cd_area AS b ON a.cd_area =b.cd_sarea  where a.year >=@startdate AND a.year <=@enddate group by a.year," + groupBy + ";";
 
 
             MySqlDataAdapter msda = new MySqlDataAdapter(query, dbCon.GetConn());

@@ -135,12 +135,12 @@ namespace JALNOFEN
                         ORDER BY name ;";
             }
 
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@sido", sido ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@emd", emd ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@ri", ri ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@sido", sido ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@emd", emd ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@ri", ri ?? "");
+            adapter.Fill(ds);
 
             return ds;
 
@@ -194,10 +194,10 @@ namespace JALNOFEN
                         ORDER BY name ;";
             }
                  
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@mbasin", Mbasin ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@sbasin", Sbasin ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@mbasin", Mbasin ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@sbasin", Sbasin ?? "");
+            adapter.Fill(ds);
 
             return ds;
         }
@@ -250,10 +250,10 @@ namespace JALNOFEN
             }
 
 
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@marea", MArea ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@sarea", SArea ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@marea", MArea ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@sarea", SArea ?? "");
+            adapter.Fill(ds);
 
             return ds;
         }
@@ -284,10 +284,10 @@ namespace JALNOFEN
 
             query += @"SELECT " + codequery + ",year," + PollutionCategory(category) + @"FROM
                     (SELECT * FROM pollution_admin   WHERE (" + code + @")) AS a INNER JOIN cd_admin AS b ON a.cd_admin =b.code  where a.year >=@startdate AND a.year <=@enddate group by a.year, " + order + ";";
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@startdate", startdate ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@enddate", enddate ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@startdate", startdate ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@enddate", enddate ?? "");
+            adapter.Fill(ds);
 
             return ds;
         }
@@ -307,10 +307,10 @@ namespace JALNOFEN
             query = @"SELECT " + codequery + ",year," + PollutionCategory(category) + @"FROM
                     (SELECT * FROM pollution_basin   WHERE (" + code + ")) AS a INNER JOIN cd_basin AS b ON a.cd_basin =b.cd_sbasin  where a.year >=@startdate AND a.year <=@enddate group by a.year, " + order + ";";
 
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@startdate", startdate ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@enddate", enddate ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@startdate", startdate ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@enddate", enddate ?? "");
+            adapter.Fill(ds);
 
             return ds;
         }
@@ -330,10 +330,10 @@ namespace JALNOFEN
             query = @"SELECT " + codequery + ",year," + PollutionCategory(category) + @"FROM
                     (SELECT * FROM pollution_area   WHERE (" + code + ")) AS a INNER JOIN cd_area AS b ON a.cd_area =b.cd_sarea  where a.year >=@startdate AND a.year <=@enddate group by a.year, " + order + ";";
 
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@startdate", startdate ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@enddate", enddate ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@startdate", startdate ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@enddate", enddate ?? "");
+            adapter.Fill(ds);
 
             return ds;
         }
@@ -441,10 +441,10 @@ namespace JALNOFEN
             }
 
 
-            MySqlDataAdapter adpter = new MySqlDataAdapter(query, con.GetConn());
-            adpter.SelectCommand.Parameters.AddWithValue("@startDate", startParam ?? "");
-            adpter.SelectCommand.Parameters.AddWithValue("@endDate", endDate ?? "");
-            adpter.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(query, con.GetConn());
+            adapter.SelectCommand.Parameters.AddWithValue("@startDate", startParam ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@endDate", endDate ?? "");
+            adapter.Fill(ds);
 
             return ds;
         }

@@ -110,8 +110,8 @@ namespace JALNOFEN
             DataSet ds = new DataSet();
             // The from argument goes into the query verbatim as a table name. Only code is
             // escaped, because only code sits inside quotes.
-            MySqlDataAdapter adptor = new MySqlDataAdapter("select cd_admin from "+ from + " where cd_site ='" + code + "';", this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter("select cd_admin from "+ from + " where cd_site ='" + code + "';", this.conn);
+            adapter.Fill(ds);
             return ds;
         }
 
@@ -120,8 +120,8 @@ namespace JALNOFEN
         {
             code = EscapeValue(code);
             DataSet ds = new DataSet();
-            MySqlDataAdapter adptor = new MySqlDataAdapter("select cd_admin from " + from + " where cd_facility ='" + code + "';", this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter("select cd_admin from " + from + " where cd_facility ='" + code + "';", this.conn);
+            adapter.Fill(ds);
             return ds;
         }
 
@@ -132,8 +132,8 @@ namespace JALNOFEN
             DataSet ds = new DataSet();
             // The result holds the four name levels for an exact code match. No row is returned
             // for an unknown code.
-            MySqlDataAdapter adptor = new MySqlDataAdapter("select sido, sigungu, emd, ri from cd_admin where code = '" + code + "';", this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter("select sido, sigungu, emd, ri from cd_admin where code = '" + code + "';", this.conn);
+            adapter.Fill(ds);
             return ds;
         }
 
@@ -154,8 +154,8 @@ namespace JALNOFEN
             {
                 sql += "SELECT DISTINCT sido FROM cd_admin ORDER BY sido;";
             }
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.Fill(ds);
             return ds;
         }
         //지역 세부멤버 가져오기
@@ -173,8 +173,8 @@ namespace JALNOFEN
             {
                 sql += "SELECT DISTINCT sname FROM cd_area where mname ='" + mname + "' ORDER BY sname;";
             }
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.Fill(ds);
             return ds;
         }
 
@@ -192,8 +192,8 @@ namespace JALNOFEN
             {
                 sql += "SELECT DISTINCT sname FROM cd_basin where mname ='" + mname + "' ORDER BY sname;";
             }
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.Fill(ds);
             return ds;
         }
 
@@ -272,10 +272,10 @@ namespace JALNOFEN
                     }
                     break;
             }
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.SelectCommand.Parameters.AddWithValue("@sido", sido);
-            adptor.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.SelectCommand.Parameters.AddWithValue("@sido", sido);
+            adapter.SelectCommand.Parameters.AddWithValue("@sigungu", sigungu);
+            adapter.Fill(ds);
             return ds;
         }
 
@@ -336,8 +336,8 @@ namespace JALNOFEN
                     sql += "SELECT DISTINCT sname,cd_sbasin from cd_basin WHERE sname = '" + sbasin + "' ORDER BY sname;";
                 }
             }
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.Fill(ds);
             CodeCut = Code;
             return ds;
         }
@@ -395,8 +395,8 @@ namespace JALNOFEN
                     sql += "SELECT DISTINCT sname,cd_sarea from cd_area WHERE sname = '" + sarea + "' ORDER BY sname;";
                 }
             }
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.Fill(ds);
             CodeCut = Code;
             return ds;
         }
@@ -802,9 +802,9 @@ namespace JALNOFEN
                 }
             }
 
-            MySqlDataAdapter adptor = new MySqlDataAdapter(sql, this.conn);
-            adptor.SelectCommand.Parameters.AddWithValue("@sido", sido);
-            adptor.Fill(ds);
+            MySqlDataAdapter adapter = new MySqlDataAdapter(sql, this.conn);
+            adapter.SelectCommand.Parameters.AddWithValue("@sido", sido);
+            adapter.Fill(ds);
             CodeCut = Code;
             return ds;
         }

@@ -73,7 +73,7 @@ namespace PrineNo
 
                 main.popupContribution.ContriYear = contriYear;
                 main.popupContribution.ContriItem = contriItem;
-                main.popupContribution.MidddleCode = midCode;
+                main.popupContribution.MiddleCodes = midCode;
                 main.popupContribution.PollType = 0;
 
                 ((DXCollection<LayerBase>)main.GetMapControl.Layers)[main.selectedLayerIndex].Visible = false;
@@ -236,7 +236,7 @@ namespace PrineNo
                     {
                         if (layerSubRiver.Name == treeView.Nodes[i].Nodes[j].Text)
                         {
-                            main.activedLayerName = layerSubRiver.Name;
+                            main.activeLayerName = layerSubRiver.Name;
                             treeView.Nodes[i].Nodes[j].Checked = true;
                             isExisted = true;
                             break;
@@ -246,7 +246,7 @@ namespace PrineNo
 
                 if (!isExisted && layerSubRiver.Name == treeView.Nodes[i].Text)
                 {
-                    main.activedLayerName = layerSubRiver.Name;
+                    main.activeLayerName = layerSubRiver.Name;
                     treeView.Nodes[i].Checked = true;
                     break;
                 }

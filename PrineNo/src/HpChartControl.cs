@@ -397,7 +397,7 @@ namespace PrineNo
         /// </summary>
         /// <param name="_data"></param>
         /// <param name="_columns"></param>
-        public void DrawRadarChart(List<List<string>> _data, List<string> _columns, bool _positon)
+        public void DrawRadarChart(List<List<string>> _data, List<string> _columns, bool _position)
         {
             InitChart(_columns);
             // The columns are the header's titles from the caller's value start column on.
@@ -460,7 +460,7 @@ namespace PrineNo
                 }
 
             }
-            RefreshLegend(_positon);
+            RefreshLegend(_position);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace PrineNo
             IniUtil iniUtil = new IniUtil(_path);
 
             List<String> _keys = iniUtil.GetKeys("Items");
-            char[] _seperatorChar = { '|' };
+            char[] _separatorChar = { '|' };
             String[] _splitStr = null;
 
             if (_keys != null && _keys.Count > 0)
@@ -40,7 +40,7 @@ namespace PrineNo
                     // fields or the indexing below throws.
                     if (_value == "" || _value == null)
                         continue;
-                    _splitStr = _value.Split(_seperatorChar, StringSplitOptions.RemoveEmptyEntries);
+                    _splitStr = _value.Split(_separatorChar, StringSplitOptions.RemoveEmptyEntries);
                     
                     _item.ItemID = _keys[i];
                     _item.ItemName = _splitStr[0];

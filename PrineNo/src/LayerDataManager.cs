@@ -202,16 +202,16 @@ namespace PrineNo
 
             main.GetTreeView.Nodes.Add("환경기초시설");
             main.GetTreeView.Nodes[++treeIndex].Checked = false;
-            MapItemStorage pubSewagelLayer = new MapItemStorage();
+            MapItemStorage pubSewageLayer = new MapItemStorage();
             CreatePointLayer(ref xmlObj, "공공하수처리시설", 8, 1, "BLUE");
             // The single-letter code selects which facility type is loaded into this storage.
-            main.mapManager.GetFacilitySite(pubSewagelLayer, "W", xmlObj);
-            main.layerObject.AddPointLayer("공공하수처리시설", xmlObj, treeIndex, ++layerIndex, pubSewagelLayer, main.setHighlight);
+            main.mapManager.GetFacilitySite(pubSewageLayer, "W", xmlObj);
+            main.layerObject.AddPointLayer("공공하수처리시설", xmlObj, treeIndex, ++layerIndex, pubSewageLayer, main.setHighlight);
             main.GetMap.Layers[layerIndex].Visible = false;
-            MapItemStorage pubSewagelSmallLayer = new MapItemStorage();
+            MapItemStorage pubSewageSmallLayer = new MapItemStorage();
             CreatePointLayer(ref xmlObj, "소규모 공공하수처리시설", 8, 1, "BLUE");
-            main.mapManager.GetFacilitySite(pubSewagelSmallLayer, "V", xmlObj);
-            main.layerObject.AddPointLayer("소규모 공공하수처리시설", xmlObj, treeIndex, ++layerIndex, pubSewagelSmallLayer, main.setHighlight);
+            main.mapManager.GetFacilitySite(pubSewageSmallLayer, "V", xmlObj);
+            main.layerObject.AddPointLayer("소규모 공공하수처리시설", xmlObj, treeIndex, ++layerIndex, pubSewageSmallLayer, main.setHighlight);
             main.GetMap.Layers[layerIndex].Visible = false;
             MapItemStorage sewPurgingLayer = new MapItemStorage();
             CreatePointLayer(ref xmlObj, "분뇨처리시설", 8, 1, "BLUE");

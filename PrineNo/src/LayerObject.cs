@@ -1027,11 +1027,11 @@ namespace PrineNo
         /// Colors map by key position. Keys are the distinct values in _realData in set order,
         /// named "1", "2", and so on. A null _colors keeps the colorizer's predefined schema.
         /// </summary>
-        public MapColorizer CreateKeyColorColorizer(HashSet<string> _realData,List<Color> _colors , string _attribuite = null)
+        public MapColorizer CreateKeyColorColorizer(HashSet<string> _realData,List<Color> _colors , string _attribute = null)
         {
             KeyColorColorizer colorizer = new KeyColorColorizer();
 
-            colorizer.ItemKeyProvider = new AttributeItemKeyProvider { AttributeName = _attribuite };
+            colorizer.ItemKeyProvider = new AttributeItemKeyProvider { AttributeName = _attribute };
             if (_colors != null)
             {
                 colorizer.PredefinedColorSchema = PredefinedColorSchema.None;

@@ -47,15 +47,15 @@ namespace PrineNo
 
             if(legendType == 0)
             {
-                defalutGradients = Utilities.GetGradients(Color.FromArgb(255, 240, 240), Color.Red, 10);
+                defaultGradients = Utilities.GetGradients(Color.FromArgb(255, 240, 240), Color.Red, 10);
             }
             else if(legendType == 1)
             {
-                defalutGradients = Utilities.GetGradients(Color.FromArgb(240, 255, 240), Color.Green, 10);
+                defaultGradients = Utilities.GetGradients(Color.FromArgb(240, 255, 240), Color.Green, 10);
             }
             else if(legendType == 2)
             {
-                defalutGradients = Utilities.GetGradients(Color.FromArgb(240, 240, 255), Color.Blue, 10);
+                defaultGradients = Utilities.GetGradients(Color.FromArgb(240, 240, 255), Color.Blue, 10);
             }
 
             if (Utilities.GetConfigData(htGeneral, "SetHighlight").Equals("True"))

@@ -421,7 +421,7 @@ namespace PrineNo
                     }
                     else
                     {
-                        this.legendValue.ColorGradient = this.defalutGradients;
+                        this.legendValue.ColorGradient = this.defaultGradients;
                         // Eleven boundaries give ten bands for the default gradient.
                         this.legendValue.ValueGradient = Utilities.GetValues(this.lfAttrMin, this.lfAttrMax, 11);
                     }
@@ -522,7 +522,7 @@ namespace PrineNo
                 }
                 else
                 {
-                    this.legendValue.ColorGradient = this.defalutGradients;
+                    this.legendValue.ColorGradient = this.defaultGradients;
                     this.legendValue.ValueGradient = Utilities.GetValues(this.lfAttrMin, this.lfAttrMax, 11);
                     this.legendValue.QGradient = Utilities.GetValues(this.lfQAttrMin, this.lfQAttrMax, 11);
                 }

@@ -63,7 +63,7 @@ namespace PrineNo
         Hashtable htMiddleArea;
 
         private string selectedYear = string.Empty;
-        public string activedLayerName = string.Empty;
+        public string activeLayerName = string.Empty;
         private string selectedSiteCode = string.Empty;
         private string selectedSiteName = string.Empty;
         private string selectedSiteCodeForDiagram = string.Empty;
@@ -139,7 +139,7 @@ namespace PrineNo
         private double lfQAttrMin = 999999999.0;
 
 
-        private List<Color> defalutGradients;
+        private List<Color> defaultGradients;
 
         private System.Random random = new System.Random();
 
@@ -473,21 +473,21 @@ namespace PrineNo
 
                 //색상표 변경 체크
                 legendType = Convert.ToInt16(Utilities.GetConfigData(htGeneral, "LegendType"));
-                // Only 0, 1 and 2 pick a palette. Any other number leaves defalutGradients null,
+                // Only 0, 1 and 2 pick a palette. Any other number leaves defaultGradients null,
                 // and later code that walks the gradient list must cope with that.
                 if (legendType == 0)
                 {
                     // Each palette is a 10-step ramp from a near-white tint to the full hue, for
                     // example (255,240,240) up to Red for type 0.
-                    defalutGradients = Utilities.GetGradients(Color.FromArgb(255,240,240), Color.Red, 10);
+                    defaultGradients = Utilities.GetGradients(Color.FromArgb(255,240,240), Color.Red, 10);
                 }
                 else if(legendType == 1)
                 {
-                    defalutGradients = Utilities.GetGradients(Color.FromArgb(240, 255, 240), Color.Green, 10);
+                    defaultGradients = Utilities.GetGradients(Color.FromArgb(240, 255, 240), Color.Green, 10);
                 }
                 else if(legendType == 2)
                 {
-                    defalutGradients = Utilities.GetGradients(Color.FromArgb(240, 240,255), Color.Blue, 10);
+                    defaultGradients = Utilities.GetGradients(Color.FromArgb(240, 240,255), Color.Blue, 10);
                 }
 
                 if (Utilities.GetConfigData(htGeneral, "SetHighlight").Equals("True"))

@@ -37,14 +37,14 @@ namespace PrineNo
                 return;
             }
 
-            VectorItemsLayer activedLayer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
+            VectorItemsLayer activeLayer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
 
             if (cboStyle.SelectedIndex == 0)
             {
-                activedLayer.ItemStyle.Stroke = Color.Black; // 지도 공간에 표시되는 모든 아이템의 테두리 색상
-                activedLayer.ItemStyle.TextGlowColor = Color.Transparent;
-                activedLayer.SelectedItemStyle.Stroke = Color.Red; // 선택된 객체의 테두리 색상
-                activedLayer.SelectedItemStyle.TextGlowColor = Color.Transparent;
+                activeLayer.ItemStyle.Stroke = Color.Black; // 지도 공간에 표시되는 모든 아이템의 테두리 색상
+                activeLayer.ItemStyle.TextGlowColor = Color.Transparent;
+                activeLayer.SelectedItemStyle.Stroke = Color.Red; // 선택된 객체의 테두리 색상
+                activeLayer.SelectedItemStyle.TextGlowColor = Color.Transparent;
                 // TextStyle holds the combo index as a string ("0" or "1"). The bubble loop below
                 // tests that string, and UpdateXmlElement saves it under "TextStyle".
                 TextStyle = "0";
@@ -55,10 +55,10 @@ namespace PrineNo
             }
             else if (cboStyle.SelectedIndex == 1)
             {
-                activedLayer.ItemStyle.Stroke = Color.Black;
-                activedLayer.ItemStyle.TextGlowColor = Color.White;
-                activedLayer.SelectedItemStyle.Stroke = Color.Red;
-                activedLayer.SelectedItemStyle.TextGlowColor = Color.White;
+                activeLayer.ItemStyle.Stroke = Color.Black;
+                activeLayer.ItemStyle.TextGlowColor = Color.White;
+                activeLayer.SelectedItemStyle.Stroke = Color.Red;
+                activeLayer.SelectedItemStyle.TextGlowColor = Color.White;
                 TextStyle = "1";
 
                 List<string> list = new List<string>();
@@ -73,7 +73,7 @@ namespace PrineNo
                 layerProperties.LayerName.Equals("수생태 측정망") ||
                 layerProperties.ParentLayerName.Equals("수리/수문/기상") ||
                 layerProperties.ParentLayerName.Equals("환경기초시설"))
-                foreach (var item in ((IMapDataAdapter)(activedLayer.Data as MapItemStorage)).Items)
+                foreach (var item in ((IMapDataAdapter)(activeLayer.Data as MapItemStorage)).Items)
                 {
                     if (item is MapBubble)
                     {
@@ -114,11 +114,11 @@ namespace PrineNo
             list.Add("MarkerType");
             layerDataManager.UpdateXmlElement(list);
 
-            VectorItemsLayer activedLayer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
+            VectorItemsLayer activeLayer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
 
             if (layerProperties.DataSourceType == Utilities.DataSourceType.FROM_DATABASE)
             {
-                IEnumerable<MapItem> items = ((IMapDataAdapter)(activedLayer.Data as MapItemStorage)).Items;
+                IEnumerable<MapItem> items = ((IMapDataAdapter)(activeLayer.Data as MapItemStorage)).Items;
                 try
                 {
                     // Rendering is suspended while every bubble's marker changes, and the finally
@@ -243,14 +243,14 @@ namespace PrineNo
             hitFlag = false;
 
             attributeName = "";
-            VectorItemsLayer activedLayer = mapControl.Layers[e.Item.Layer.Name] as VectorItemsLayer;
+            VectorItemsLayer activeLayer = mapControl.Layers[e.Item.Layer.Name] as VectorItemsLayer;
             // attributeName and recordIndex are out parameters and are always overwritten here.
             // The empty string set just above matters only if this call throws.
-            mapManager.UpdateAttrAndRecord(activedLayer, out attributeName, out recordIndex); // SITE_CD or SIGUNGU_CD || 행번호.
+            mapManager.UpdateAttrAndRecord(activeLayer, out attributeName, out recordIndex); // SITE_CD or SIGUNGU_CD || 행번호.
             bool flag = false;
             // The tree search runs two levels deep: the first child level of each root, then the
             // root node itself. It stops at the first node whose text equals the layer name and
-            // checks it. If no node matches, activedLayerName keeps its value from the previous
+            // checks it. If no node matches, activeLayerName keeps its value from the previous
             // click.
             for (int i = 0; i < treeView.Nodes.Count; i++)
             {
@@ -260,9 +260,9 @@ namespace PrineNo
                     // Nodes.Count.
                     for (int j = 0; j < treeView.Nodes[i].Nodes.Count; j++)
                     {
-                        if (activedLayer.Name == treeView.Nodes[i].Nodes[j].Text)
+                        if (activeLayer.Name == treeView.Nodes[i].Nodes[j].Text)
                         {
-                            activedLayerName = activedLayer.Name;
+                            activeLayerName = activeLayer.Name;
                             treeView.Nodes[i].Nodes[j].Checked = true;
                             flag = true;
                             break;
@@ -271,9 +271,9 @@ namespace PrineNo
                 }
                 if (!flag) // 만약 treeView.Nodes[i].Nodes[j].Text에서 못 찾으면
                 {
-                    if (activedLayer.Name == treeView.Nodes[i].Text)
+                    if (activeLayer.Name == treeView.Nodes[i].Text)
                     {
-                        activedLayerName = activedLayer.Name;
+                        activeLayerName = activeLayer.Name;
                         treeView.Nodes[i].Checked = true;
                         break; // 이중 for문을 벗어나기 위함
                     }
@@ -287,22 +287,22 @@ namespace PrineNo
             // A name left over from an earlier click that differs from this layer is cleared, and
             // the click ends there. A second click on the same layer then carries on past this
             // check.
-            if (activedLayerName != "")
+            if (activeLayerName != "")
             {
-                if (activedLayerName != e.Item.Layer.Name)
+                if (activeLayerName != e.Item.Layer.Name)
                 {
-                    activedLayerName = string.Empty;
+                    activeLayerName = string.Empty;
                     return;
                 }
             }
 
             // Clicks on these zone layers select nothing in the grid and leave the photo gallery
             // as it is.
-            if (activedLayerName.Equals("배수처리구역") ||
-                activedLayerName.Equals("배출시설설치제한지역") ||
-                activedLayerName.Equals("수질보전특별대책지역") ||
-                activedLayerName.Equals("상수원보호구역") ||
-                activedLayerName.Equals("수변구역"))
+            if (activeLayerName.Equals("배수처리구역") ||
+                activeLayerName.Equals("배출시설설치제한지역") ||
+                activeLayerName.Equals("수질보전특별대책지역") ||
+                activeLayerName.Equals("상수원보호구역") ||
+                activeLayerName.Equals("수변구역"))
             {
                 return;
             }
@@ -326,7 +326,7 @@ namespace PrineNo
                 selectedSiteName = e.Item.Attributes["명칭"].Value.ToString();
             }
 
-            activedLayerName = e.Item.Layer.Name;
+            activeLayerName = e.Item.Layer.Name;
 
             if (e.Item.Attributes[attributeName] == null) { return; }
 
@@ -386,8 +386,8 @@ namespace PrineNo
         {
             // This works on the layer from the last item click, not on selectedLayerIndex. With no
             // layer clicked yet, or with a name that is not in the map, it returns.
-            VectorItemsLayer activedLayer = mapControl.Layers[activedLayerName] as VectorItemsLayer;
-            if (activedLayer == null)
+            VectorItemsLayer activeLayer = mapControl.Layers[activeLayerName] as VectorItemsLayer;
+            if (activeLayer == null)
             {
                 return;
             }
@@ -397,16 +397,16 @@ namespace PrineNo
                 // All items are hidden first, then only those found in SelectedItems are shown
                 // again by reference equality. That is O(items × selected). Unchecking makes every
                 // item visible again.
-                IEnumerable<MapItem> items = ((IMapDataAdapter)activedLayer.Data).Items;
+                IEnumerable<MapItem> items = ((IMapDataAdapter)activeLayer.Data).Items;
                 foreach (MapItem item in items)
                 {
                     item.Visible = false;
                 }
                 foreach (MapItem item in items)
                 {
-                    for (int i = 0; i < activedLayer.SelectedItems.Count; i++)
+                    for (int i = 0; i < activeLayer.SelectedItems.Count; i++)
                     {
-                        if ((MapItem)activedLayer.SelectedItems[i] == item)
+                        if ((MapItem)activeLayer.SelectedItems[i] == item)
                         {
                             item.Visible = true;
                             break;
@@ -416,7 +416,7 @@ namespace PrineNo
             }
             else
             {
-                IEnumerable<MapItem> items = ((IMapDataAdapter)activedLayer.Data).Items;
+                IEnumerable<MapItem> items = ((IMapDataAdapter)activeLayer.Data).Items;
                 foreach (MapItem item in items)
                 {
                     item.Visible = true;
@@ -440,22 +440,22 @@ namespace PrineNo
                 return;
             }
 
-            VectorItemsLayer activedLayer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
+            VectorItemsLayer activeLayer = mapControl.Layers[selectedLayerIndex] as VectorItemsLayer;
 
             // The index is stored as "0" Auto, "1" Hidden, or "2" Visible. Any other index leaves
             // TextShow unchanged, but its current value is still saved below.
             switch (cboTextStyleShow.SelectedIndex)
             {
                 case 0:
-                    activedLayer.ShapeTitlesVisibility = VisibilityMode.Auto;
+                    activeLayer.ShapeTitlesVisibility = VisibilityMode.Auto;
                     TextShow = "0";
                     break;
                 case 1:
-                    activedLayer.ShapeTitlesVisibility = VisibilityMode.Hidden;
+                    activeLayer.ShapeTitlesVisibility = VisibilityMode.Hidden;
                     TextShow = "1";
                     break;
                 case 2:
-                    activedLayer.ShapeTitlesVisibility = VisibilityMode.Visible;
+                    activeLayer.ShapeTitlesVisibility = VisibilityMode.Visible;
                     TextShow = "2";
                     break;
                 default:
@@ -468,7 +468,7 @@ namespace PrineNo
 
             if (layerProperties.DataSourceType == Utilities.DataSourceType.FROM_DATABASE)
             {
-                foreach (var item in ((IMapDataAdapter)(activedLayer.Data as MapItemStorage)).Items)
+                foreach (var item in ((IMapDataAdapter)(activeLayer.Data as MapItemStorage)).Items)
                 {
                     if (item is MapCustomElement)
                     {

@@ -83,7 +83,7 @@ namespace PrineNo
             get { return this.cboYear; }
         }
 
-        public List<string> MidddleCode { get; set; }
+        public List<string> MiddleCodes { get; set; }
 
         public string ContriYear { get; set; }
 
@@ -174,7 +174,7 @@ namespace PrineNo
             // 4 total, in the radio item order.
             this.PollType = this.rdoLoadItem.SelectedIndex;
 
-            main.contriManager.CalculateContribution(this.MidddleCode, this.ContriYear, this.ContriItem, this.PollType);
+            main.contriManager.CalculateContribution(this.MiddleCodes, this.ContriYear, this.ContriItem, this.PollType);
         }
 
         private void radioGroup1_SelectedIndexChanged(object sender, EventArgs e)
@@ -188,7 +188,7 @@ namespace PrineNo
             // radio group items.
             this.ContriItem = this.rdoItem.Properties.Items[this.rdoItem.SelectedIndex].ToString();
 
-            main.contriManager.CalculateContribution(this.MidddleCode, this.ContriYear, this.ContriItem, this.PollType);
+            main.contriManager.CalculateContribution(this.MiddleCodes, this.ContriYear, this.ContriItem, this.PollType);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace PrineNo
             // SelectedItem is used, so the year strings must match what the calculation expects.
             this.ContriYear = this.cboYear.SelectedItem.ToString();
 
-            main.contriManager.CalculateContribution(this.MidddleCode, this.ContriYear, this.ContriItem, this.PollType);
+            main.contriManager.CalculateContribution(this.MiddleCodes, this.ContriYear, this.ContriItem, this.PollType);
         }
 
         /// <summary>

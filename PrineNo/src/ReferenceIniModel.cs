@@ -29,8 +29,8 @@ namespace PrineNo
         /// </summary>
         public Hashtable LoadIniModel(string _path)
         {
-            IniUtil iniUltil = new IniUtil(_path);
-            List<string> sections = iniUltil.GetKeys("Reference");
+            IniUtil iniUtil = new IniUtil(_path);
+            List<string> sections = iniUtil.GetKeys("Reference");
 
             // Both thresholds and colours are '|'-separated lists in the settings file.
             char[] charSeparators = new char[] { '|' };
@@ -48,7 +48,7 @@ namespace PrineNo
                 tempRef.ItemName = "BOD";
                 
                 //BOD Value Set
-                string  tempString = iniUltil.GetIniValue("Reference", "BOD_VALUE");
+                string  tempString = iniUtil.GetIniValue("Reference", "BOD_VALUE");
                 if (tempString != "" && tempString != null)
                 {
                     // RemoveEmptyEntries drops blank pieces, so "10|20||30" gives three entries:
@@ -66,7 +66,7 @@ namespace PrineNo
                 tempRef.ValueList = tempTxt;
 
                 //BOD Color Set
-                tempString = iniUltil.GetIniValue("Reference", "BOD_COLOR");
+                tempString = iniUtil.GetIniValue("Reference", "BOD_COLOR");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -95,7 +95,7 @@ namespace PrineNo
                 tempRef.ItemName = "COD";
 
                 //COD Value Set
-                tempString = iniUltil.GetIniValue("Reference", "COD_VALUE");
+                tempString = iniUtil.GetIniValue("Reference", "COD_VALUE");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -110,7 +110,7 @@ namespace PrineNo
                 tempRef.ValueList = tempTxt;
 
                 //COD Color Set
-                tempString = iniUltil.GetIniValue("Reference", "COD_COLOR");
+                tempString = iniUtil.GetIniValue("Reference", "COD_COLOR");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -134,7 +134,7 @@ namespace PrineNo
                 tempRef.ItemName = "TOC";
 
                 //TOC Value Set
-                tempString = iniUltil.GetIniValue("Reference", "TOC_VALUE");
+                tempString = iniUtil.GetIniValue("Reference", "TOC_VALUE");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -150,7 +150,7 @@ namespace PrineNo
 
 
                 //TOC Color Set
-                tempString = iniUltil.GetIniValue("Reference", "TOC_COLOR");
+                tempString = iniUtil.GetIniValue("Reference", "TOC_COLOR");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -173,7 +173,7 @@ namespace PrineNo
                 tempRef.ItemName = "TP";
 
                 //TP Value Set
-                tempString = iniUltil.GetIniValue("Reference", "TP_VALUE");
+                tempString = iniUtil.GetIniValue("Reference", "TP_VALUE");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -189,7 +189,7 @@ namespace PrineNo
 
 
                 //TP Color Set
-                tempString = iniUltil.GetIniValue("Reference", "TP_COLOR");
+                tempString = iniUtil.GetIniValue("Reference", "TP_COLOR");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -213,7 +213,7 @@ namespace PrineNo
                 tempRef.ItemName = "DO";
 
                 //DO Value Set
-                tempString = iniUltil.GetIniValue("Reference", "DO_VALUE");
+                tempString = iniUtil.GetIniValue("Reference", "DO_VALUE");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
@@ -228,7 +228,7 @@ namespace PrineNo
                 tempRef.ValueList = tempTxt;
 
                 //DO Color Set
-                tempString = iniUltil.GetIniValue("Reference", "DO_COLOR");
+                tempString = iniUtil.GetIniValue("Reference", "DO_COLOR");
                 result = new string[0];
                 if (tempString != "" && tempString != null)
                 {
