@@ -153,7 +153,7 @@ namespace JALNOFEN
         #endregion
 
         #region 시설물 - 명칭 조회
-        public DataSet SearchFaclilityNameSite(string word, string category)
+        public DataSet SearchFacilityNameSite(string word, string category)
         {
             DataSet tempSet = new DataSet();
             tempSet.Clear();

@@ -75,7 +75,7 @@ namespace JALNOFEN
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_EARTH);
                     break;
                 case 68:
-                    SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_ANIMAIL);
+                    SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_ANIMAL);
                     break;
                 case 69:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_FARM);
@@ -176,16 +176,16 @@ namespace JALNOFEN
                     {
                         if (dataTable.Rows.Count > 1)
                         {
-                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION, defineWord.LOADS_CHARTE,0);
+                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION, defineWord.LOADS_CHARTE,0);
                         }
                         else
                         {
-                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION, defineWord.LOAD_CHARTE,0);
+                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION, defineWord.LOAD_CHARTE,0);
                         }
                     }
                     else
                     {
-                        SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION, defineWord.LOAD_ALL_EMIISION, 1);
+                        SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION, defineWord.LOAD_ALL_EMISSION, 1);
                     }
                     break;
                 //점오염원 배출부하량
@@ -194,16 +194,16 @@ namespace JALNOFEN
                     {
                         if (dataTable.Rows.Count > 1)
                         {
-                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION_P, defineWord.LOADS_CHARTE,0);
+                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION_P, defineWord.LOADS_CHARTE,0);
                         }
                         else
                         {
-                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION_P, defineWord.LOAD_CHARTE,0);
+                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION_P, defineWord.LOAD_CHARTE,0);
                         }
                     }
                     else
                     {
-                        SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION_P, defineWord.LOAD_ALL_EMIISION_P, 1);
+                        SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION_P, defineWord.LOAD_ALL_EMISSION_P, 1);
                     }
                     break;
                 //비점오염원 배출부하량
@@ -212,16 +212,16 @@ namespace JALNOFEN
                     {
                         if (dataTable.Rows.Count > 1)
                         {
-                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION_NP, defineWord.LOADS_CHARTE,0);
+                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION_NP, defineWord.LOADS_CHARTE,0);
                         }
                         else
                         {
-                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION_NP, defineWord.LOAD_CHARTE,0);
+                            SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION_NP, defineWord.LOAD_CHARTE,0);
                         }
                     }
                     else
                     {
-                        SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMIISION_NP, defineWord.LOAD_ALL_EMIISION_NP, 1);
+                        SetLoadColumns(dataTable, cboChart, defineWord.LOAD_ALL_EMISSION_NP, defineWord.LOAD_ALL_EMISSION_NP, 1);
                     }
                     break;
                 //부하량 유출부하량 발생부하량

@@ -75,7 +75,7 @@ namespace JALNOFEN
         public string NOSELECT = "선택안함";
         /// <summary>
         /// Each sector prefix appears six ways. The plain name (생BOD) is generation and matches
-        /// LOAD_ALL_HAPPEN. The underscore name (생_BOD) is emission and matches LOAD_ALL_EMIISION.
+        /// LOAD_ALL_HAPPEN. The underscore name (생_BOD) is emission and matches LOAD_ALL_EMISSION.
         /// Count: 1 date + 6 sectors x 6 + 6 totals = 43 captions.
         /// </summary>
         public string[] LOAD_ALL = { "일자","생BOD", "생TN", "생TP", "생_BOD", "생_TN", "생_TP", "축BOD", "축TN", "축TP" ,"축_BOD", 
@@ -84,15 +84,15 @@ namespace JALNOFEN
                                      "매_TN", "매_TP", "총합BOD", "총합TN", "총합TP", "총합_BOD","총합_TN","총합_TP"};
         public string[] LOAD_ALL_HAPPEN = { "일자", "생BOD", "생TN", "생TP", "축BOD", "축TN", "축TP", "산BOD", "산TN", "산TP",  "토BOD", "토TN", "토TP", 
                                      "양BOD", "양TN", "양TP", "매BOD", "매TN", "매TP"};
-        public string[] LOAD_ALL_EMIISION = { "일자", "생_BOD", "생_TN", "생_TP", "축_BOD","축_TN", "축_TP", "산_BOD", "산_TN", "산_TP", "토_BOD", 
+        public string[] LOAD_ALL_EMISSION = { "일자", "생_BOD", "생_TN", "생_TP", "축_BOD","축_TN", "축_TP", "산_BOD", "산_TN", "산_TP", "토_BOD", 
                                      "토_TN", "토_TP", "양_BOD", "양_TN", "양_TP", "매_BOD", "매_TN", "매_TP"};
         /// <summary>
         /// The _P and _NP suffixes split emission into two parts. Each of these arrays is 1 date +
-        /// 6 sectors x 3 = 19 captions, the same shape as LOAD_ALL_EMIISION.
+        /// 6 sectors x 3 = 19 captions, the same shape as LOAD_ALL_EMISSION.
         /// </summary>
-        public string[] LOAD_ALL_EMIISION_P = { "일자", "생_BOD_P", "생_TN_P", "생_TP_P", "축_BOD_P", "축_TN_P", "축_TP_P", "산_BOD_P", "산_TN_P", "산_TP_P", 
+        public string[] LOAD_ALL_EMISSION_P = { "일자", "생_BOD_P", "생_TN_P", "생_TP_P", "축_BOD_P", "축_TN_P", "축_TP_P", "산_BOD_P", "산_TN_P", "산_TP_P", 
                                         "토_BOD_P", "토_TN_P", "토_TP_P", "양_BOD_P", "양_TN_P", "양_TP_P", "매_BOD_P", "매_TN_P", "매_TP_P"};
-        public string[] LOAD_ALL_EMIISION_NP = { "일자", "생_BOD_NP", "생_TN_NP", "생_TP_NP", "축_BOD_NP", "축_TN_NP", "축_TP_NP", "산_BOD_NP", "산_TN_NP", "산_TP_NP", 
+        public string[] LOAD_ALL_EMISSION_NP = { "일자", "생_BOD_NP", "생_TN_NP", "생_TP_NP", "축_BOD_NP", "축_TN_NP", "축_TP_NP", "산_BOD_NP", "산_TN_NP", "산_TP_NP", 
                                         "토_BOD_NP", "토_TN_NP", "토_TP_NP", "양_BOD_NP", "양_TN_NP", "양_TP_NP", "매_BOD_NP", "매_TN_NP", "매_TP_NP"};
         /// <summary>
         /// Plain BOD/TN/TP are generation and the underscore names are emission, the same naming
@@ -162,7 +162,7 @@ namespace JALNOFEN
                                                 "영업물 총합계"};
         public string[] POLLUTION_LANDFILL = { "코드", "시설명", "일자", "방류 유량(㎥/일)", "BOD(mg/L)", "COD(mg/L)", "TN(mg/L)", "TP(mg/L)" };
         public string[] POLLUTION_EARTH = { "일자", "토지 총합(㎡)", "전(㎡)", "답(㎡)", "임야(㎡)", "대지(㎡)", "기타(㎡)" };
-        public string[] POLLUTION_ANIMAIL = { "일자", "젖소", "한우", "말", "돼지", "양", "사슴", "개", "가금" };
+        public string[] POLLUTION_ANIMAL = { "일자", "젖소", "한우", "말", "돼지", "양", "사슴", "개", "가금" };
         public string[] POLLUTION_FARM = { "일자", "업소수(개)", "시설면적(㎡)", "사료사용량(kg/월)" };
         public string[] POLLUTION_INDUSTRY = { "일자", "총 업소수(개)", "총 폐수 발생량(㎥/일)", "총 폐수 방류량(㎥/일)", 
                                                "연계 업소수(개)", "연계 폐수 발생량(㎥/일)", "연계 폐수 방류량(㎥/일)",
@@ -206,7 +206,7 @@ namespace JALNOFEN
                                                 "영업물 총합계"};
         public string[] POLLUTION_CHARTLANDFILL = {  "방류 유량(㎥/일)", "BOD(mg/L)", "COD(mg/L)", "TN(mg/L)", "TP(mg/L)" };
         public string[] POLLUTION_CHARTEARTH = { "토지 총합(㎡)", "전(㎡)", "답(㎡)", "임야(㎡)", "대지(㎡)", "기타(㎡)" };
-        public string[] POLLUTION_CHARTANIMAIL = {  "젖소", "한우", "말", "돼지", "양", "사슴", "개", "가금" };
+        public string[] POLLUTION_CHARTANIMAL = {  "젖소", "한우", "말", "돼지", "양", "사슴", "개", "가금" };
         public string[] POLLUTION_CHARTFARM = { "업소수(개)", "시설면적(㎡)", "사료사용량(kg/월)" };
         public string[] POLLUTION_CHARTINDUSTRY = { "총 업소수(개)", "총 폐수 발생량(㎥/일)", "총 폐수 방류량(㎥/일)",
                                                "연계 업소수(개)", "연계 폐수 발생량(㎥/일)", "연계 폐수 방류량(㎥/일)",
@@ -420,7 +420,7 @@ namespace JALNOFEN
                     // through to the default return.
                     break;
                 case 1:
-                    return POLLUTION_CHARTANIMAIL;
+                    return POLLUTION_CHARTANIMAL;
                 case 2:
                     return POLLUTION_CHARTINDUSTRY;
                 case 3:

@@ -1713,7 +1713,7 @@ namespace JALNOFEN
             this.cboLoadMArea.Location = new System.Drawing.Point(56, 56);
             this.cboLoadMArea.Name = "cboLoadMArea";
             this.cboLoadMArea.Size = new System.Drawing.Size(104, 22);
-            this.cboLoadMArea.SelectedIndexChanged += new System.EventHandler(this.cboLaodMArea_SelectedIndexChanged);
+            this.cboLoadMArea.SelectedIndexChanged += new System.EventHandler(this.cboLoadMArea_SelectedIndexChanged);
             // 
             // labelControl44
             // 

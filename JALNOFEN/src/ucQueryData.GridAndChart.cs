@@ -197,17 +197,17 @@ namespace JALNOFEN
                                     break;
                                     // 전국 전지점 유출부하량
                                 case 47:
-                                    temp = defineWord.LOAD_ALL_EMIISION;
+                                    temp = defineWord.LOAD_ALL_EMISSION;
 
                                     break;
                                     // 전국 전지점 유출부하량 점오염원
                                 case 49:
-                                    temp = defineWord.LOAD_ALL_EMIISION_P;
+                                    temp = defineWord.LOAD_ALL_EMISSION_P;
                                      
                                     break;
                                     // 전국 전지점 유출부하량 비점 오염원
                                 case 50:
-                                    temp = defineWord.LOAD_ALL_EMIISION_NP;
+                                    temp = defineWord.LOAD_ALL_EMISSION_NP;
                                     
                                     break;
                                     // 전국 부하지점

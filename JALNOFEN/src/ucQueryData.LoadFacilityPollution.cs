@@ -63,7 +63,7 @@ namespace JALNOFEN
 
             SetClstAddItem(clstLoad);
         }
-        private void cboLaodMArea_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboLoadMArea_SelectedIndexChanged(object sender, EventArgs e)
         {
             isCodeChart = false;
             dataTable.Clear();
@@ -293,7 +293,7 @@ namespace JALNOFEN
                                                                             cboFacilityEmd.SelectedItem.ToString(), cboFacilityRi.SelectedItem.ToString(), SetFacilityCategory()).Tables[0];
                     break;
                 case "btnFacilityName":
-                    dataTable = dbFacility.SearchFaclilityNameSite(txbFacility.Text, SetFacilityCategory()).Tables[0];
+                    dataTable = dbFacility.SearchFacilityNameSite(txbFacility.Text, SetFacilityCategory()).Tables[0];
                     break;
             }
             SetClstAddItem(clstFacility);

@@ -179,7 +179,7 @@ namespace PrineNo.Tests
             Same(new[] { "D9F1", "D9F2" }, Rows(db.SearchFacilityAdminSite("D9도", W.ALL, W.ALL, W.ALL, wv), 1));
             Same(new[] { "D9F1", "D9F2" }, Rows(db.SearchFacilityAreaSite("D9중권역", W.ALL, wv), 1));
             Assert.Equal(new[] { "D9F1" }, Rows(db.SearchFacilityBasinSite(W.ALL, "D9소유역", wv), 1));
-            Assert.Equal(new[] { "D9L1" }, Rows(db.SearchFaclilityNameSite("D9", "( category = 'L')"), 1));
+            Assert.Equal(new[] { "D9L1" }, Rows(db.SearchFacilityNameSite("D9", "( category = 'L')"), 1));
         }
 
         [Fact]

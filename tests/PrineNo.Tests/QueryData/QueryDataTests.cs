@@ -323,7 +323,7 @@ namespace PrineNo.Tests.QueryData
                 host.Click("btnPollutionSearCh");
 
                 Assert.Equal(new[] { "20" }, Column(host, "한우"));
-                Assert.Equal(DefineWord.instance.POLLUTION_CHARTANIMAIL.Length, host.Get<ChartControl>("chartview").Series.Count);
+                Assert.Equal(DefineWord.instance.POLLUTION_CHARTANIMAL.Length, host.Get<ChartControl>("chartview").Series.Count);
             });
         }
 
