@@ -579,7 +579,7 @@ namespace PrineNo
             {
                 // The iniModelManager field is replaced for each file. After the constructor it
                 // always holds the last model created, and earlier managers are not kept.
-                iniModelManager = new IniModelManager(new ColorampIniModel());
+                iniModelManager = new IniModelManager(new ColorRampIniModel());
                 htColorramps = iniModelManager.GetIniModel(strTempConfigPath + "\\colorramps.ini");
             }
             else

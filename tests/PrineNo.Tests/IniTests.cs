@@ -54,7 +54,7 @@ namespace PrineNo.Tests
         [Fact]
         public void ColorrampsIniLoadsRampsNumberedByPosition()
         {
-            Hashtable ramps = Load(new ColorampIniModel(),
+            Hashtable ramps = Load(new ColorRampIniModel(),
                 Ini("colorramps.ini", "[Templates]", "Z=Blues|#F7FBFF|0x08306B", "A=Greys|White|#000000"));
 
             ColorRampObject blues = (ColorRampObject)ramps["COLOR1"];
@@ -162,7 +162,7 @@ namespace PrineNo.Tests
         {
             string path = Ini("colorramps.ini", "[Templates]", "COLOR1=");
 
-            ColorRampObject ramp = (ColorRampObject)Load(new ColorampIniModel(), path)["COLOR1"];
+            ColorRampObject ramp = (ColorRampObject)Load(new ColorRampIniModel(), path)["COLOR1"];
 
             Assert.Equal("Pastel1", ramp.ColorName);
             Assert.Equal(9, ramp.ColorGradient.Count);

@@ -8,16 +8,16 @@ namespace PrineNo
     /// Reads colour ramps from the "Templates" section of an ini file. Each value has the form
     /// "Name|0xRRGGBB|...".
     /// </summary>
-    public class ColorampIniModel : IIniModel
+    public class ColorRampIniModel : IIniModel
     {
         /// <summary>
         /// 색상Ram ID와 값(List<Color>)형태가 연결된다.
         /// </summary>
         //key : ColorID
         //value: colorRampObject
-        private Hashtable htColorramp = new Hashtable();
+        private Hashtable htColorRamp = new Hashtable();
 
-        public ColorampIniModel()
+        public ColorRampIniModel()
         {
         }
 
@@ -66,13 +66,13 @@ namespace PrineNo
                     }
 
                     obj.ColorGradient = colorList;
-                    htColorramp.Add(obj.ColorID, obj);
+                    htColorRamp.Add(obj.ColorID, obj);
 
                 }
 
             }
 
-            return htColorramp;
+            return htColorRamp;
         }
 
         public void SaveIniModel()
