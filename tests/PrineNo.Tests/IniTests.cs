@@ -8,7 +8,7 @@ using Xunit;
 namespace PrineNo.Tests
 {
     /// <summary>
-    /// Loading the settings (ini files, jobs.md J3) through the ini models and IniUtil, whose kernel32 calls go to the
+    /// Loading the settings (ini files) through the ini models and IniUtil, whose kernel32 calls go to the
     /// stand-in of stubs/native.
     /// </summary>
     public class IniTests : IDisposable

@@ -7,7 +7,7 @@ using Xunit;
 namespace PrineNo.Tests.MainWindow
 {
     /// <summary>
-    /// The main window's layers, theming and settings (jobs.md J4-J8, J26-J28, J41, J43), run in its own process
+    /// The main window's layers, theming and settings, run in its own process
     /// (MainFrameRun) on MariaDB. The rows it needs carry codes with "TA" and the years 2095 and 2096 and are removed again; the
     /// ini and update files of the program's folder that a run rewrites are put back.
     /// </summary>
