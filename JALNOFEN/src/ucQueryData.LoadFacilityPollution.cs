@@ -639,7 +639,7 @@ namespace JALNOFEN
 
             cboLandfillCondition.SelectedIndex = 1;
 
-            dataTable = dbPollution.ReadLandfillPollutionData(cd_facility, deLandfillStart.Text.ToString(), deLandfillEnd.Text.ToString(), cboLandfillCondition.SelectedIndex).Tables[0];
+            dataTable = dbPollution.ReadLandfillPollutionData(cd_facility, deLandfillStart.Text, deLandfillEnd.Text, cboLandfillCondition.SelectedIndex).Tables[0];
 
             if (dataTable.Rows.Count < 1)
             {

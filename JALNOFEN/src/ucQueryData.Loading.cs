@@ -177,11 +177,11 @@ namespace JALNOFEN
                 }
                 else if (GetWaterTableName() == "wq_admin")
                 {
-                    dataTable = dbWater.SearchAdminSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text.ToString(), deWaterEnd.Text.ToString(), dataSearchCode, GetWaterTableName()).Tables[0];
+                    dataTable = dbWater.SearchAdminSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text, deWaterEnd.Text, dataSearchCode, GetWaterTableName()).Tables[0];
                 }
                 else
                 {
-                    dataTable = dbWater.SearchWaterSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text.ToString(), deWaterEnd.Text.ToString(), dataSearchCode, GetWaterTableName()).Tables[0];
+                    dataTable = dbWater.SearchWaterSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text, deWaterEnd.Text, dataSearchCode, GetWaterTableName()).Tables[0];
                 }
             }
             else if (tabName == "tabSluice")
@@ -257,7 +257,7 @@ namespace JALNOFEN
             else if (tabName == "tabLoad")
             {
                 isLoadChartYear = 0;
-                if (cboLoadStartDate.Text.ToString() == cboLoadEndDate.Text.ToString())
+                if (cboLoadStartDate.Text == cboLoadEndDate.Text)
                 {
                     isLoadChartYear = 1;
                 }
@@ -282,8 +282,8 @@ namespace JALNOFEN
                                 ((ListData)clstLoad.CheckedItems[clstLoad.CheckedItems.Count - 1]).Code + "'";
                         dataTable = dbLoad.ReadAdminLoadData(codeCut,
                             dataSearchCode,
-                            cboLoadStartDate.Text.ToString(),
-                            cboLoadEndDate.Text.ToString(),
+                            cboLoadStartDate.Text,
+                            cboLoadEndDate.Text,
                             SetLoadItem(),
                             SetLoadCategory(),
                             SetLoadCondition(), cut).Tables[0];
@@ -302,8 +302,8 @@ namespace JALNOFEN
                                 ((ListData)clstLoad.CheckedItems[clstLoad.CheckedItems.Count - 1]).Code + "'";
                         dataTable = dbLoad.ReadBasinLoadData(codeCut,
                             dataSearchCode,
-                            cboLoadStartDate.Text.ToString(),
-                            cboLoadEndDate.Text.ToString(),
+                            cboLoadStartDate.Text,
+                            cboLoadEndDate.Text,
                             SetLoadItem(),
                             SetLoadCategory(),
                             SetLoadCondition(), cut).Tables[0];
@@ -322,8 +322,8 @@ namespace JALNOFEN
                                 ((ListData)clstLoad.CheckedItems[clstLoad.CheckedItems.Count - 1]).Code + "'";
                         dataTable = dbLoad.ReadAreaLoadData(codeCut,
                             dataSearchCode,
-                            cboLoadStartDate.Text.ToString(),
-                            cboLoadEndDate.Text.ToString(),
+                            cboLoadStartDate.Text,
+                            cboLoadEndDate.Text,
                             SetLoadItem(),
                             SetLoadCategory(),
                             SetLoadCondition(), cut).Tables[0];
@@ -349,7 +349,7 @@ namespace JALNOFEN
                         }
                     }
                     dataSearchCode += " a.cd_facility='" + ((ListData)clstPollution.CheckedItems[clstPollution.CheckedItems.Count - 1]).Code + "'";
-                    dataTable = dbPollution.ReadLandfillPollutionData(dataSearchCode, deLandfillStart.Text.ToString(), deLandfillEnd.Text.ToString(), cboLandfillCondition.SelectedIndex).Tables[0];
+                    dataTable = dbPollution.ReadLandfillPollutionData(dataSearchCode, deLandfillStart.Text, deLandfillEnd.Text, cboLandfillCondition.SelectedIndex).Tables[0];
                 }
                 else
                 {
@@ -420,8 +420,8 @@ namespace JALNOFEN
 
                         dataTable = dbPollution.ReadAdminPollutionData(codeCut,
                             dataSearchCode,
-                            cboPollutionStartDate.Text.ToString(),
-                            cboPollutionEndDate.Text.ToString(),
+                            cboPollutionStartDate.Text,
+                            cboPollutionEndDate.Text,
                             pollutionCategoryIndex, cut).Tables[0];
                     }
                     else if (selectedCondition == 1)
@@ -440,8 +440,8 @@ namespace JALNOFEN
 
                         dataTable = dbPollution.ReadBasinPollutionData(codeCut,
                             dataSearchCode,
-                            cboPollutionStartDate.Text.ToString(),
-                            cboPollutionEndDate.Text.ToString(),
+                            cboPollutionStartDate.Text,
+                            cboPollutionEndDate.Text,
                             pollutionCategoryIndex, cut).Tables[0];
                     }
                     else if (selectedCondition == 2)
@@ -460,8 +460,8 @@ namespace JALNOFEN
 
                         dataTable = dbPollution.ReadAreaPollutionData(codeCut,
                             dataSearchCode,
-                            cboPollutionStartDate.Text.ToString(),
-                            cboPollutionEndDate.Text.ToString(),
+                            cboPollutionStartDate.Text,
+                            cboPollutionEndDate.Text,
                             pollutionCategoryIndex, cut).Tables[0];
                     }
                 }

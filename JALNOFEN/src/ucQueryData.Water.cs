@@ -306,10 +306,10 @@ namespace JALNOFEN
                     }
 
                     GcView.DataSource = dataColumnManager.SetColumnsName(cboLoadChart, dataTable, loadSelectedCondition, isLoadChartYear);
-                    // The same number is reused as a CATEGORY value. Enum.ToObject does not check
+                    // The same number is reused as a CATEGORY value. The cast does not check
                     // that the member exists, so every number above needs a matching CATEGORY
                     // entry for the header to apply.
-                    multiHeaderManager.SetMultiHeader(GvSearch, (CATEGORY)Enum.ToObject(typeof(CATEGORY), loadSelectedCondition));
+                    multiHeaderManager.SetMultiHeader(GvSearch, (CATEGORY)loadSelectedCondition);
 
                     // Sets 46 to 50 and non-dongri 43 call SetGridView(false); all others call
                     // SetGridView(true). Non-dongri 43 also draws the chart first.
@@ -429,7 +429,7 @@ namespace JALNOFEN
                         // pollutionCategoryIndex serves both as the column set and as the CATEGORY
                         // for the multi-row header.
                         GcView.DataSource = dataColumnManager.SetColumnsName(cboPollutionChart, dataTable, pollutionCategoryIndex, 0);
-                        multiHeaderManager.SetMultiHeader(GvSearch, (CATEGORY)Enum.ToObject(typeof(CATEGORY), pollutionCategoryIndex));
+                        multiHeaderManager.SetMultiHeader(GvSearch, (CATEGORY)pollutionCategoryIndex);
                         dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.POLLUTION);
 
                         SetGridView(false);
@@ -450,8 +450,8 @@ namespace JALNOFEN
                         {
                             // Within category 0, only the two sum categories switch back to
                             // SetGridView(true).
-                            if ((CATEGORY)Enum.ToObject(typeof(CATEGORY), pollutionCategoryIndex) == CATEGORY.Domestic_SumPOP ||
-                            (CATEGORY)Enum.ToObject(typeof(CATEGORY), pollutionCategoryIndex) == CATEGORY.Domestic_SumWATER)
+                            if ((CATEGORY)pollutionCategoryIndex == CATEGORY.Domestic_SumPOP ||
+                            (CATEGORY)pollutionCategoryIndex == CATEGORY.Domestic_SumWATER)
                             {
                                 SetGridView(true);
                             }
@@ -806,7 +806,7 @@ namespace JALNOFEN
             deWaterEnd.Text = year + "-12-31";
             // Condition 1 matches column set 1 used below.
             cboWaterSearchCondition.SelectedIndex = 1;
-            dataTable = dbWater.SearchWaterSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text.ToString(), deWaterEnd.Text.ToString(), check, GetWaterTableName()).Tables[0];
+            dataTable = dbWater.SearchWaterSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text, deWaterEnd.Text, check, GetWaterTableName()).Tables[0];
             if (dataTable.Rows.Count < 1)
             {
                 XtraMessageBox.Show("조건에 맞는 데이터가 없습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -893,7 +893,7 @@ namespace JALNOFEN
             deWaterEnd.Text = year + "-12-31";
             cboWaterSearchCondition.SelectedIndex = 1;
 
-            dataTable = dbWater.SearchAdminSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text.ToString(), deWaterEnd.Text.ToString(), check, GetWaterTableName()).Tables[0];
+            dataTable = dbWater.SearchAdminSiteData(cboWaterSearchCondition.SelectedIndex, deWaterStart.Text, deWaterEnd.Text, check, GetWaterTableName()).Tables[0];
             if (dataTable.Rows.Count < 1)
             {
                 XtraMessageBox.Show("조건에 맞는 데이터가 없습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -21,7 +21,7 @@ namespace PrineNo
         /// </summary>
         public async Task<Object[]> GetGeneralDataList(string _token, string _projectId, string _searchType)
         {
-            var client = new RestClient(string.Format(UserConstants.ADDRESS + "api/project/data/export"));
+            var client = new RestClient(UserConstants.ADDRESS + "api/project/data/export");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             request.AddHeader("Authorization", "Bearer " + _token);
@@ -146,7 +146,7 @@ namespace PrineNo
         {
             try
             {
-                var client = new RestClient(string.Format(UserConstants.ADDRESS + "user/login/"));
+                var client = new RestClient(UserConstants.ADDRESS + "user/login/");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.POST);
 
@@ -176,7 +176,7 @@ namespace PrineNo
         {
             try
             {
-                var client = new RestClient(string.Format(UserConstants.ADDRESS + "user/logout/"));
+                var client = new RestClient(UserConstants.ADDRESS + "user/logout/");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.POST);
 
@@ -204,7 +204,7 @@ namespace PrineNo
         {
             try
             {
-                var client = new RestClient(string.Format(UserConstants.ADDRESS + "api/project/auth"));
+                var client = new RestClient(UserConstants.ADDRESS + "api/project/auth");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Bearer " + _token);
@@ -254,7 +254,7 @@ namespace PrineNo
                     projectList += infos[i].Project_Id.ToString() + ",";
                 }
             }
-            var client = new RestClient(string.Format(UserConstants.ADDRESS + "api/project"));
+            var client = new RestClient(UserConstants.ADDRESS + "api/project");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             request.AddHeader("Authorization", "Bearer " + _token);
@@ -277,7 +277,7 @@ namespace PrineNo
         /// </summary>
         public async Task<ProjectInfo[]> GetProjectPublicList(string _token)
         {
-            var client = new RestClient(string.Format(UserConstants.ADDRESS + "api/project/public"));
+            var client = new RestClient(UserConstants.ADDRESS + "api/project/public");
             client.Timeout = -1;
             var request = new RestRequest(Method.GET);
             request.AddHeader("Authorization", "Bearer " + _token);

@@ -24,7 +24,7 @@ namespace PrineNo {
             System.IO.FileInfo info = new System.IO.FileInfo(Application.ExecutablePath);
             // The path is built from the executable's folder, not the working directory, so the
             // Data folder must sit beside the program.
-            string path = info.Directory.FullName.ToString() + @"\Data\sample.csv";
+            string path = info.Directory.FullName + @"\Data\sample.csv";
 
             appendList.Clear();
 
@@ -64,7 +64,7 @@ namespace PrineNo {
             List<List<string>> appendList = new List<List<string>>();
 
             System.IO.FileInfo info = new System.IO.FileInfo(Application.ExecutablePath);
-            string path = info.Directory.FullName.ToString() + @"\Data\waterdata.csv";
+            string path = info.Directory.FullName + @"\Data\waterdata.csv";
 
             appendList.Clear();
 
@@ -99,7 +99,7 @@ namespace PrineNo {
             List<List<string>> appendList = new List<List<string>>();
 
             System.IO.FileInfo info = new System.IO.FileInfo(Application.ExecutablePath);
-            string path = info.Directory.FullName.ToString() + @"\Data\금강대권역_중.csv";
+            string path = info.Directory.FullName + @"\Data\금강대권역_중.csv";
 
             appendList.Clear();
 

@@ -29,7 +29,7 @@ namespace PrineNo
                 // The settings files are looked up in the executable's folder, not the working
                 // directory, so a shortcut with another start folder still finds them.
                 System.IO.FileInfo file2 = new System.IO.FileInfo(Application.ExecutablePath);
-                String sRutaGenerales = file2.Directory.FullName.ToString();
+                String sRutaGenerales = file2.Directory.FullName;
                 string sfile1 = @"\config.ini";
 
 

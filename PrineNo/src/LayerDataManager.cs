@@ -345,7 +345,7 @@ namespace PrineNo
             System.IO.FileInfo fi = new System.IO.FileInfo(Application.ExecutablePath);
             // KML files are read from the Data folder beside the executable, not from the working
             // directory.
-            string filePath = fi.Directory.FullName.ToString() + "\\Data\\" + fileName;
+            string filePath = fi.Directory.FullName + "\\Data\\" + fileName;
             kmlAdapter.FileUri = new Uri("file://" + filePath);
 
             kmlLayer.Data = kmlAdapter;

@@ -381,7 +381,7 @@ namespace PrineNo
         public void AddShapeLayer(string _layerName, string _fileName, string _tooltip, List<Color> _colType, ProjectXmlObject _xmlObject = null, int _treeIndex = 0, int _layerIndex = 0, bool _highlight = false)
         {
             FileInfo info = new FileInfo(Application.ExecutablePath);
-            string filepath = info.Directory.FullName.ToString() + "\\Data\\" + main.projectPath;
+            string filepath = info.Directory.FullName + "\\Data\\" + main.projectPath;
 
             VectorItemsLayer layer = new VectorItemsLayer();
             layer.DataLoaded += new DataLoadedEventHandler(VectorItemList_DataLoaded);

@@ -558,7 +558,7 @@ namespace PrineNo
                 overlayLeft.Margin = new System.Windows.Forms.Padding(15, 15, 0, 0);
                 overlayLeft.Padding = new System.Windows.Forms.Padding(0);
 
-                string imageUriStrGps = fi.Directory.FullName.ToString() + "\\Data\\Images\\azimuth.png";
+                string imageUriStrGps = fi.Directory.FullName + "\\Data\\Images\\azimuth.png";
                 overlayLeft.Items.Add(new MapOverlayImageItem() { ImageUri = new Uri("file://" + imageUriStrGps) });
                 overlayLeft.Items.Add(new MapOverlayTextItem() { Visible = false, Text = "방위표" });
 

@@ -507,7 +507,7 @@ namespace PrineNo
                     return;
                 }
 
-                selectedColumnName = Convert.ToString(gvDetails.Columns[(int)_columnIndex].FieldName);
+                selectedColumnName = gvDetails.Columns[_columnIndex].FieldName;
                 UpdateActiveLayerTitle(selectedLayerName, selectedColumnName);
                 if (layerProperties.ParentLayerName == null)
                     return;
@@ -597,7 +597,7 @@ namespace PrineNo
 
                     // The value of the first row is parsed only as a probe. A value that cannot be
                     // parsed leaves 0.
-                    string _attributeValue = Convert.ToString(gvDetails.GetRowCellValue(0, gvDetails.Columns[(int)_columnIndex]));
+                    string _attributeValue = Convert.ToString(gvDetails.GetRowCellValue(0, gvDetails.Columns[_columnIndex]));
                     double extAttributeValue = 0;
 
                     double.TryParse(_attributeValue, out extAttributeValue);

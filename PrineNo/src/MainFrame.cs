@@ -449,7 +449,7 @@ namespace PrineNo
 
             // The ini files are looked up in the executable's own folder, not the current working
             // directory.
-            string strTempConfigPath = fileInfo.Directory.FullName.ToString();
+            string strTempConfigPath = fileInfo.Directory.FullName;
 
             // The connection is opened before any ini file is read, so a database failure surfaces
             // here even when every config file is present.

@@ -116,7 +116,7 @@ namespace PrineNo
 
             for (int i = 0; i < rdoSites.Properties.Items.Count; i++)
             {
-                if (((object)rdoSites.Properties.Items[i]).ToString() == SetTitle)
+                if (rdoSites.Properties.Items[i].ToString() == SetTitle)
                 {
 
                     rdoSites.SelectedIndex = i;
@@ -178,7 +178,7 @@ namespace PrineNo
 
                     // This builds a quoted, comma-separated code list for the site query. Codes A
                     // and B give 'A','B'; no bubbles leaves it empty.
-                    string codeTxt = "'" + ((object)(bubble.Attributes["CODE"].Value)).ToString() + "'";
+                    string codeTxt = "'" + bubble.Attributes["CODE"].Value.ToString() + "'";
                     if (i == siteCodes.Count - 1)
                         siteCodeZone += codeTxt;
                     else
@@ -373,7 +373,7 @@ namespace PrineNo
                 pro.SingleMode = "Site";
                 pro.DataType = e.DataType;
                 // In site view, pro.Count carries the code of the selected site.
-                pro.Count = ((object)(rdoSites.Properties.Items[rdoSites.SelectedIndex].Value)).ToString();
+                pro.Count = rdoSites.Properties.Items[rdoSites.SelectedIndex].Value.ToString();
 
 
                 columnStarting = columnStartingOri;
@@ -391,14 +391,14 @@ namespace PrineNo
 
                 for (int i=0; i< clbItems.Items.Count; i++)
                 {
-                    list.Add(((object)clbItems.Items[i].Value).ToString());
-                    list2.Add(((object)clbItems.Items[i]).ToString());
+                    list.Add(clbItems.Items[i].Value.ToString());
+                    list2.Add(clbItems.Items[i].ToString());
                 }
 
                 pro.SiteCodes = list;
                 pro.SiteNames = list2;
 
-                pro.Item = ((object)(rdoSites.Properties.Items[rdoSites.SelectedIndex].Value)).ToString();
+                pro.Item = rdoSites.Properties.Items[rdoSites.SelectedIndex].Value.ToString();
 
             }
 
@@ -409,7 +409,7 @@ namespace PrineNo
             pro.ToDate = e.DateYearTo.ToString() + "-" + string.Format("{0:00}", e.DateMonthTo) + "-" + string.Format("{0:00}", e.DateDayTo);
 
 
-            SetTitle = ((object)(rdoSites.Properties.Items[rdoSites.SelectedIndex])).ToString();
+            SetTitle = rdoSites.Properties.Items[rdoSites.SelectedIndex].ToString();
             DBLoader loader = new DBLoader(pro.CCat, pro);
 
             // A result with a single row holds only the header, so no readings matched the query.
@@ -435,7 +435,7 @@ namespace PrineNo
             if (rdoType.SelectedIndex == 0)
             {
                 pro.SingleMode = "Site";
-                pro.Count = ((object)(rdoSites.Properties.Items[rdoSites.SelectedIndex].Value)).ToString();
+                pro.Count = rdoSites.Properties.Items[rdoSites.SelectedIndex].Value.ToString();
                 pro.DataType = ucWaterConditions.DataType;
                 type = 0;
                 columnStarting = columnStartingOri;
@@ -451,8 +451,8 @@ namespace PrineNo
 
                 for (int i = 0; i < clbItems.Items.Count; i++)
                 {
-                    list.Add(((object)clbItems.Items[i].Value).ToString());
-                    list2.Add(((object)clbItems.Items[i]).ToString());
+                    list.Add(clbItems.Items[i].Value.ToString());
+                    list2.Add(clbItems.Items[i].ToString());
                 }
 
 
@@ -462,7 +462,7 @@ namespace PrineNo
                 pro.SiteCodes = list;
                 pro.SiteNames = list2;
 
-                pro.Item = ((object)(rdoSites.Properties.Items[rdoSites.SelectedIndex].Value)).ToString();
+                pro.Item = rdoSites.Properties.Items[rdoSites.SelectedIndex].Value.ToString();
 
                 type = 1;
             }
@@ -474,7 +474,7 @@ namespace PrineNo
             pro.Date = dateFrom.Year.ToString() + "-" + string.Format("{0:00}", dateFrom.Month) + "-" + string.Format("{0:00}", dateFrom.Day);
             pro.ToDate = dateTo.Year.ToString() + "-" + string.Format("{0:00}", dateTo.Month) + "-" + string.Format("{0:00}", dateTo.Day);
 
-            SetTitle = ((object)(rdoSites.Properties.Items[rdoSites.SelectedIndex])).ToString();
+            SetTitle = rdoSites.Properties.Items[rdoSites.SelectedIndex].ToString();
 
             DBLoader loader = new DBLoader(pro.CCat, pro);
 
