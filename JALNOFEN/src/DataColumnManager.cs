@@ -24,10 +24,10 @@ namespace JALNOFEN
         /// <returns></returns>
         public DataTable SetColumnsName(ComboBoxEdit cboChart, DataTable dataTable,int TableIndex,int codecut) //일자를 제외하고 컬럼의 이름을 설정
         {
-            // For table 20 only the names are set, by position. The selector is not cleared and
+            // For the Aqua table only the names are set, by position. The selector is not cleared and
             // chartAddIndex keeps its previous value. AQUA must have at least as many entries as
             // the table has columns.
-            if(TableIndex == 20) //수량수질관련 컬럼이름 설정
+            if(TableIndex == (int)DefineWord.CATEGORY.Aqua) //수량수질관련 컬럼이름 설정
             {
                 for(int i=0; i< dataTable.Columns.Count; i++)
                 {
@@ -49,42 +49,42 @@ namespace JALNOFEN
             // In every case below, the name arrays from DefineWord are indexed by column position.
             // Each one must be at least as long as the column count, or the rename throws
             // IndexOutOfRangeException.
-            switch (TableIndex) //탭에 펼쳐진 데이터 테이블의 컬럼을 선택하여 각 컬럼의 이름을 설정해줍니다
+            switch ((DefineWord.CATEGORY)TableIndex) //탭에 펼쳐진 데이터 테이블의 컬럼을 선택하여 각 컬럼의 이름을 설정해줍니다
             {
                 //오염원 원단위
-                case 60:
+                case DefineWord.CATEGORY.Domestic_ALL:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_DOMESTICALL);
                     break;
-                case 61:
+                case DefineWord.CATEGORY.Domestic_POP:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_DOMESTICPOP);
                     break;
-                case 62:
+                case DefineWord.CATEGORY.Domestic_WATER:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_DOMESTICWATER);
                     break;
-                case 65:
+                case DefineWord.CATEGORY.Domestic_SumWATER:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_SUMWATER);
                     break;
                 //오염원 배출 부하량
-                case 63:
+                case DefineWord.CATEGORY.Domestic_SumALL:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_SUMALL);
                     break;
-                case 64:
+                case DefineWord.CATEGORY.Domestic_SumPOP:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_SUMPOP);
                     break;
-                case 67:
+                case DefineWord.CATEGORY.Earth:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_EARTH);
                     break;
-                case 68:
+                case DefineWord.CATEGORY.Animal:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_ANIMAL);
                     break;
-                case 69:
+                case DefineWord.CATEGORY.Farm:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_FARM);
                     break;
-                case 70:
+                case DefineWord.CATEGORY.Industry:
                     SetPollutionColumns(dataTable, cboChart, defineWord.POLLUTION_INDUSTRY);
                     break;
                 //오염원 매립지
-                case 66:
+                case DefineWord.CATEGORY.Landfill:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.POLLUTION_LANDFILL[i];
@@ -97,7 +97,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //수질측정망 계절별
-                case 0:
+                case DefineWord.CATEGORY.WaterCount:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.WQ_COLUMNCOUNTNAME[i];
@@ -112,7 +112,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 4;
                     break;
                 //수질측정망 장기추세
-                case 2:
+                case DefineWord.CATEGORY.WaterEnvironment:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.WQ_ENVIRONMENT[i];
@@ -124,7 +124,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 4;
                     break;
                 //지점명 수질상황
-                case 3:
+                case DefineWord.CATEGORY.WaterAdmin:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.WQ_ADMIN[i];
@@ -137,7 +137,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //수질측정망 단일년도
-                case 1:
+                case DefineWord.CATEGORY.Water:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.WQ_COLUMNNAME[i];
@@ -150,7 +150,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 4;
                     break;
                 //부하량 장기추세
-                case 46:
+                case DefineWord.CATEGORY.Load_ALL:
                     // codecut 1 charts from a reduced list. A table with more than one row uses
                     // the plural LOADS_ list and a single row uses the LOAD_ list. Any other
                     // codecut charts the column-name list itself, with its first entry cut.
@@ -171,7 +171,7 @@ namespace JALNOFEN
                     }
                     break;
                 //배출부하량
-                case 47:
+                case DefineWord.CATEGORY.Load_ALL_EMISSION:
                     if (codecut == 1)
                     {
                         if (dataTable.Rows.Count > 1)
@@ -189,7 +189,7 @@ namespace JALNOFEN
                     }
                     break;
                 //점오염원 배출부하량
-                case 49:
+                case DefineWord.CATEGORY.Load_ALL_EMISSION_P:
                     if (codecut == 1)
                     {
                         if (dataTable.Rows.Count > 1)
@@ -207,7 +207,7 @@ namespace JALNOFEN
                     }
                     break;
                 //비점오염원 배출부하량
-                case 50:
+                case DefineWord.CATEGORY.Load_ALL_EMISSION_NP:
                     if (codecut == 1)
                     {
                         if (dataTable.Rows.Count > 1)
@@ -225,7 +225,7 @@ namespace JALNOFEN
                     }
                     break;
                 //부하량 유출부하량 발생부하량
-                case 48:
+                case DefineWord.CATEGORY.Load_ALL_HAPPEN:
                     if (codecut == 1)
                     {
                         if (dataTable.Rows.Count > 1)
@@ -243,19 +243,19 @@ namespace JALNOFEN
                     }
                     break;
                 //부하량 총부하량
-                case 40:
+                case DefineWord.CATEGORY.Load_Total:
                     SetLoadColumns(dataTable, cboChart, defineWord.LOAD_TOTAL, defineWord.LOAD_TOTAL, 1);
                     break;
                 //부하량 비점 총부하량
-                case 42:
+                case DefineWord.CATEGORY.Load_Total_Np:
                     SetLoadColumns(dataTable, cboChart, defineWord.LOAD_TOTAL_NP, defineWord.LOAD_TOTAL_NP, 1);
                     break;
                 //부하량 점오염원 총부하량
-                case 41:
+                case DefineWord.CATEGORY.Load_Total_P:
                     SetLoadColumns(dataTable, cboChart, defineWord.LOAD_TOTAL_P, defineWord.LOAD_TOTAL_P, 1);
                     break;
                 //부하량 배출부하량
-                case 43:
+                case DefineWord.CATEGORY.Load_Emission:
                     if (codecut == 1)
                     {
                         if (dataTable.Rows.Count > 1)
@@ -275,19 +275,19 @@ namespace JALNOFEN
                     }
                     break;
                 //부하량 비점 배출부하량
-                case 45:
+                case DefineWord.CATEGORY.Load_Emission_Np:
                     SetLoadColumns(dataTable, cboChart, defineWord.LOAD_EMISSION_NP, defineWord.LOAD_EMISSION_NP, 1);
                     break;
                 //부하량 점 배출부하량
-                case 44:
+                case DefineWord.CATEGORY.Load_Emission_P:
                     SetLoadColumns(dataTable, cboChart, defineWord.LOAD_EMISSION_P, defineWord.LOAD_EMISSION_P, 1);
                     break;
                 //부하량 발생부하량
-                case 51:
+                case DefineWord.CATEGORY.Load_Happen:
                     SetLoadColumns(dataTable, cboChart, defineWord.LOAD_HAPPEN, defineWord.LOAD_HAPPEN, 1);
                     break;
                 //시설물 유입량
-                case 10:
+                case DefineWord.CATEGORY.Facility_Inflow:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.FACILITY_INFLOW[i];
@@ -309,7 +309,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 방류량
-                case 11:
+                case DefineWord.CATEGORY.Facility_Discharge:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.FACILITY_DISCHARGE[i];
@@ -328,7 +328,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 4;
                     break;
                 //시설물 사이트 유입량
-                case 12:
+                case DefineWord.CATEGORY.Facility_SiteInflow:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.FACILITY_SITEINFLOW[i];
@@ -346,7 +346,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 사이트 방류량
-                case 13:
+                case DefineWord.CATEGORY.Facility_SiteDischarge:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.FACILITY_SITEDISCHARGE[i];
@@ -366,7 +366,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 4;
                     break;
                 //시설물 강우량
-                case 30:
+                case DefineWord.CATEGORY.Sluice_Rainfall:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_RAINFALL[i];
@@ -380,7 +380,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 강우량(연도별)
-                case 31:
+                case DefineWord.CATEGORY.Sluice_RainfallYear:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_RAINFALL_YEAR[i];
@@ -392,7 +392,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 수위
-                case 32:
+                case DefineWord.CATEGORY.Sluice_Waterlevel:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_WATERLEVEL[i];
@@ -404,7 +404,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 수위 (연도별)
-                case 33:
+                case DefineWord.CATEGORY.Sluice_WaterlevelYear:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_WATERLEVEL_YEAR[i];
@@ -416,7 +416,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 유량
-                case 34:
+                case DefineWord.CATEGORY.Sluice_Waterrate:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_WATERRATE[i];
@@ -428,7 +428,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 유량(연도별)
-                case 35:
+                case DefineWord.CATEGORY.Sluice_WaterrateYear:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_WATERRATE_YEAR[i];
@@ -440,7 +440,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 댐운영시스템
-                case 36:
+                case DefineWord.CATEGORY.Sluice_dam:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_DAM[i];
@@ -452,7 +452,7 @@ namespace JALNOFEN
                     cboChart.SelectedIndex = 0;
                     break;
                 //시설물 보운영
-                case 37:
+                case DefineWord.CATEGORY.Sluice_bo:
                     for (int i = 0; i < dataTable.Columns.Count; i++)
                     {
                         dataTable.Columns[i].ColumnName = defineWord.SLUICE_BO[i];

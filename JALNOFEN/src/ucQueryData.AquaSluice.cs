@@ -206,7 +206,7 @@ namespace JALNOFEN
                 SetBandInit();
 
                 // No chart combo is passed and no chart is built here; only the grid is filled.
-                GcView.DataSource = dataColumnManager.SetColumnsName(null, dataTable, 20, 0);
+                GcView.DataSource = dataColumnManager.SetColumnsName(null, dataTable, (int)DefineWord.CATEGORY.Aqua, 0);
                 dataFormatManager.SetDataFormat(GvSearch, DefineWord.DATAFORMAT.AQUA);
 
                 GvSearch.OptionsPrint.AutoWidth = true;
@@ -445,7 +445,7 @@ namespace JALNOFEN
             {
                 SetBandInit();
 
-                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 32, 0);
+                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)DefineWord.CATEGORY.Sluice_Waterlevel, 0);
 
                 // 그리드/차트 형식 설정
                 SetGridView(true);
@@ -501,7 +501,7 @@ namespace JALNOFEN
             {
                 SetBandInit();
 
-                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 34, 0);
+                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)DefineWord.CATEGORY.Sluice_Waterrate, 0);
 
                 // 그리드/차트 형식 설정
                 SetGridView(true);
@@ -552,7 +552,7 @@ namespace JALNOFEN
             }
             else
             {
-                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 30, 0);
+                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)DefineWord.CATEGORY.Sluice_Rainfall, 0);
 
                 // 그리드/차트 형식 설정
                 SetGridView(true);
@@ -602,7 +602,7 @@ namespace JALNOFEN
             }
             else
             {
-                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 36, 0);
+                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)DefineWord.CATEGORY.Sluice_dam, 0);
 
                 // 그리드/차트 형식 설정
                 SetGridView(true);
@@ -652,7 +652,7 @@ namespace JALNOFEN
             }
             else
             {
-                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 37, 0);
+                GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)DefineWord.CATEGORY.Sluice_bo, 0);
 
                 // 그리드/차트 형식 설정
                 SetGridView(true);

@@ -372,7 +372,7 @@ namespace JALNOFEN
                 return;
             }
             SetBandInit();
-            GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, 13, 0);
+            GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, (int)DefineWord.CATEGORY.Facility_SiteDischarge, 0);
             SetGridView(true);
             dataFormatManager.SetDataFormat(GvSearch, DefineWord.DATAFORMAT.FACILITY_SITE);
             multiHeaderManager.SetMultiHeader(GvSearch, DefineWord.CATEGORY.Facility_SiteDischarge);
@@ -647,7 +647,7 @@ namespace JALNOFEN
                 return;
             }
             SetBandInit();
-            GcView.DataSource = dataColumnManager.SetColumnsName(cboPollutionChart, dataTable, 66, 0);
+            GcView.DataSource = dataColumnManager.SetColumnsName(cboPollutionChart, dataTable, (int)DefineWord.CATEGORY.Landfill, 0);
             dataFormatManager.SetDataFormat(GvSearch, DefineWord.DATAFORMAT.POLLUTION_LANDFILL);
             SetGridView(true);
             pollutionChartOption = defineWord.SetPollutionDomesticCategory(rdgDomesticSearch.SelectedIndex, rdgPollutionCategory.SelectedIndex, rdgDomesticStreet.SelectedIndex);

@@ -66,13 +66,13 @@ namespace JALNOFEN
                     if(GetWaterTableName() == defineWord.SQL_WQTABLENAME[7]) {
                         // The next assignment replaces this one, so the grid ends up bound to
                         // dataTable itself.
-                        GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 2, 0);
+                        GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.WaterEnvironment, 0);
                         GcView.DataSource = dataTable;
                         seriesDataTable = dataTable;
                         dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.WATER_ENVIRONMENT);
                     } else if (GetWaterTableName() == defineWord.SQL_WQTABLENAME[6])
                     {
-                        GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 3, 0);
+                        GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.WaterAdmin, 0);
                         GcView.DataSource = dataTable;
                         dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.WATER_ADMIN);
                     }
@@ -81,11 +81,11 @@ namespace JALNOFEN
                         // Condition 2 uses column set 0; conditions 0 and 1 use column set 1.
                         if (cboWaterSearchCondition.SelectedIndex == 2)
                         {
-                            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 0, 0);
+                            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.WaterCount, 0);
                         }
                         else
                         {
-                            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 1, 0);
+                            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.Water, 0);
                         }
 
                         GcView.DataSource = dataTable;
@@ -109,11 +109,11 @@ namespace JALNOFEN
                     // yearly rainfall adds the year totals.
                     if (rdgSluice.SelectedIndex == 0)
                     {
-                        GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 36, 0);
+                        GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)CATEGORY.Sluice_dam, 0);
                     }
                     else if(rdgSluice.SelectedIndex == 1)
                     {
-                        GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, 37, 0);
+                        GcView.DataSource = dataColumnManager.SetColumnsName(cboSluiceChart, dataTable, (int)CATEGORY.Sluice_bo, 0);
                     }
                     else if (rdgSluice.SelectedIndex >= 2)
                     {
@@ -166,12 +166,12 @@ namespace JALNOFEN
                         {
                             if (rdgFacilitySearchCondition.SelectedIndex == 0)
                             {
-                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, 10, 0);
+                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, (int)CATEGORY.Facility_Inflow, 0);
                                 dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.FACILITY_HOLE);
                             }                                
                             else
                             {
-                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, 12, 0);
+                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, (int)CATEGORY.Facility_SiteInflow, 0);
                                 dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.FACILITY_SITE);
                             }                                
                         }
@@ -182,13 +182,13 @@ namespace JALNOFEN
                         {
                             if (rdgFacilitySearchCondition.SelectedIndex == 0)
                             {
-                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, 11, 0);
+                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, (int)CATEGORY.Facility_Discharge, 0);
                                 dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.FACILITY_HOLE);
                                 multiHeaderManager.SetMultiHeader(GvSearch, CATEGORY.Facility_Discharge);
                             }
                             else
                             {
-                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, 13, 0);
+                                GcView.DataSource = dataColumnManager.SetColumnsName(cboFacilityChart, dataTable, (int)CATEGORY.Facility_SiteDischarge, 0);
                                 dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.FACILITY_SITE);
                                 multiHeaderManager.SetMultiHeader(GvSearch, CATEGORY.Facility_SiteDischarge);
                             }                               
@@ -207,7 +207,7 @@ namespace JALNOFEN
                     SetBandInit();
                     // Aqua data has no chart combo. It is charted by AquaChart rather than
                     // SetChartInit.
-                    GcView.DataSource = dataColumnManager.SetColumnsName(null, dataTable, 20, 0);
+                    GcView.DataSource = dataColumnManager.SetColumnsName(null, dataTable, (int)CATEGORY.Aqua, 0);
 
                     dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.AQUA);
                     // Column widths are fitted for both printing and on-screen display, then
@@ -408,7 +408,7 @@ namespace JALNOFEN
                         // three radio groups.
                         pollutionChartOption = defineWord.SetPollutionDomesticCategory(rdgDomesticSearch.SelectedIndex, rdgPollutionCategory.SelectedIndex, rdgDomesticStreet.SelectedIndex);
 
-                        GcView.DataSource = dataColumnManager.SetColumnsName(cboPollutionChart, dataTable, 66, 0);
+                        GcView.DataSource = dataColumnManager.SetColumnsName(cboPollutionChart, dataTable, (int)CATEGORY.Landfill, 0);
                         dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.POLLUTION_LANDFILL);
                         SetGridView(true);
                         SetButtonControl(true);
@@ -814,7 +814,7 @@ namespace JALNOFEN
             }
 
             SetBandInit();
-            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 1, 0);
+            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.Water, 0);
             GcView.DataSource = dataTable;
             SetGridView(true);
             dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.WATER);
@@ -859,7 +859,7 @@ namespace JALNOFEN
             }
 
             SetBandInit();
-            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 2, 0);
+            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.WaterEnvironment, 0);
             GcView.DataSource = dataTable;
             SetGridView(true);
             dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.WATER_ENVIRONMENT);
@@ -901,7 +901,7 @@ namespace JALNOFEN
             }
 
             SetBandInit();
-            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, 3, 0);
+            GcView.DataSource = dataColumnManager.SetColumnsName(cboWaterChart, dataTable, (int)CATEGORY.WaterAdmin, 0);
             GcView.DataSource = dataTable;
             SetGridView(true);
             dataFormatManager.SetDataFormat(GvSearch, DATAFORMAT.WATER_ADMIN);
