@@ -1502,8 +1502,8 @@ namespace PrineNo {
             this.galleryCtlPhoto.Gallery.Appearance.GroupCaption.Options.UseTextOptions = true;
             this.galleryCtlPhoto.Gallery.Appearance.GroupCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.galleryCtlPhoto.Gallery.ImageSize = new System.Drawing.Size(169, 169);
-            this.galleryCtlPhoto.Gallery.ItemRightClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.galleryControl1_Gallery_ItemRightClick);
-            this.galleryCtlPhoto.Gallery.ItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.galleryControl1_Gallery_ItemClick);
+            this.galleryCtlPhoto.Gallery.ItemRightClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.galleryCtlPhoto_Gallery_ItemRightClick);
+            this.galleryCtlPhoto.Gallery.ItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.galleryCtlPhoto_Gallery_ItemClick);
             this.galleryCtlPhoto.Gallery.ShowGroupCaption = false;
             this.galleryCtlPhoto.Gallery.ShowItemText = true;
             this.galleryCtlPhoto.Location = new System.Drawing.Point(232, 479);

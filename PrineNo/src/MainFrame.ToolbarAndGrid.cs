@@ -429,12 +429,12 @@ namespace PrineNo
         }
 
 
-        private void galleryControl1_Gallery_ItemRightClick(object sender, GalleryItemClickEventArgs e)
+        private void galleryCtlPhoto_Gallery_ItemRightClick(object sender, GalleryItemClickEventArgs e)
         {
 
         }
 
-        private void galleryControl1_Gallery_ItemClick(object sender, GalleryItemClickEventArgs e)
+        private void galleryCtlPhoto_Gallery_ItemClick(object sender, GalleryItemClickEventArgs e)
         {
 
             // The last three characters of Hint are treated as the file extension. An item whose

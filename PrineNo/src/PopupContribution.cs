@@ -163,7 +163,7 @@ namespace PrineNo
             this.chartPNPRatio.Height = height;
         }
 
-        private void rdgLoadItem_SelectedIndexChanged(object sender, EventArgs e)
+        private void rdoLoadItem_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (running)
             {
@@ -177,7 +177,7 @@ namespace PrineNo
             main.contriManager.CalculateContribution(this.MiddleCodes, this.ContriYear, this.ContriItem, this.PollType);
         }
 
-        private void radioGroup1_SelectedIndexChanged(object sender, EventArgs e)
+        private void rdoItem_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (running)
             {
@@ -576,7 +576,7 @@ namespace PrineNo
             new DevExpress.XtraEditors.Controls.RadioGroupItem("total", "총합")});
             this.rdoLoadItem.Size = new System.Drawing.Size(266, 24);
             this.rdoLoadItem.TabIndex = 14;
-            this.rdoLoadItem.SelectedIndexChanged += new System.EventHandler(this.rdgLoadItem_SelectedIndexChanged);
+            this.rdoLoadItem.SelectedIndexChanged += new System.EventHandler(this.rdoLoadItem_SelectedIndexChanged);
             // 
             // btnRendering
             // 
@@ -624,7 +624,7 @@ namespace PrineNo
             new DevExpress.XtraEditors.Controls.RadioGroupItem("animal", "TP")});
             this.rdoItem.Size = new System.Drawing.Size(123, 25);
             this.rdoItem.TabIndex = 15;
-            this.rdoItem.SelectedIndexChanged += new System.EventHandler(this.radioGroup1_SelectedIndexChanged);
+            this.rdoItem.SelectedIndexChanged += new System.EventHandler(this.rdoItem_SelectedIndexChanged);
             // 
             // PopupContribution
             // 
