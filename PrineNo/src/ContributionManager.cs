@@ -83,12 +83,12 @@ namespace PrineNo
                     ((MapItemsLayerBase)main.GetMapControl.Layers["소권역"]).Visible = true;
                 }
 
-                string metcocde = string.Empty;
-                string smecocde = string.Empty;
+                string mareaCodeColumn = string.Empty;
+                string sareaCodeColumn = string.Empty;
                 // 중권역 선택한 경우 국가 및 지방하천 도형을 선택된 중권역 색상으로 표출하기 위한 처리
-                if (layer.Name.Equals("중권역")) { metcocde = "cd_area"; smecocde = "cd_sarea"; }
+                if (layer.Name.Equals("중권역")) { mareaCodeColumn = "cd_area"; sareaCodeColumn = "cd_sarea"; }
 
-                main.layerObject.SelectUserFeatures(midCode, main.lstChangedLayers, metcocde, smecocde, "");
+                main.layerObject.SelectUserFeatures(midCode, main.lstChangedLayers, mareaCodeColumn, sareaCodeColumn, "");
 
                 // 중권역선택시 국가하천과 지방하천 중 선택된 중권역의 도형만 표시
                 if (layer.Name.Equals("중권역"))
@@ -539,13 +539,13 @@ namespace PrineNo
 
             for (int i = 0; i < temp.Count; i++)
             {
-                var temobject = temp[i];
+                var contribution = temp[i];
                 // Blends two scores. The first maps each positive-share standardized score around
                 // an even share, and the second is the mean ratio share from ConvertedNew. Example
                 // with 4 sites, totalVal 10, RealValue 2 and ConvertedNew 20: (0.5 + 2/10/2) / 2 *
                 // 100 = 30, then (30 + 20) / 2 = 25.
-                var convertedValue = ((0.5 + (temobject.RealValue / totalVal / 2)) / (temp.Count / 2.0) * 100 + temobject.ConvertedNew) / 2;
-                temobject.ConvertedValue = convertedValue;
+                var convertedValue = ((0.5 + (contribution.RealValue / totalVal / 2)) / (temp.Count / 2.0) * 100 + contribution.ConvertedNew) / 2;
+                contribution.ConvertedValue = convertedValue;
             }
 
             //표준화 점수(%)

@@ -407,7 +407,7 @@ namespace PrineNo
             {
                 int len = _data.Count - 1;
                 Series series = null;
-                string findex = "0000";
+                string currentYear = "0000";
                 for (int j = 0; j < len; j++)
                 {
                     List<string> _row = _data[j + 1];
@@ -421,7 +421,7 @@ namespace PrineNo
                     // A new series, named after its year, starts whenever the year changes, so
                     // rows must be sorted by year. The first row always starts one because no year
                     // equals "0000".
-                    if (_row[1].Substring(0, 4) != findex)
+                    if (_row[1].Substring(0, 4) != currentYear)
                     {
                         series = new Series(_columns[i], ViewType.RadarLine);
                         series.Name = _row[1].Substring(0, 4);
@@ -456,7 +456,7 @@ namespace PrineNo
                         }
                     }
 
-                    findex = _row[1].Substring(0, 4);
+                    currentYear = _row[1].Substring(0, 4);
                 }
 
             }
@@ -546,7 +546,7 @@ namespace PrineNo
             try
             {
                 int len = _data.Count - 1;
-                string Argu = "0000";
+                string currentYear = "0000";
                 HpDataPoint dp = null;
                 List<double> vals = new List<double>();
                 double upLimit, minVal, maxVal;
@@ -557,7 +557,7 @@ namespace PrineNo
                 {
                     List<string> _row = _data[i + 1];
 
-                    if (_row[1].Substring(0, 4) != Argu)
+                    if (_row[1].Substring(0, 4) != currentYear)
                     {
                         if (dp == null)
                         {
@@ -570,7 +570,7 @@ namespace PrineNo
                             // Empty cells are left out, so a year with no value gets no box.
                             vals.Sort();
 
-                            dp.Argument = Argu;
+                            dp.Argument = currentYear;
                             // Median, Q1 and Q3 of the sorted values of the year, as QUARTILE.EXC
                             // takes them; for twelve monthly values the median averages the 6th and
                             // 7th, Q1 and Q3 interpolate between the 3rd/4th and 9th/10th.
@@ -629,7 +629,7 @@ namespace PrineNo
                     {
                         vals.Add(Convert.ToDouble(_row[_itemIndex]));
                     }
-                    Argu = _row[1].Substring(0, 4);
+                    currentYear = _row[1].Substring(0, 4);
                 }
 
                 // Closes the final year, which no year change follows. This repeats the block
@@ -639,7 +639,7 @@ namespace PrineNo
                 // empty list comes back; a last year with no value gets no box.
                 if (vals.Count > 0)
                 {
-                    dp.Argument = Argu;
+                    dp.Argument = currentYear;
                     dp.Median = Quartile(vals, 0.5);
                     dp.Quartile1 = Quartile(vals, 0.25);
                     dp.Quartile3 = Quartile(vals, 0.75);

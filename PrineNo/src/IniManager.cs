@@ -29,11 +29,11 @@ namespace PrineNo
                 // The settings files are looked up in the executable's folder, not the working
                 // directory, so a shortcut with another start folder still finds them.
                 System.IO.FileInfo file2 = new System.IO.FileInfo(Application.ExecutablePath);
-                String sRutaGenerales = file2.Directory.FullName;
-                string sfile1 = @"\config.ini";
+                String configFolder = file2.Directory.FullName;
+                string fileName = @"\config.ini";
 
 
-                String _path = @sRutaGenerales + sfile1;
+                String _path = @configFolder + fileName;
 
                 IniUtil iniutil = new IniUtil(_path);
 
@@ -73,8 +73,8 @@ namespace PrineNo
                     iniutil.SetIniValue("System", "Layer" + (i + 1).ToString(), _str);
                 }
 
-                sfile1 = @"\reference.ini";
-                _path = @sRutaGenerales + sfile1;
+                fileName = @"\reference.ini";
+                _path = @configFolder + fileName;
                 iniutil = new IniUtil(_path);
 
                 // The same pipe-joined colour list and value list is written for BOD, COD, TOC, TP

@@ -211,9 +211,9 @@ namespace PrineNo
                 {
                     colorizer.RangeStops.Add(0.0);
                     double rangeStopIntervalDistance = lfAttrMax / 3;
-                    for (int iArange = 0; iArange < 3; iArange++)
+                    for (int step = 0; step < 3; step++)
                     {
-                        colorizer.RangeStops.Add(Math.Round(rangeStopIntervalDistance * (iArange + 1), 0));
+                        colorizer.RangeStops.Add(Math.Round(rangeStopIntervalDistance * (step + 1), 0));
                     }
                 }
                 // Four colours pair with the four range stops; the first is mostly transparent so
