@@ -232,7 +232,7 @@ namespace PrineNo
             {
                 if (treeView.Nodes[i].GetNodeCount(true) > 0)
                 {
-                    for (int j = 0; j < treeView.Nodes[i].GetNodeCount(false); j++)
+                    for (int j = 0; j < treeView.Nodes[i].Nodes.Count; j++)
                     {
                         if (layerSubRiver.Name == treeView.Nodes[i].Nodes[j].Text)
                         {

@@ -7,9 +7,9 @@ using Xunit;
 namespace PrineNo.Tests.MainWindow
 {
     /// <summary>
-    /// The main window's layers, theming and settings, run in its own process
-    /// (MainFrameRun) on MariaDB. The rows it needs carry codes with "TA" and the years 2095 and 2096 and are removed again; the
-    /// ini and update files of the program's folder that a run rewrites are put back.
+    /// The main window's layers, theming and settings, run in its own process (MainFrameRun) on MariaDB. The rows it
+    /// needs carry codes with "TA" and the years 2095 and 2096 and are removed again; the ini and update files of the
+    /// program's folder that a run rewrites are put back.
     /// </summary>
     public class StartAndLayerTests : IDisposable
     {
