@@ -32,7 +32,7 @@ namespace PrineNo
             char[] delimiterChar = { '|' };
             string[] strArray = null;
 
-            if (keys.Count > 0)
+            if (keys != null && keys.Count > 0)
             {
                 for (int i = 0; i < keys.Count; i++)
                 {

@@ -227,22 +227,23 @@ namespace PrineNo
                 provider.PointSource = storageHeatmap;
                 provider.Algorithm = new HeatmapDensityBasedAlgorithm() { PointRadius = 15 };
                 provider.Colorizer = colorizer;
-                // The heatmap layer is created once and found again by name; on later calls the
-                // existing layer keeps the provider it was created with.
+                // The heatmap layer is created once and found again by name; each call gives it
+                // the provider built from the current points and maximum.
                 ImageLayer imageLayer = mapControl.Layers["히트맵"] as ImageLayer;
                 if (imageLayer == null)
                 {
                     imageLayer = new ImageLayer();
                     imageLayer.Name = "히트맵";
-                    imageLayer.DataProvider = provider;
                     mapControl.Layers.Add(imageLayer);
                 }
+                imageLayer.DataProvider = provider;
                 mapControl.Layers["히트맵"].Visible = chkHeatmap.Checked ? true : false;
                 // ZIndex 5 keeps the heatmap above the base layers.
                 mapControl.Layers["히트맵"].ZIndex = 5;
 
-                // A new colour-scale legend is added on every call, even when the heatmap layer
-                // already exists.
+                // One colour-scale legend serves the heatmap layer; it is added again only when
+                // the map's legends were cleared.
+                if (mapControl.Legends.OfType<ColorScaleLegend>().Any(legend => legend.Layer == imageLayer)) return;
                 ColorScaleLegend scaleLegend = new ColorScaleLegend();
                 scaleLegend.Header = "히트맵";
                 scaleLegend.EnableGradientScale = true;
@@ -296,9 +297,10 @@ namespace PrineNo
             }
             catch (Exception)
             {
+                // A failed load or refresh gives no data, and the editor handlers work again.
+                actionIng = false;
+                return false;
             }
-            // True is also returned when an exception was swallowed above, so it only says whether
-            // the buffer held data rows.
             return true;
         }
 

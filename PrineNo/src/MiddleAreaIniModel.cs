@@ -22,7 +22,7 @@ namespace PrineNo
             List<string> aryKeys = ini.GetKeys("MiddleArea");
             char[] delimiterChars = { '|' };
             string[] words = null;
-            if (aryKeys.Count > 0) // INI 파일에 데이터가 있을 경우
+            if (aryKeys != null && aryKeys.Count > 0) // INI 파일에 데이터가 있을 경우
             {
                 for(int i = 0; i < aryKeys.Count; i++)
                 {

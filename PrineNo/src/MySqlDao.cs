@@ -520,10 +520,11 @@ namespace PrineNo
         public DataTable SelectWaterEnvSelection(string _tableName, string _site, string _type)
         {
             string sqlQuery = "select sitename, cd_site from wq_environment_site";
-            sqlQuery += " WHERE " + _tableName + " like '" + _site + "%'";
+            sqlQuery += " WHERE " + _tableName + " like concat(@site, '%')";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 
@@ -539,10 +540,11 @@ namespace PrineNo
         public DataTable SelectWaterSidoSelection(string _tableName, string _site)
         {
             string sqlQuery = "select sitename, cd_site from wq_admin_site";
-            sqlQuery += " WHERE " + _tableName + " like '" + _site + "%'";
+            sqlQuery += " WHERE " + _tableName + " like concat(@site, '%')";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 
@@ -559,11 +561,13 @@ namespace PrineNo
         {
             string sqlQuery = "SELECT sitename, cd_site ";
             sqlQuery += " FROM wq_site";
-            sqlQuery += " WHERE cd_category = '" + _cat + "'";
-            sqlQuery += " and " + _tableName + " like '" + _site + "%'";
+            sqlQuery += " WHERE cd_category = @cat";
+            sqlQuery += " and " + _tableName + " like concat(@site, '%')";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@cat", _cat);
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 
@@ -582,11 +586,12 @@ namespace PrineNo
             string sqlQuery = "SELECT sitename, cd_site ";
             sqlQuery += " FROM wq_site";
             sqlQuery += " WHERE rep_marea = 'O'";
-            sqlQuery += " and " + _tableName + " like '" + _site + "%'";
+            sqlQuery += " and " + _tableName + " like concat(@site, '%')";
 
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 
@@ -667,10 +672,11 @@ namespace PrineNo
             string sqlQuery = "SELECT sitename, cd_site ";
             sqlQuery += " FROM s_dam_site";
             sqlQuery += " WHERE ";
-            sqlQuery += _tableName + " like '" + _site + "%'";
+            sqlQuery += _tableName + " like concat(@site, '%')";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 
@@ -688,10 +694,11 @@ namespace PrineNo
             string sqlQuery = "SELECT sitename, cd_site ";
             sqlQuery += " FROM s_bo_site";
             sqlQuery += " WHERE ";
-            sqlQuery += _tableName + " like '" + _site + "%'";
+            sqlQuery += _tableName + " like concat(@site, '%')";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 
@@ -730,11 +737,13 @@ namespace PrineNo
         {
             string sqlQuery = "SELECT name, cd_facility ";
             sqlQuery += " FROM facility_site";
-            sqlQuery += " WHERE category = '" + _cat + "'";
-            sqlQuery += " and " + _tableName + " like '" + _site + "%'";
+            sqlQuery += " WHERE category = @cat";
+            sqlQuery += " and " + _tableName + " like concat(@site, '%')";
 
             MySqlDataAdapter mySqlDataAdapter = new MySqlDataAdapter(sqlQuery, dbConn);
             mySqlDataAdapter.SelectCommand.CommandType = CommandType.Text;
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@cat", _cat);
+            mySqlDataAdapter.SelectCommand.Parameters.AddWithValue("@site", _site);
             DataTable dtSource = new DataTable();
             mySqlDataAdapter.Fill(dtSource);
 

@@ -206,14 +206,15 @@ namespace PrineNo
         /// <summary>
         /// Checks a range edit and keeps neighbouring ranges joined. Both values are rounded to 3
         /// decimals before comparing, so a start of 1.0004 against an end of 1.0001 counts as equal
-        /// and is rejected.
+        /// and is rejected. A start or end that is not a number is rejected the same way.
         /// </summary>
         private void dgColor_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex == 2 || e.ColumnIndex == 3)
             {
-                if (Math.Round(Convert.ToDouble(dgColor.Rows[e.RowIndex].Cells[2].Value), 3)
-                    >= Math.Round(Convert.ToDouble(dgColor.Rows[e.RowIndex].Cells[3].Value), 3))
+                if (!double.TryParse(Convert.ToString(dgColor.Rows[e.RowIndex].Cells[2].Value), out double start)
+                    || !double.TryParse(Convert.ToString(dgColor.Rows[e.RowIndex].Cells[3].Value), out double end)
+                    || Math.Round(start, 3) >= Math.Round(end, 3))
                 {
                     Utilities.UserMessageBox("입력한 값이 적합하지 않습니다.", Utilities.MessageBoxType.INFORMATION);
                     // Restores the text captured in dgColor_CellEnter when the cell was entered.
@@ -315,7 +316,7 @@ namespace PrineNo
             {
                 for (int i = 0; i < dgColor.RowCount; i++)
                 {
-                    legend.Add(string.Format(itemObj.ItemFormatWithBracket, lv.ValueGradient[i]));
+                    legend.Add(string.Format(itemObj.ItemFormatWithBracket, lv.ValueGradient[i + 1]));
                 }
             }
             else if (cboLegendType.SelectedIndex == 2)
@@ -361,6 +362,12 @@ namespace PrineNo
                 return;
             }
 
+            // 최소값, 최대값 입력 값 유효성 체크
+            if (Utilities.IsNotNumeric2(txtMin) || Utilities.IsNotNumeric2(txtMax))
+            {
+                return;
+            }
+
             int iNo = Convert.ToInt16(cboStep.SelectedItem.ToString());
             dgColor.Rows.Clear();
             dgColor.RowCount = iNo;
@@ -374,8 +381,6 @@ namespace PrineNo
                 ii++;
             }
 
-            // This reads txtMin/txtMax without the numeric check used in btnApplyMinMax. Text that
-            // does not parse throws here.
             List<double> values = Utilities.GetValues(Convert.ToDouble(txtMin.Text),
                                                       Convert.ToDouble(txtMax.Text),
                                                       dgColor.RowCount + 1);
@@ -585,6 +590,12 @@ namespace PrineNo
                 return;
             }
 
+            // 축약 값 입력 값 유효성 체크
+            if (Utilities.IsNotNumeric2(txtShortValue))
+            {
+                return;
+            }
+
             bool bMulti = true;
 
             if (cboMultiDivide.SelectedIndex == 0)
@@ -601,8 +612,7 @@ namespace PrineNo
             {
                 if (bMulti)
                 {// 곱하기
-                    // The factor is re-read from the text box on every row. Text that is not a
-                    // number throws.
+                    // The factor is re-read from the text box on every row.
                     valueStart = Convert.ToDouble(dgColor.Rows[ii].Cells[2].Value) * Convert.ToDouble(txtShortValue.Text);
                     valueEnd = Convert.ToDouble(dgColor.Rows[ii].Cells[3].Value) * Convert.ToDouble(txtShortValue.Text);
                 }

@@ -38,7 +38,7 @@ namespace PrineNo
 
             // Nothing is read unless the section has at least one key. All five items are then
             // added together.
-            if (sections.Count > 0)
+            if (sections != null && sections.Count > 0)
             {
 
                 ReferenceObject tempRef = new ReferenceObject();

@@ -388,12 +388,13 @@ namespace PrineNo
         }
 
         /// <summary>
-        /// True, after telling the user, when the editor's text is not a number.
+        /// True, after telling the user, when the editor's text is not a number. Thousands
+        /// separators are allowed, as the legend formats write them (e.g. "1,234.5").
         /// </summary>
         public static bool IsNotNumeric2(TextEdit edit)
         {
             double value;
-            if (double.TryParse(edit.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+            if (double.TryParse(edit.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out value))
                 return false;
             UserMessageBox("숫자를 입력하세요.", MessageBoxType.WARNING);
             edit.Focus();

@@ -143,6 +143,9 @@ namespace PrineNo.Tests
             Assert.Null(ini.GetKeys("Reference"));
             Assert.Equal("", new IniUtil(dir + "\\none.ini").GetIniValue("System", "LegendType"));
             Assert.Empty(Load(new GeneralIniModel(), Ini("other.ini", "[Other]", "A=1")));
+            Assert.Empty(Load(new ReferenceIniModel(), Ini("reference.ini", "[Reference]")));
+            Assert.Empty(Load(new ColorRampIniModel(), dir + "\\other.ini"));
+            Assert.Empty(Load(new MiddleAreaIniModel(), dir + "\\other.ini"));
         }
 
         [Fact]

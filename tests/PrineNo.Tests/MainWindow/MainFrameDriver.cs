@@ -79,7 +79,7 @@ public static class MainFrameDriver
         throw new MissingMemberException(owner.GetType().Name, name);
     }
 
-    // A value reached from the main window by members and indexes, e.g. mapControl.Overlays[0].Visible.
+    // A value reached from the main window by members and indexes or names, e.g. mapControl.Overlays[0].Visible.
     private static object Value(string path)
     {
         object value = main;
@@ -87,7 +87,12 @@ public static class MainFrameDriver
         {
             value = Field(value, member.Split('[')[0]);
             if (member.Contains("["))
-                value = value.GetType().GetProperty("Item", new[] { typeof(int) }).GetValue(value, new object[] { int.Parse(member.Split('[', ']')[1]) });
+            {
+                string index = member.Split('[', ']')[1];
+                int number;
+                value = int.TryParse(index, out number) ? value.GetType().GetProperty("Item", new[] { typeof(int) }).GetValue(value, new object[] { number })
+                    : value.GetType().GetProperty("Item", new[] { typeof(string) }).GetValue(value, new object[] { index });
+            }
         }
         return value;
     }
@@ -300,16 +305,19 @@ public static class MainFrameDriver
                 break;
             case "formcell":
                 // A cell of a table of an open form typed or chosen: form, table, the row by its first cell, the column by its
-                // header, and the value, parted by '|'.
+                // header, and the value, parted by '|'; then the cell is left, as after typing.
                 DataGridView table = (DataGridView)Field(OpenForm(parts[0]), parts[1]);
                 int cellColumn = table.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == parts[3]).Index;
-                table.Rows.Cast<DataGridViewRow>().First(row => Convert.ToString(row.Cells[0].Value) == parts[2]).Cells[cellColumn].Value = parts[4];
+                DataGridViewCell typed = table.Rows.Cast<DataGridViewRow>().First(row => Convert.ToString(row.Cells[0].Value) == parts[2]).Cells[cellColumn];
+                typed.Value = parts[4];
+                Post(() => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table,
+                    new object[] { new DataGridViewCellEventArgs(cellColumn, typed.RowIndex) }));
                 break;
             case "formradio":
-                // An item of a radio group of an open form chosen (form, field and index parted by '|'); posted, as a click
-                // is, since what it starts may show a message box.
-                RadioGroup formRadioGroup = (RadioGroup)Field(OpenForm(parts[0]), parts[1]);
-                Post(() => formRadioGroup.SelectedIndex = int.Parse(parts[2]));
+                // An item of a radio group or combo of an open form chosen (form, field and index parted by '|'); posted, as a
+                // click is, since what it starts may show a message box.
+                object formChoice = Field(OpenForm(parts[0]), parts[1]);
+                Post(() => formChoice.GetType().GetProperty("SelectedIndex").SetValue(formChoice, int.Parse(parts[2])));
                 break;
             case "formgrid":
                 // The rows of a grid view of an open form (form type and field parted by '|').

@@ -156,6 +156,32 @@ namespace PrineNo.Tests.MainWindow
         }
 
         [Fact]
+        public void Legend_settings_refuse_text_where_a_number_belongs_and_label_end_values_by_each_class_end()
+        {
+            List<string> lines = MainFrameRun.Run(WaterSearch.Concat(new[] { "gridclick pH|1", "gridclick pH|2",
+                "edit PopupSetupLegend|txtMin|a", "formradio PopupSetupLegend|cboStep|0", "wait", "formcell PopupSetupLegend|dgColor|True|값(끝)|b", "wait",
+                "edit PopupSetupLegend|chkShort|true", "edit PopupSetupLegend|txtShortValue|c", "press PopupSetupLegend|btnApplyShort", "wait",
+                "edit PopupSetupLegend|txtMin|0", "edit PopupSetupLegend|txtMax|1,000", "edit PopupSetupLegend|cboLegendType|값(끝)",
+                "press PopupSetupLegend|btnApplyMinMax", "press PopupSetupLegend|btnApply", "wait", "legends", "press PopupSetupLegend|btnClose" }).ToArray());
+
+            Assert.Equal(new[] { "message|숫자를 입력하세요.", "message|입력한 값이 적합하지 않습니다.", "message|숫자를 입력하세요." },
+                lines.Where(line => line.StartsWith("message|")));
+            Assert.EndsWith(" 1,000.0", Line(lines, "legend|"));
+        }
+
+        [Fact]
+        public void Heatmap_takes_the_maximum_of_each_data_load_and_keeps_one_legend_beside_piled_legends()
+        {
+            List<string> lines = MainFrameRun.Run(new[] { "edit chkPileLegend|true", "edit chkHeatmap|true" }.Concat(WaterSearch).Concat(new[] { "click btnWaterSearch", "wait",
+                "show mapControl.Layers[히트맵].DataProvider.Colorizer.RangeStops", "gridclick pH|1", "wait", "click btnWaterSearch", "wait",
+                "show mapControl.Layers[히트맵].DataProvider.Colorizer.RangeStops", "legends" }).ToArray());
+
+            List<string> stops = lines.Where(line => line.StartsWith("show|")).ToList();
+            Assert.NotEqual(stops[0], stops[1]);
+            Assert.Single(lines, line => line.StartsWith("legend|히트맵|"));
+        }
+
+        [Fact]
         public void Legend_placement_moves_and_hides_the_map_legend()
         {
             List<string> lines = MainFrameRun.Run(new[] { "click popPositionLegend" }.Concat(WaterSearch).Concat(new[] { "click popPositionLegend",
