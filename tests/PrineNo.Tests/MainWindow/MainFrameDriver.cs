@@ -90,8 +90,8 @@ public static class MainFrameDriver
             {
                 string index = member.Split('[', ']')[1];
                 int number;
-                value = int.TryParse(index, out number) ? value.GetType().GetProperty("Item", new[] { typeof(int) }).GetValue(value, new object[] { number })
-                    : value.GetType().GetProperty("Item", new[] { typeof(string) }).GetValue(value, new object[] { index });
+                object key = int.TryParse(index, out number) ? (object)number : index;
+                value = value.GetType().GetProperty("Item", new[] { key.GetType() }).GetValue(value, new[] { key });
             }
         }
         return value;
